@@ -1,0 +1,17 @@
+using System.Text.Json;
+
+namespace Torvevel.Launcher.Models;
+
+public class SoftwareInformation
+{
+    public SoftwareInformation(string localFolder, string updateServerFolder, string appName)
+    {
+        LocalFolder = localFolder;
+        UpdateServerFolder = updateServerFolder;
+        AppName = appName;
+    }
+
+    public string LocalFolder { get; set; }
+    public string UpdateServerFolder { get; set; }
+    public string AppName { get; set; }
+}

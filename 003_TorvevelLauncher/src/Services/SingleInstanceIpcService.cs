@@ -1,0 +1,39 @@
+using Microsoft.Extensions.Logging;
+using Torvevel.Desktop.DI;
+using Torvevel.Desktop.IPC;
+using Torvevel.Launcher.Services;
+using System;
+using System.Threading.Tasks;
+using System.Windows;
+using Torvevel.Desktop.Hosting.SingleInstance;
+using Torvevel.Desktop.Registry;
+
+namespace Torvevel.Launcher.Services;
+
+public class SingleInstanceIpcService : IpcServerService
+{
+    public SingleInstanceIpcService(ILogger<SingleInstanceIpcService> logger) : base(logger)
+    {
+    }
+
+    public override async Task IpcDataReceived(string message)
+    {
+        if(message=="bring-to-front")
+            await Application.Current.Dispatcher.BeginInvoke(()=>{
+                var mainWind =  Application.Current.MainWindow;
+                if (mainWind is null)
+                    return;
+                    
+                if(!RegistryHelper.IsHmi()){
+                    
+                    var x = (Hardcodet.Wpf.TaskbarNotification.TaskbarIcon)((Application.Current.FindResource("ApplicationNotifyIcon")));
+                    x.ShowTrayPopup();
+                    return;
+                }
+                if(mainWind.Visibility==Visibility.Hidden)
+                    mainWind.Show();
+                mainWind.Activate();
+            });
+        
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+
+namespace BelmeMex.Common;
+
+public static class Extensions
+{
+	public static void Sort<TSource, TKey>(this ObservableCollection<TSource> collection, System.Func<TSource, TKey> keySelector)
+    {
+        // Sorts in place with Move, so bindings see move notifications rather than a reset.
+        var ordered = collection.OrderBy(keySelector).ToList();
+        for (int i = 0; i < ordered.Count(); i++)
+        {
+            // IndexOf finds the first equal item, so duplicate entries may not settle in stable
+            // order.
+            collection.Move(collection.IndexOf(ordered[i]), i);
+        }
+    }
+}

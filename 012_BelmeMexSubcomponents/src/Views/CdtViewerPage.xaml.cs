@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using BelmeMex.Subcomponents.ViewModels;
+
+namespace BelmeMex.Subcomponents.Views;
+
+public partial class CdtViewerPage : Page
+{
+    /// <summary>
+    /// The view model comes from the container through the page service registration in Program.
+    /// </summary>
+    public CdtViewerPage(CdtViewerViewModel viewModel)
+    {
+        InitializeComponent();
+
+        DataContext = viewModel;
+    }
+}

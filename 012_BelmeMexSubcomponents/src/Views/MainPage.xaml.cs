@@ -1,0 +1,20 @@
+using BelmeMex.Subcomponents.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BelmeMex.Subcomponents.Views;
+
+public partial class MainPage : Page
+{
+	private MainViewModel _viewModel;
+	public MainPage(MainViewModel viewModel)
+	{
+		InitializeComponent();
+		// The view model is kept in a field and also serves as the page's binding source.
+		DataContext = _viewModel = viewModel;
+	}
+
+	private void Page_Loaded(object sender, RoutedEventArgs e)
+	{
+	}
+}

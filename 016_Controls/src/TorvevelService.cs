@@ -1,0 +1,17 @@
+using Flurl.Http;
+using BelmeMex.Core.Hmi.Services;
+using System.IO;
+using System.Management;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+using BelmeMex.Core.Helpers;
+using Torvevel.MessageBox;
+using System.Windows;
+using Torvevel.Logger;
+using Torvevel.MessageBox.Core;
+using System.Text.Json;
+using JetBrains.Annotations;
+using Application = System.Windows.Application;
+using System.Windows.Shapes;
+using Path = System.Windows.Shapes.Path;
+using UnitsNet;

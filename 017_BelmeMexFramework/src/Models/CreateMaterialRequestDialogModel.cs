@@ -1,0 +1,6 @@
+namespace BelmeMex.Framework.Models;
+
+public class CreateMaterialRequestDialogModel
+{
+    public bool IsStockPullRequest { get; set; }
+}

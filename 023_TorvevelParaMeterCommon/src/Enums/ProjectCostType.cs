@@ -1,0 +1,11 @@
+namespace Torvevel.ParaMeter.Common.Enums;
+
+/// <summary>
+/// Unknown is 0, so a value that was never set reads as Unknown.
+/// </summary>
+public enum ProjectCostType
+{
+    Unknown,
+    Material,
+    Account
+}

@@ -34,7 +34,7 @@ public static class EnumHelper
     /// Falls back to the member's name; a combined flags value or an undefined number has no member
     /// of its own and returns its ToString text.
     /// </summary>
-    public static string GetDescription<T>(T value) where T : Enum
+    public static string GetDescription<T>(this T value) where T : Enum
     {
         return (typeof(T)
                .GetMember(value.ToString())
@@ -47,7 +47,7 @@ public static class EnumHelper
     /// <summary>
     /// Lookup order is EnumValueNameAttribute, then Description, then the member name.
     /// </summary>
-    public static string GetName<T>(T value) where T : Enum
+    public static string GetName<T>(this T value) where T : Enum
     {
         return (typeof(T)
                .GetMember(value.ToString())
@@ -57,7 +57,7 @@ public static class EnumHelper
                ?? GetDescription(value);
     }
 
-    public static string? GetMemberValue<T>(T value) where T : Enum
+    public static string? GetMemberValue<T>(this T value) where T : Enum
     {
         return typeof(T)
               .GetMember(value.ToString())
@@ -70,7 +70,7 @@ public static class EnumHelper
     /// <summary>
     /// Throws when the attribute is missing or when its Value is null.
     /// </summary>
-    public static string GetMemberValueRequired<T>(T value) where T : Enum
+    public static string GetMemberValueRequired<T>(this T value) where T : Enum
     {
         return typeof(T)
                   .GetMember(value.ToString())
@@ -85,7 +85,7 @@ public static class EnumHelper
     /// <summary>
     /// A member without the attribute maps to Unknown.
     /// </summary>
-    public static EventTypeCategory GetCategory(this EventType t)
+    public static EventTypeCategory GetCategory(EventType t)
     {
         return typeof(EventType)
               .GetMember(t.ToString())

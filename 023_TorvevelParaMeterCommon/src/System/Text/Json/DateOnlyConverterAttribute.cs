@@ -1,5 +1,3 @@
-using Torvevel.ParaMeter.Common.JsonConverters;
-
 namespace System.Text.Json;
 
 /// <summary>

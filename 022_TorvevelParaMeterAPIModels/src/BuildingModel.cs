@@ -1,6 +1,5 @@
 using Torvevel.ParaMeter.Common;
 using Torvevel.ParaMeter.API.Models.Units;
-using Torvevel.ParaMeter.Common.DesignMetrics;
 
 
 using System.Collections.Generic;

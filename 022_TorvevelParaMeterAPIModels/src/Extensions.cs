@@ -3,7 +3,6 @@ using Torvevel.ParaMeter.API.Models.Converters;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.API.Models.Units;
 using Torvevel.ParaMeter.Common;
-using Torvevel.ParaMeter.Common.DesignMetrics;
 
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -56,9 +55,9 @@ namespace Torvevel.ParaMeter.API.Models
         {
             if (metrics is null) { return null; }
 
-            // Both start at default, and the result is built with a default period, so any dates
-            // worked out here are not returned.
+            // The result's period runs from the earliest start to the latest end among the categories.
             DateOnly start = default, end = default;
+            Period type = default;
 
             long totalLength = 0, totalCubic = 0;
             // Count is an int; the sum across categories can overflow without a check.
@@ -68,12 +67,11 @@ namespace Torvevel.ParaMeter.API.Models
             {
                 if(metrics.GetMetric(category) is { } metric)
                 {
-                    // The earliest start among the categories replaces start only if it falls
-                    // before the starting value.
-                    if(metric.Period.Range.Start.IsBefore(start))
-                    { start = metric.Period.Range.Start; }
+                    // The first category found sets start; a later one replaces it only if earlier.
+                    if(start == default || metric.Period.Range.Start.IsBefore(start))
+                    { start = metric.Period.Range.Start; type = metric.Period.Type; }
 
-                    if(metric.Period.Range.End.IsBefore(end))
+                    if(metric.Period.Range.End.IsAfter(end))
                     { end = metric.Period.Range.End; }
 
                     totalLength += metric.Length;
@@ -82,7 +80,7 @@ namespace Torvevel.ParaMeter.API.Models
                 }
             }
 
-            return new(default, totalLength, totalCubic, totalCount);
+            return new(new PeriodOccurrance { Type = type, Range = new(start, end) }, totalLength, totalCubic, totalCount);
 
         }
 

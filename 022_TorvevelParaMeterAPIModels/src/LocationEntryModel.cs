@@ -28,7 +28,7 @@ namespace Torvevel.ParaMeter.API.Models
 
         public FactoryLocationEntryModel()
         {
-            Type = LocationType.Factory;
+            Type = LocationType.Station;
         }
 
 

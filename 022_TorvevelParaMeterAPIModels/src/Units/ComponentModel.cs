@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Torvevel.ParaMeter.API.Models.Events;
 
 namespace Torvevel.ParaMeter.API.Models.Units;
 /// <summary>

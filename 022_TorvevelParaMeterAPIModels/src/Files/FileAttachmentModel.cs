@@ -1,6 +1,7 @@
 using System;
+using Torvevel.ParaMeter.API.Models.Units;
 
-namespace Torvevel.ParaMeter.API.Models.Units
+namespace Torvevel.ParaMeter.API.Models.Files
 {
     /// <summary>
     /// Adds the stored file name and upload time to the basic attachment fields.

@@ -109,23 +109,19 @@ public partial class TpsFileReader
         int numberOfVertices = int.Parse(data[1]);
 
         string timber = data[2]; // e.g "m25679"
+        trussComponent.Material = timber;
         
         int currentVertexCount = 0;
         // Comment lines between vertices are skipped and do not count towards the vertex total.
-        while ((line = reader.ReadLine()!) != null)
+        // The loop stops after the expected vertices, so the line after them is left to the caller.
+        while (currentVertexCount < numberOfVertices && (line = reader.ReadLine()!) != null)
         {
+            lineNumber++;
             if (line.StartsWith('#') || line.StartsWith(';'))
             {
                 continue;
             }
             currentVertexCount++;
-
-            // The loop stops on the first non-comment line after the expected vertices, and that
-            // line is consumed here.
-            if (currentVertexCount > numberOfVertices)
-            {
-                break;
-            }
 
             Match vertexMatch = VertexRegex().Match(line);
 

@@ -1,3 +1,4 @@
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Torvevel.Desktop.Updates.Velopack;
 
@@ -11,6 +12,18 @@ public static class ServiceCollectionExtensions
         {
             UpdateUrl = updateUrl
         });
+    }
+
+    /// <summary>
+    /// Binds the options from a configuration section, such as "Velopack" with its UpdateUrl.
+    /// </summary>
+    public static IServiceCollection AddTorvevelVelopackUpdater(this IServiceCollection services, IConfigurationSection section)
+    {
+        services.Configure<VelopackUpdateOptions>(section);
+
+        services.AddScoped<IUpdateService, VelopackUpdateService>();
+
+        return services;
     }
 
     /// <summary>

@@ -62,7 +62,15 @@ public class VelopackUpdateService : IUpdateService
 
     public Task<NuGet.Versioning.SemanticVersion> GetCurrentVersion()
     {
-        return Task.FromResult(_manager.CurrentVersion);
+        return Task.FromResult(ToNuGetVersion(_manager.CurrentVersion));
+    }
+
+    /// <summary>
+    /// Velopack reports its own SemanticVersion; the update service hands on NuGet's.
+    /// </summary>
+    private static NuGet.Versioning.SemanticVersion? ToNuGetVersion(global::Velopack.SemanticVersion? version)
+    {
+        return version is null ? null : NuGet.Versioning.SemanticVersion.Parse(version.ToFullString());
     }
 
     public async Task<UpdateInformation> CheckForUpdates()
@@ -74,7 +82,7 @@ public class VelopackUpdateService : IUpdateService
             var newVersion = await _manager.CheckForUpdatesAsync();
             // With no update, Version and UpdateNotes stay null.
             info.UpdateAvailable = newVersion is not null;
-            info.Version = newVersion?.TargetFullRelease.Version;
+            info.Version = ToNuGetVersion(newVersion?.TargetFullRelease.Version);
             info.UpdateNotes = newVersion?.TargetFullRelease.NotesMarkdown;
             return info;
         }

@@ -1,0 +1,64 @@
+using System.Text.Json;
+using Torvevel.ParaMeter.API.Models;
+using Torvevel.ParaMeter.API.Models.Units;
+using Torvevel.ParaMeter.Common;
+
+namespace Torvevel.ParaMeter.API.Models.Tests;
+
+public class JsonConverterTests
+{
+    private static readonly JsonSerializerOptions Options = Create();
+
+    private static JsonSerializerOptions Create()
+    {
+        var options = new JsonSerializerOptions();
+        options.RegisterParaMeterApiJsonModelConverters();
+        return options;
+    }
+
+    [Fact]
+    public void UnitRoundTripsAsItsSubclass()
+    {
+        UnitModel unit = new WallPanelUnitModel { Id = "u1", Name = "W-101", Type = UnitType.WallPanel };
+
+        var json = JsonSerializer.Serialize(unit, Options);
+        var read = JsonSerializer.Deserialize<List<BaseUnitModel>>($"[{json}]", Options)!;
+
+        Assert.Contains("\"WallPanel\"", json);
+        var wall = Assert.IsType<WallPanelUnitModel>(Assert.Single(read));
+        Assert.Equal("W-101", wall.Name);
+    }
+
+    [Fact]
+    public void EventsAreReadAsTheClassOfTheirType()
+    {
+        BaseEventModel signOff = new WallPanelOutfeedSignOffEventModel { Type = EventType.QualityControlPassed, Square = true, OperatorId = "op7" };
+        var json = JsonSerializer.Serialize(signOff, Options);
+
+        var events = JsonSerializer.Deserialize<List<BaseEventModel>>($"[{json}, {{\"type\":\"NailCount\",\"notes\":\"n\"}}]", Options)!;
+
+        var read = Assert.IsType<WallPanelOutfeedSignOffEventModel>(events[0]);
+        Assert.Equal((true, "op7"), (read.Square, read.OperatorId));
+        Assert.Equal("n", Assert.IsType<BaseEventModel>(events[1]).Notes);
+        Assert.Throws<JsonException>(() => JsonSerializer.Deserialize<BaseEventModel>("{\"notes\":\"no type\"}", Options));
+    }
+}
+
+public class MetricTests
+{
+    [Fact]
+    public void CombinedMetricSumsCategoriesOverTheirWholePeriod()
+    {
+        var metrics = new Dictionary<ProductionCategory, SimpleProductionMetric>
+        {
+            [ProductionCategory.RobotLine] = new(new PeriodOccurrance(Period.Week, new DateOnly(2025, 11, 12)), 10, 2, 1),
+            [ProductionCategory.HandBuild] = new(new PeriodOccurrance(Period.Week, new DateOnly(2025, 11, 5)), 5, 3, 2),
+        };
+
+        var combined = metrics.GetCombinedMetric(ProductionCategory.RobotLine, ProductionCategory.HandBuild, ProductionCategory.Truss);
+
+        Assert.Equal((15L, 5L, 3), (combined.Length, combined.Cubic, combined.Count));
+        Assert.Equal(new DateOnlyRange(new(2025, 11, 2), new(2025, 11, 15)), combined.Period.Range);
+        Assert.Null(metrics.GetMetric(ProductionCategory.Truss));
+    }
+}

@@ -26,4 +26,9 @@ public class PowerStatus
     /// The current status of battery charge
     /// </summary>
     public BatteryFlag BatteryState { get; set; }
+    
+    /// <summary>
+    /// The time left on battery; zero when it is unknown or the system is on AC power.
+    /// </summary>
+    public TimeSpan RemainingBatteryTime { get; set; }
 }

@@ -51,7 +51,7 @@ namespace Torvevel.Desktop.WPF.Mvvm
 
         private void OnDispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
         {
-            var crashDialog = new CrashHandlerDialog(e.Exception);
+            var crashDialog = new ErrorHandlerWindow(new ErrorHandlerWindowViewModel { Exception = e.Exception });
             crashDialog.ShowDialog();
         }
 

@@ -20,6 +20,8 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
     public bool CanGoBack => _frame?.CanGoBack ?? false;
 
     private object? _lastParameterUsed;
+    // The parameters of the pages in the back history, latest on top.
+    private readonly Stack<object?> _parameterHistory = new();
 
     public DefaultNavigationService(IPageService pageService, ILogger<DefaultNavigationService>? logger = null) {
       _pageService = pageService;
@@ -50,6 +52,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
         // Read before GoBack so OnNavigatedFrom reaches the view model of the page being left.
         var dataContext = _frame.GetDataContext();
         _frame.GoBack();
+        _lastParameterUsed = _parameterHistory.Count > 0 ? _parameterHistory.Pop() : null;
         if (dataContext is INavigationAwareViewModel view) {
           view.OnNavigatedFrom();
         }
@@ -81,6 +84,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
 
         if (success) {
           // The parameter is recorded only on success, so a failed attempt can be retried with it.
+          _parameterHistory.Push(_lastParameterUsed);
           _lastParameterUsed = parameter;
           if (dataContext is INavigationAwareViewModel view) {
             view.OnNavigatedFrom();
@@ -96,6 +100,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
 
     public void CleanNavigation() {
       _frame?.CleanNavigation();
+      _parameterHistory.Clear();
     }
 
     private void OnNavigated(object sender, NavigationEventArgs e) {
@@ -103,6 +108,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
         // Tag must hold a bool here, or the cast throws.
         if ((bool)frame.Tag) {
           frame.CleanNavigation();
+          _parameterHistory.Clear();
         }
         // Every page must end up with a DataContext, or this throws.
         var dataContext = frame.GetDataContext() ?? throw new Exception("Navigated to page but page did not set DataContext.");

@@ -6,7 +6,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
   /// the page just shown. NavigateTo returns false when navigation did not take place, including
   /// when the target is already displayed with the same parameter.
   /// </summary>
-  public interface INavigationService {
+  public partial interface INavigationService {
     /// <summary>
     /// Can the navigation service return to the previous view?
     /// </summary>

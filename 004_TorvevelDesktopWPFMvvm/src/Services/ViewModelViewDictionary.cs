@@ -19,8 +19,9 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
     /// <summary>
     /// Accepts any class implementing INotifyPropertyChanged, not only ObservableObject.
     /// </summary>
-    public void Add<T_ViewModel, T_View>(ServiceLifetime lifetime = ServiceLifetime.Transient) where T_ViewModel : class, INotifyPropertyChanged where T_View : TUIType {
+    public ViewModelViewDictionaryBuilder<TUIType> Add<T_ViewModel, T_View>(ServiceLifetime lifetime = ServiceLifetime.Transient) where T_ViewModel : class, INotifyPropertyChanged where T_View : TUIType {
       _views.Add(typeof(T_ViewModel), new ViewModelRecord(typeof(T_View), lifetime));
+      return this;
     }
 
     /// <summary>

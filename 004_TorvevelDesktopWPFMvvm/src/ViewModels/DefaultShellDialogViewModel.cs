@@ -17,7 +17,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels
         [RelayCommand]
         public void Close()
         {
-            var v = true;
+            var v = false;
             SetResult?.Invoke(v);
         }
     }

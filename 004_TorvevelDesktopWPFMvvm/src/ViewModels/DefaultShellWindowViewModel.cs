@@ -12,7 +12,6 @@ using Torvevel.Desktop.WPF.Mvvm.Services;
 using Torvevel.Desktop.WPF.Mvvm.Views;
 using Torvevel.Desktop.WPF.Models;
 using Torvevel.Desktop.WPF.Mvvm.Models;
-using Torvevel.Desktop.WPF.ViewModels;
 
 namespace Torvevel.Desktop.WPF.Mvvm.ViewModels {
   public partial class DefaultShellWindowViewModel : ObservableObject {
@@ -39,6 +38,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels {
 
     private readonly INavigationService _navigationService;
     private readonly ILogger<DefaultShellWindowViewModel>? _logger;
+    private IViewModelWithTitle? _titledViewModel;
 
     public DefaultShellWindowViewModel(INavigationService navigationService, ILogger<DefaultShellWindowViewModel>? logger = null) {
       _navigationService = navigationService;
@@ -53,7 +53,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels {
         Time = DateTime.Now.ToString("MMMM dd HH:mm");
 
         StringBuilder statusBuilder = new StringBuilder();
-        PowerStatusModel powerStatus = PowerHelper.GetPowerStatus();
+        PowerStatus powerStatus = PowerHelper.GetPowerStatus();
 
         // OnAC has three states: true reads "Charging", false reads "Unplugged" and null reads
         // "Unknown".
@@ -104,12 +104,36 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels {
 
     private void NavigationService_Navigated(object? sender, object e) {
       CanGoBack = _navigationService.CanGoBack;
+
+      // The page title follows the Title of the page's view model, if it has one.
+      if (_titledViewModel is not null)
+        _titledViewModel.PropertyChanged -= ViewModelPropertyChanged;
+      _titledViewModel = e as IViewModelWithTitle;
+      if (_titledViewModel is not null)
+        _titledViewModel.PropertyChanged += ViewModelPropertyChanged;
+      PageTitle = _titledViewModel?.Title ?? "Torvevel";
     }
 
     private void ViewModelPropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e) {
       if (e.PropertyName == nameof(IViewModelWithTitle.Title)) {
         PageTitle = ((IViewModelWithTitle?)sender)?.Title ?? "Torvevel";
       }
+    }
+
+    /// <summary>
+    /// A menu entry runs its own command when it has one, else navigates to its page.
+    /// </summary>
+    [RelayCommand]
+    private void MenuItemClicked(NavigationMenuItem item) {
+      if (item.Command is not null)
+        item.Command.Execute(item.CommandParameter);
+      else
+        _navigationService.NavigateTo(item.NavigationType, item.NavigationParameter);
+    }
+
+    [RelayCommand]
+    private void GoBack() {
+      _navigationService.GoBack();
     }
 
     [RelayCommand]

@@ -1,0 +1,9 @@
+// Stand-in for MahApps.Metro.IconPacks.PackIconModernKind (not served here): the members the repo uses.
+namespace MahApps.Metro.IconPacks;
+
+public enum PackIconModernKind
+{
+    None,
+    Checkmark,
+    Close
+}

@@ -1,8 +1,11 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using System.Windows.Controls;
 using BelmeMex.Framework.Dialogs;
 using BelmeMex.Framework.Services;
 using BelmeMex.Framework.ViewModels;
+using BelmeMex.Framework.Views;
+using Torvevel.Desktop.WPF.Mvvm.Services;
 
 namespace BelmeMex.Framework
 {
@@ -14,8 +17,24 @@ namespace BelmeMex.Framework
             services.AddTransient<PanelQrCodeScannerViewModel>();
             services.AddTransient<PanelQrCodeScannerDialog>();
             services.AddTransient<IDesignFileService, DesignFileService>();
+            // One signed-in user for the whole program, shared by the material and sign-in dialogs.
+            services.AddSingleton<IUserService, UserService>();
 
             return services;
+        }
+
+        /// <summary>
+        /// The framework's pages and the dialog pages they open.
+        /// </summary>
+        public static ViewModelViewDictionaryBuilder<Page> AddCommonPages(this ViewModelViewDictionaryBuilder<Page> pages)
+        {
+            pages.Add<TabletSettingsPageViewModel, TabletSettingsPage>(ServiceLifetime.Transient);
+            pages.Add<MaterialRequestsPageViewModel, MaterialRequestsPage>(ServiceLifetime.Transient);
+            pages.Add<CreateMaterialRequestDialogViewModel, CreateMaterialRequestDialog>(ServiceLifetime.Transient);
+            pages.Add<CreateStockReturnViewModel, CreateStockReturnDialog>(ServiceLifetime.Transient);
+            pages.Add<SignInDialogViewModel, SignInDialogPage>(ServiceLifetime.Transient);
+
+            return pages;
         }
 
         public static IConfigurationBuilder ConfigureTorvevelSharedConfigPath(this IConfigurationBuilder builder, string appName)

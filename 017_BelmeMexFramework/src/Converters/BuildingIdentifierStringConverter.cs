@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Data;
-using Torvevel.Desktop.WPF.Converters;
 using Torvevel.ParaMeter.Common;
 
 namespace BelmeMex.Framework.Converters;

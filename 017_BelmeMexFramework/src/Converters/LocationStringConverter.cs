@@ -1,4 +1,3 @@
-using Torvevel.Desktop.WPF.Converters;
 using Torvevel.ParaMeter.API.Models;
 using System;
 using System.Windows;

@@ -19,5 +19,8 @@ public partial class CameraDialog : HiTechWindow
         DataContext = viewModel;
 
         InitializeComponent();
+
+        // The camera is released when the dialog closes, however it closes.
+        Closed += (_, _) => viewModel.UnloadedCommand.Execute(null);
     }
 }

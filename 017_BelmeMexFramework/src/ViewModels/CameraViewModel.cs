@@ -26,6 +26,7 @@ namespace BelmeMex.Framework.ViewModels
         private WriteableBitmap? _bitmap = null;
 
         [ObservableProperty]
+        [NotifyCanExecuteChangedFor(nameof(TakePhotoCommand))]
         [NotifyCanExecuteChangedFor(nameof(RetakePhotoCommand))]
         [NotifyCanExecuteChangedFor(nameof(SelectPhotoCommand))]
         private bool _capturing = false;

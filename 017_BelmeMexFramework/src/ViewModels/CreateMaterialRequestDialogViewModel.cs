@@ -323,10 +323,10 @@ namespace BelmeMex.Framework.ViewModels
             {
                 switch (SelectedBuilding.ContractType)
                 {
-                    case BuildingContractType.Open:
+                    case BuildingContractType.OpenWall:
                         CostCoding = "OPENWALL";
                         break;
-                    case BuildingContractType.ClosedOff:
+                    case BuildingContractType.ClosedWall:
                         CostCoding = "CLOSEDWALL";
                         break;
                 }
@@ -339,13 +339,13 @@ namespace BelmeMex.Framework.ViewModels
             }
 
             // Station is tested with HasFlag, so a combined station value containing
-            // RoofCassetteFraming gets TRUSS even if it also contains a wall panel station.
-            if (LocationStation.Value.HasFlag(Station.RoofCassetteFraming))
+            // TrussStation gets TRUSS even if it also contains a closed wall station.
+            if (LocationStation.Value.HasFlag(Station.TrussStation))
             {
                 CostCoding = "TRUSS";
             }
-            else if (LocationStation.Value.HasFlag(Station.WallPanelRahmenA) ||
-                LocationStation.Value.HasFlag(Station.WallPanelGanfab))
+            else if (LocationStation.Value.HasFlag(Station.Butterflies) ||
+                LocationStation.Value.HasFlag(Station.ClosedWallShopFloor))
             {
                 CostCoding = "CLOSEDWALL";
             }

@@ -214,10 +214,10 @@ namespace BelmeMex.Framework.ViewModels
             {
                 switch (SelectedBuilding.ContractType)
                 {
-                    case BuildingContractType.Panel:
+                    case BuildingContractType.OpenWall:
                         CostCoding = "OPENWALL";
                         break;
-                    case BuildingContractType.Cell:
+                    case BuildingContractType.ClosedWall:
                         CostCoding = "CLOSEDWALL";
                         break;
                 }
@@ -225,12 +225,12 @@ namespace BelmeMex.Framework.ViewModels
 
             if (LocationStation is not null)
             {
-                // Station is tested with HasFlag, so RoofTruss takes precedence when a value
+                // Station is tested with HasFlag, so TrussStation takes precedence when a value
                 // carries several flags.
-                if (LocationStation.Value.HasFlag(Station.RoofTruss))
+                if (LocationStation.Value.HasFlag(Station.TrussStation))
                     CostCoding = "TRUSS";
-                else if (LocationStation.Value.HasFlag(Station.ClosedWallframe) ||
-                         LocationStation.Value.HasFlag(Station.ClosedSheet))
+                else if (LocationStation.Value.HasFlag(Station.Butterflies) ||
+                         LocationStation.Value.HasFlag(Station.ClosedWallShopFloor))
                     CostCoding = "CLOSEDWALL";
             }
         }

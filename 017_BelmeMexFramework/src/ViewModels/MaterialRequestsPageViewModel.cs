@@ -56,7 +56,7 @@ public partial class MaterialRequestsPageViewModel : ObservableObject, INavigati
             {
                 MaterialRequests.Clear();
                 var ourLocation = _trackingService.DeviceInfo!.Location;
-                var toAdd = x.Content.Where(y => y.DeliveryLocation is FactoryLocationEntryModel b && b.Station.HasFlag(ourLocation));
+                var toAdd = x.Content.Where(y => y.DeliveryLocation is FactoryLocationEntryModel b && ourLocation.HasFlag(b.Station));
                 MaterialRequests.AddRange(toAdd);
             })
             .OnError(err =>

@@ -20,7 +20,7 @@ namespace BelmeMex.Framework.ViewModels;
 
 public partial class SignInDialogViewModel : BaseShellDialogViewModel, INavigationAwareViewModel
 {
-    public Desktop.WPF.Models.StateModel State { get; } = new();
+    public Torvevel.Desktop.WPF.Models.StateModel State { get; } = new();
     public ObservableCollection<SimpleUserModel> Users { get; } = new();
 
     [ObservableProperty]
@@ -59,7 +59,7 @@ public partial class SignInDialogViewModel : BaseShellDialogViewModel, INavigati
     public async Task Refresh()
     {
         State.Loading = true;
-        IApiResponse<ICollection<SimpleUserModel>> result = await _paraMeterClient.ListUsers(showInactiveUsers: true);
+        IApiResponse<ICollection<SimpleUserModel>> result = await _paraMeterClient.ListUsers(employed: null);
 
         if(result.IsSuccessful == true)
         {

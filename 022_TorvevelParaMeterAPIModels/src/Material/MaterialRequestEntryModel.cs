@@ -28,5 +28,7 @@ namespace Torvevel.ParaMeter.API.Models.Material
 		public string ProjectId { get; set; }
 
 		public TorvevelBuildingIdentifier ProjectIdentifier { get; set; }
+
+		public LocationEntryModel DeliveryLocation { get; set; }
 	}
 }

@@ -32,5 +32,9 @@ namespace Torvevel.ParaMeter.API.Models.Material
 		public string ProjectId { get; set; }
 
 		public TorvevelBuildingIdentifier ProjectIdentifier { get; set; }
+
+		public string EnteredBy { get; set; }
+
+		public DateTimeOffset ReturnedOn { get; set; }
 	}
 }

@@ -10,5 +10,7 @@ namespace Torvevel.ParaMeter.API.Models.Scheduling
         public string Id { get; set; }
 
         public ScheduleItemType Type { get; set; }
+
+        public string ProjectId { get; set; }
     }
 }

@@ -10,7 +10,12 @@ namespace Refit.Implementation
     {
         [global::System.Runtime.CompilerServices.ModuleInitializer]
         [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(Generated))]
-        public static void Initialize() {}
+        public static void Initialize()
+        {
+            // Hands the committed implementation to Refit, which otherwise finds no generated client.
+            global::Refit.RestService.RegisterGeneratedFactory<global::Torvevel.ParaMeter.HMI.API.Clients.IParaMeterHmiClient>(
+                (client, requestBuilder) => new TorvevelParaMeterHMIAPIClientsIParaMeterHmiClient(client, requestBuilder));
+        }
 
 
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

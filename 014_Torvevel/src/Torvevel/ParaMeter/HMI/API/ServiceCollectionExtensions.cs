@@ -37,7 +37,9 @@ public static class ServiceCollectionExtensions
         {
             UrlParameterFormatter = new UrlParameterFormatter(),
             HttpMessageHandlerFactory = () => new HttpClientHandler {AllowAutoRedirect = settings.Configuration.AllowAutoRedirect},
-            AuthorizationHeaderValueGetter = settings.AuthHeaderHandler,
+            AuthorizationHeaderValueGetter = settings.AuthHeaderHandler is { } authHeaderHandler
+                ? (request, ct) => new ValueTask<string>(authHeaderHandler(request, ct))
+                : null,
             ContentSerializer = new SystemTextJsonContentSerializer(opt),
         };
 
@@ -61,6 +63,13 @@ public static class ServiceCollectionExtensions
                         // client is created.
                         c.BaseAddress = new Uri(settings.Configuration.Endpoint);
                     });
+
+            // Handlers added through the builder join the pipeline in the order they were added;
+            // each handler type must itself be registered in the container.
+            foreach (var handler in settings.MessageHandlers)
+            {
+                refitBuilder.AddHttpMessageHandler(svc => (DelegatingHandler)svc.GetRequiredService(handler));
+            }
 
             // A WithResilience delegate has effect only while UseResilience is true.
             if (settings.Configuration.UseResilience)

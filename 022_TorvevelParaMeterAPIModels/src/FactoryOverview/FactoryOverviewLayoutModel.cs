@@ -1,0 +1,4 @@
+namespace Torvevel.ParaMeter.API.Models.FactoryOverview;
+
+// The factory overview layout as the API returns it.
+public class FactoryOverviewLayoutModel { }

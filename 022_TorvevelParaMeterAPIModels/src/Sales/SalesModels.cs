@@ -1,0 +1,5 @@
+namespace Torvevel.ParaMeter.API.Models.Sales;
+
+// Sales leads as the API returns them.
+public class SalesLeadModel { }
+

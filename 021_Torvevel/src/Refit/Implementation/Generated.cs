@@ -21,15 +21,17 @@ namespace Refit.Implementation
     internal static class Generated
     {
         /// <summary>
-        /// The runtime runs this once, when the module loads. The body is empty on purpose. The
-        /// DynamicDependency attribute keeps every member of Generated, including the nested client
-        /// class and its constructor, so trimming cannot remove what Refit reaches only by
-        /// reflection.
+        /// The runtime runs this once, when the module loads, and it hands the nested client class
+        /// to Refit. The DynamicDependency attribute keeps every member of Generated, including the
+        /// nested client class and its constructor, so trimming cannot remove what Refit reaches
+        /// only by reflection.
         /// </summary>
         [ModuleInitializer]
         [DynamicDependency(DynamicallyAccessedMemberTypes.All, typeof(Generated))]
         public static void Initialize()
         {
+            global::Refit.RestService.RegisterGeneratedFactory<global::Torvevel.ParaMeter.API.Clients.IParaMeterClient>(
+                (client, requestBuilder) => new TorvevelParaMeterAPIClientsIParaMeterClient(client, requestBuilder));
         }
 
     /// <inheritdoc />

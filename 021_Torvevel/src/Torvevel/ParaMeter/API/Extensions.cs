@@ -1,6 +1,6 @@
 using Refit;
 
-namespace Torvevel.ParaMeter.API
+namespace Torvevel.ParaMeter.API.Extensions
 {
 
     /// <summary>

@@ -38,7 +38,9 @@ namespace Torvevel.ParaMeter.API
                 UrlParameterFormatter = new UrlParameterFormatter(),
                 HttpMessageHandlerFactory =
                     () => new HttpClientHandler() { AllowAutoRedirect = settings.Configuration.AllowAutoRedirect },
-                AuthorizationHeaderValueGetter = settings.AuthHeaderHandler,
+                AuthorizationHeaderValueGetter = settings.AuthHeaderHandler is { } authHeaderHandler
+                    ? (request, ct) => new ValueTask<string>(authHeaderHandler(request, ct)!)
+                    : null,
                 ContentSerializer = new SystemTextJsonContentSerializer(jsonSerializerOptions)
             };
 
@@ -67,7 +69,9 @@ namespace Torvevel.ParaMeter.API
                 UrlParameterFormatter = new UrlParameterFormatter(),
                 HttpMessageHandlerFactory =
                     () => new HttpClientHandler() { AllowAutoRedirect = settings.Configuration.AllowAutoRedirect },
-                AuthorizationHeaderValueGetter = settings.AuthHeaderHandler,
+                AuthorizationHeaderValueGetter = settings.AuthHeaderHandler is { } authHeaderHandler
+                    ? (request, ct) => new ValueTask<string>(authHeaderHandler(request, ct)!)
+                    : null,
                 ContentSerializer = new SystemTextJsonContentSerializer(jsonSerializerOptions)
             };
 

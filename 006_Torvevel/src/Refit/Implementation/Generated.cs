@@ -1207,12 +1207,19 @@ namespace Refit.Implementation
     internal static partial class Generated
     {
         /// <summary>
-        /// Runs when the module loads. The DynamicDependency attribute keeps Generated's members
-        /// from being trimmed away, so the Refit implementations stay reachable by reflection.
+        /// Runs when the module loads and hands the Refit implementations to Refit. The
+        /// DynamicDependency attribute keeps Generated's members from being trimmed away, so the
+        /// Refit implementations stay reachable by reflection.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         [System.Diagnostics.CodeAnalysis.DynamicDependency(System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(Generated))]
-        public static void Initialize() { }
+        public static void Initialize()
+        {
+            global::Refit.RestService.RegisterGeneratedFactory<global::Torvevel.ParaMeter.API.Client.IParaMeterClient>(
+                (client, requestBuilder) => new TorvevelParaMeterAPIClientIParaMeterClient(client, requestBuilder));
+            global::Refit.RestService.RegisterGeneratedFactory<global::Torvevel.ParaMeter.API.AI.Client.IParaMeterAIClient>(
+                (client, requestBuilder) => new TorvevelParaMeterAPIAIClientIParaMeterAIClient(client, requestBuilder));
+        }
     }
 }
 #pragma warning restore

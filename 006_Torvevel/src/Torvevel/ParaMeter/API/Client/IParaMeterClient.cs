@@ -7,7 +7,6 @@ namespace Torvevel.ParaMeter.API.Client
     using Torvevel.ParaMeter.API.Models;
     using Torvevel.ParaMeter.API.Models.Assets;
     using Torvevel.ParaMeter.API.Models.Cashflow;
-    using Torvevel.ParaMeter.API.Models.Enums;
     using Torvevel.ParaMeter.API.Models.FactoryOverview;
     using Torvevel.ParaMeter.API.Models.Forms;
     using Torvevel.ParaMeter.API.Models.Jobs;
@@ -24,7 +23,6 @@ namespace Torvevel.ParaMeter.API.Client
     using Torvevel.ParaMeter.Common;
     using Torvevel.ParaMeter.Common.Enums;
     using Torvevel.ParaMeter.Common.Enums.Scheduling;
-    using Torvevel.ParaMeter.Common.Forms;
     using Refit;
     using System;
     using System.CodeDom.Compiler;

@@ -1,4 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
+using Refit;
 using Torvevel.ParaMeter.API.AI.Client;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.Common.Attributes;
@@ -40,7 +41,9 @@ namespace Torvevel.ParaMeter.API.Client
                 {
                     AllowAutoRedirect = dashboardSettings.Configuration.AllowAutoRedirect
                 },
-                AuthorizationHeaderValueGetter = dashboardSettings.AuthHeaderHandler,
+                AuthorizationHeaderValueGetter = dashboardSettings.AuthHeaderHandler is { } authHeaderHandler
+                    ? (request, ct) => new ValueTask<string>(authHeaderHandler(request, ct)!)
+                    : null,
                 ContentSerializer = new MultipartFormDataContentSerializer(options),
             };
 

@@ -157,7 +157,7 @@ namespace Torvevel.ParaMeter.API.Client
         /// </summary>
         /// <param name="handler">Handler that receives the outfeed status</param>
         public void RegisterOutfeedStatusChangedListener(Action<OutfeedStatusModel> handler)
-            => RegisterListener(ServerSideEventType.OutfeedStatusChanged, handler);
+            => RegisterListener(ServerSideEventType.OutfeedUpdated, handler);
 
         #endregion
 

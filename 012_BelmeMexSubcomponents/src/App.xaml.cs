@@ -7,6 +7,7 @@ using Torvevel.Desktop.WPF;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Services;
 using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using BelmeMex.Subcomponents.ViewModels;
 using Application = System.Windows.Application;
 
@@ -39,7 +40,7 @@ namespace BelmeMex.Subcomponents
             _logger?.LogCritical(e.Exception, "App has crashed.");
         }
 
-        private void OnStartup(object sender, StartupEventArgs e)
+        private async void OnStartup(object sender, StartupEventArgs e)
         {
             // Machines flagged as HMI in the registry get metric units and all others get
             // imperial.
@@ -48,6 +49,7 @@ namespace BelmeMex.Subcomponents
             AppContext.SetSwitch("Switch.System.Windows.Input.Stylus.EnablePointerSupport", true);
 
             _logger?.LogInformation("Refreshing device ID.");
+            await _deviceTracking.RefreshDeviceId();
 
             // MainViewModel is mapped to MainPage in Program's page service, so this opens the
             // first page.

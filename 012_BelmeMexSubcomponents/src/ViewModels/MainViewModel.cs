@@ -10,6 +10,7 @@ using Obnevex.LibCDT.WPF.Enums;
 using Obnevex.LibCDT.WPF.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
+using Torvevel.Desktop.Hosting;
 using Torvevel.Desktop.WPF;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Services;
@@ -54,13 +55,13 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
 
 
     /// <summary>
-    /// Set after this view model sets the datagrid selection from the viewer, so the change handler
+    /// Set while this view model sets the datagrid selection from the viewer, so the change handler
     /// ignores that one echo instead of pushing the selection back into the viewer.
     /// </summary>
     private bool _skipNextDatagridSelectionEvent;
 
     /// <summary>
-    /// Set after this view model selects entities from the datagrid, so the viewer's resulting
+    /// Set while this view model selects entities from the datagrid, so the viewer's resulting
     /// selection event is swallowed once and the two sides don't bounce updates back and forth.
     /// </summary>
     private bool _skipNextCdtDesignSelectionEvent;
@@ -133,8 +134,9 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
         // An empty selection in the viewer clears the datagrid selection.
         if (e.AddedItems.Count < 1)
         {
-            SelectedDatagridComponent = null;
             _skipNextDatagridSelectionEvent = true;
+            SelectedDatagridComponent = null;
+            _skipNextDatagridSelectionEvent = false;
             return;
         }
         // The viewer's component is matched by reference against the rows of the selected
@@ -145,8 +147,9 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
             return;
         }
 
-        SelectedDatagridComponent = SelectedComponent.Components.First(x => x.Component == item);
         _skipNextDatagridSelectionEvent = true;
+        SelectedDatagridComponent = SelectedComponent.Components.First(x => x.Component == item);
+        _skipNextDatagridSelectionEvent = false;
 
     }
 
@@ -217,6 +220,7 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
         }
         // Top-level entities and entities inside blocks are both checked, and entities that aren't
         // selectable are never selected.
+        _skipNextCdtDesignSelectionEvent = true;
         foreach (var item in CdtDesign.Entities)
         {
             item.Selected = item.EntityData == value.Component && item.Selectable;
@@ -230,7 +234,7 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
 
         }
         CdtDesign.Invalidate();
-        _skipNextCdtDesignSelectionEvent = true;
+        _skipNextCdtDesignSelectionEvent = false;
     }
 
     partial void OnShowMeasurementsChanged(bool value)

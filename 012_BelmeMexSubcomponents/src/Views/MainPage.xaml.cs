@@ -16,5 +16,11 @@ public partial class MainPage : Page
 
 	private void Page_Loaded(object sender, RoutedEventArgs e)
 	{
+		_viewModel.LoadedCommand.Execute(null);
+	}
+
+	private void Page_Unloaded(object sender, RoutedEventArgs e)
+	{
+		_viewModel.UnloadedCommand.Execute(null);
 	}
 }

@@ -2,6 +2,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Obnevex.LibCDT;
 using Obnevex.LibCDT.Components;
 using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using BelmeMex.Subcomponents.Messages;
 using BelmeMex.Subcomponents.Models;
 using Torvevel.ParaMeter.API.Models;
@@ -38,7 +39,7 @@ public class ApiProjectTrackingService : IProjectTrackingService
             DeviceId = _deviceTrackingService.DeviceInfo.Id,
             OperatorId = null,
             Station = _deviceTrackingService.DeviceInfo.Location,
-            Type = Torvevel.ParaMeter.Common.EventType.MarkComponentAsBuilt,
+            Type = Torvevel.ParaMeter.Common.EventType.ComponentBuilt,
             Notes = null,
             Timestamp = FactoryClock.Now.DateTime,
             UnitId = unitId,
@@ -71,12 +72,10 @@ public class ApiProjectTrackingService : IProjectTrackingService
         UnitModel unit,
         string componentId)
     {
-        // Only the unit's components are checked: true once any component of the unit has a
-        // MarkComponentAsBuilt event, whatever componentId is passed. Unmark events are not
-        // consulted, and events come from the project as last loaded, so marks made since
-        // LoadProject are not seen here.
-        return unit.Components.Any(x => 
-            x.Events.Any(y => y.Type == EventType.MarkComponentAsBuilt));
+        // True when the component's latest built/cancelled event is a built one. Events come from
+        // the project as last loaded, so marks made since LoadProject are not seen here.
+        return unit.Components.Any(x => x.Id == componentId &&
+            x.Events.LastOrDefault(y => y.Type is EventType.ComponentBuilt or EventType.ComponentCancelled)?.Type == EventType.ComponentBuilt);
     }
 
     public async Task LoadProject(
@@ -107,7 +106,7 @@ public class ApiProjectTrackingService : IProjectTrackingService
             DeviceId = _deviceTrackingService.DeviceInfo.Id,
             OperatorId = null,
             Station = _deviceTrackingService.DeviceInfo.Location,
-            Type = Torvevel.ParaMeter.Common.EventType.UnmarkComponentAsBuilt,
+            Type = Torvevel.ParaMeter.Common.EventType.ComponentCancelled,
             Notes = null,
             Timestamp = FactoryClock.Now.DateTime,
             UnitId = unitId,
@@ -139,7 +138,7 @@ public class ApiProjectTrackingService : IProjectTrackingService
                 DeviceId = _deviceTrackingService.DeviceInfo.Id,
                 OperatorId = null,
                 Station = _deviceTrackingService.DeviceInfo.Location,
-                Type = EventType.UnmarkComponentAsBuilt,
+                Type = EventType.ComponentCancelled,
                 Notes = null,
                 Timestamp = FactoryClock.Now.DateTime,
                 UnitId = item.UnitId,
@@ -183,7 +182,7 @@ public class ApiProjectTrackingService : IProjectTrackingService
         {
             // Only the first non-deleted drawing file of a panel is parsed; any further drawings
             // on the same panel are ignored.
-            var drawing = panel.DesignFiles.FirstOrDefault(x => !x.Deleted && x.Type is DesignFileType.Drawing);
+            var drawing = panel.DesignFiles.FirstOrDefault(x => !x.Deleted && x.Type is DesignFileType.CDT);
 
             // skip this panel if there is no drawing file attached
             if (drawing == null)
@@ -279,9 +278,9 @@ public class ApiProjectTrackingService : IProjectTrackingService
 
     public Task<IEnumerable<DesignFileModel>> GetDrawingsFor(string unitId)
     {
-        // Only documents and images are listed; drawing-type files are excluded, and deleted files
-        // are not filtered out.
+        // Only the unit's PDF drawings are listed; the CDT and other files are excluded, and so are
+        // deleted files.
         return Task.FromResult(CurrentProject.GetUnitById(unitId).DesignFiles
-            .Where(x => x.Type is DesignFileType.Document or DesignFileType.Image));
+            .Where(x => !x.Deleted && x.Type is DesignFileType.PanelDrawing or DesignFileType.RoofFloorPanelDrawing or DesignFileType.ClosedWallDrawing));
     }
 }

@@ -1,0 +1,174 @@
+using System.Text.Json;
+using CommunityToolkit.Mvvm.Messaging;
+using Microsoft.Extensions.Options;
+using Obnevex.LibCDT;
+using Obnevex.LibCDT.Components;
+using BelmeMex.Subcomponents.Messages;
+using BelmeMex.Subcomponents.Models;
+using Torvevel.ParaMeter.API.Models.Units;
+using Torvevel.ParaMeter.Common;
+
+namespace BelmeMex.Subcomponents.Services.ProjectTracking;
+
+/// <summary>
+/// Tracks projects on the project share: each folder under ProjectFolder is a project, its .cdt
+/// files hold the subassemblies, the PDFs beside a .cdt file are that panel's drawings, and the
+/// completed components are kept in the project's tracking file. A project id is the project
+/// folder's path and a unit id the .cdt file's path within it.
+/// </summary>
+public class RandekProjectTrackingService : IProjectTrackingService
+{
+    public const string TrackingFileName = "ProjectTracking.json";
+
+    private readonly SubcomponentAppConfig _appConfig;
+    private string _currentProjectFolder;
+    private Stack<UndoItem> _undoHistory = new();
+
+    public RandekProjectTrackingService(IOptions<SubcomponentAppConfig> appConfig)
+    {
+        _appConfig = appConfig.Value;
+    }
+
+    public Task LoadProject(string projectId)
+    {
+        _currentProjectFolder = projectId;
+        _undoHistory.Clear();
+        return Task.CompletedTask;
+    }
+
+    public async Task AddCompletedComponent(string unitId, string componentId)
+    {
+        await UpdateTrackingFile(x =>
+        {
+            if (!x.CompletedComponents.Contains(componentId))
+                x.CompletedComponents.Add(componentId);
+        });
+
+        WeakReferenceMessenger.Default.Send(new ComponentCompletedMessage(new ComponentCompletedMessageData()
+        {
+            Completed = true,
+            ComponentId = componentId
+        }));
+
+        _undoHistory.Push(new UndoItem()
+        {
+            ComponentUid = componentId,
+            UnitId = unitId,
+        });
+    }
+
+    public async Task UndoLastAction()
+    {
+        if (_undoHistory.Count > 0)
+        {
+            var item = _undoHistory.Pop();
+            await RemoveCompletedComponent(item.UnitId, item.ComponentUid);
+        }
+    }
+
+    public async Task<bool> IsComponentCompleted(string unitId, string componentId)
+    {
+        return (await ReadTrackingFile()).CompletedComponents.Contains(componentId);
+    }
+
+    public async Task RemoveCompletedComponent(string unitId, string componentId)
+    {
+        await UpdateTrackingFile(x => x.CompletedComponents.Remove(componentId));
+
+        WeakReferenceMessenger.Default.Send(new ComponentCompletedMessage(new ComponentCompletedMessageData()
+        {
+            Completed = false,
+            ComponentId = componentId
+        }));
+    }
+
+    public Task<List<SubcomponentProjectModel>> GetProjects()
+    {
+        return Task.FromResult(Directory.GetDirectories(_appConfig.ProjectFolder)
+            .Order()
+            .Select(x => new SubcomponentProjectModel()
+            {
+                Id = x,
+                Name = Path.GetFileName(x)
+            }).ToList());
+    }
+
+    public async Task<List<SubassemblyModel>> GetAllSubassemblies(IProgress<string>? progress = null)
+    {
+        List<SubassemblyModel> result = new();
+        var completed = (await ReadTrackingFile()).CompletedComponents;
+        var files = Directory.GetFiles(_currentProjectFolder, "*.cdt", SearchOption.AllDirectories).Order().ToList();
+
+        foreach (var file in files)
+        {
+            var panelId = Path.GetRelativePath(_currentProjectFolder, file);
+            progress?.Report($"Loading {panelId} ({result.Count} subassemblies so far)");
+
+            var cdt = await Task.Run(() =>
+            {
+                using var stream = File.OpenRead(file);
+                return CDTFile.Parse(stream, parseImageData: true);
+            });
+
+            // The same three sources as the API tracker: the drawing's own subassemblies, then
+            // those of its sub-panels, then the sub-panels' sub-components.
+            var components = cdt.Components.OfType<ISubComponent>()
+                .Concat(cdt.SubPanels.SelectMany(x => x.Subassemblies))
+                .Concat(cdt.SubPanels.SelectMany(x => x.Components.OfType<ISubComponent>()))
+                .Select(x => new SubassemblyModel(x)
+                {
+                    WallNumber = cdt.DrawingNumber,
+                    PanelId = panelId
+                })
+                .ToList();
+
+            components.ForEach(x => x.Completed = completed.Contains(x.UniqueId));
+            result.AddRange(components.OrderBy(x => x.Assembly.Position.X).Where(x => x.Components.Any()));
+        }
+
+        return result;
+    }
+
+    public Task<Stream> GetDrawingFile(string unitId, string designFileName)
+    {
+        return Task.FromResult<Stream>(File.OpenRead(Path.Combine(GetPanelFolder(unitId), designFileName)));
+    }
+
+    public Task<IEnumerable<DesignFileModel>> GetDrawingsFor(string unitId)
+    {
+        return Task.FromResult(Directory.GetFiles(GetPanelFolder(unitId), "*.pdf")
+            .Order()
+            .Select(x => new DesignFileModel()
+            {
+                Name = Path.GetFileNameWithoutExtension(x),
+                FileName = Path.GetFileName(x),
+                Type = DesignFileType.PanelDrawing
+            }));
+    }
+
+    private string GetPanelFolder(string unitId)
+    {
+        return Path.GetDirectoryName(Path.Combine(_currentProjectFolder, unitId))!;
+    }
+
+    private string TrackingFilePath => Path.Combine(_currentProjectFolder, TrackingFileName);
+
+    private async Task<ProjectTrackingFile> ReadTrackingFile()
+    {
+        if (!File.Exists(TrackingFilePath))
+            return new ProjectTrackingFile();
+
+        await using var stream = File.OpenRead(TrackingFilePath);
+        return await JsonSerializer.DeserializeAsync<ProjectTrackingFile>(stream) ?? new ProjectTrackingFile();
+    }
+
+    /// <summary>
+    /// Reads the file afresh before each change, so marks made by another station in between are kept.
+    /// </summary>
+    private async Task UpdateTrackingFile(Action<ProjectTrackingFile> update)
+    {
+        var trackingFile = await ReadTrackingFile();
+        update(trackingFile);
+        await File.WriteAllTextAsync(TrackingFilePath, JsonSerializer.Serialize(trackingFile));
+    }
+}

@@ -16,6 +16,7 @@ using BelmeMex.Framework.Models;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
 using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Client;
+using Torvevel.ParaMeter.API.Client.Extensions;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.API.Models.Material;
 using Torvevel.ParaMeter.API.Models.Requests;

@@ -2,6 +2,7 @@ using System;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Torvevel.ParaMeter.API.Client;
+using Torvevel.ParaMeter.API.Client.Extensions;
 using Torvevel.ParaMeter.API.Models.Material;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;

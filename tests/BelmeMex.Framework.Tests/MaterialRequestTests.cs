@@ -1,0 +1,49 @@
+using System.Text.Json;
+using BelmeMex.Framework.Services;
+using BelmeMex.Framework.ViewModels;
+using Torvevel.ParaMeter.API.Models;
+using Torvevel.ParaMeter.Common;
+
+namespace BelmeMex.Framework.Tests;
+
+public class MaterialRequestTests
+{
+    private class FixedDevice(Station location) : IDeviceTrackingService
+    {
+        public DeviceModel? DeviceInfo { get; } = new() { Id = "d1", Location = location };
+
+        public Task RefreshDeviceId() => Task.CompletedTask;
+    }
+
+    [Fact]
+    public async Task The_requests_page_lists_the_requests_for_this_tablets_station_area()
+    {
+        var handler = new TestHttpHandler(_ => TestHttpHandler.Json("""
+            [{"id":"a","materialName":"LUM 2x4","deliveryLocation":{"type":"Station","station":"F1_Butterfies"}},
+             {"id":"b","materialName":"OSB","deliveryLocation":{"type":"Station","station":"F2_Butterfies"}},
+             {"id":"c","materialName":"PLY","deliveryLocation":{"type":"Named","name":"Yard"}}]
+            """));
+        var vm = new MaterialRequestsPageViewModel(ParaMeterApi.Client(handler), null!, new FixedDevice(Station.F1_Butterfly1));
+
+        await vm.Refresh();
+
+        Assert.Equal(["a"], vm.MaterialRequests.Select(x => x.Id));
+    }
+
+    [Theory]
+    [InlineData(BuildingContractType.OpenWall, null, "OPENWALL")]
+    [InlineData(BuildingContractType.ClosedWall, null, "CLOSEDWALL")]
+    [InlineData(BuildingContractType.OpenWall, Station.F2_TrussStation, "TRUSS")]
+    [InlineData(BuildingContractType.OpenWall, Station.F1_ClosedWallShopFloor, "CLOSEDWALL")]
+    public void The_cost_code_follows_the_building_then_the_delivery_station(BuildingContractType contract, Station? station, string costCode)
+    {
+        var vm = new CreateMaterialRequestDialogViewModel(null!, new UserService(), new FixedDevice(Station.F1_Butterfly1))
+        {
+            LocationStation = station
+        };
+
+        vm.SelectedBuilding = new BasicBuildingModel { Id = "b1", ContractType = contract };
+
+        Assert.Equal(costCode, vm.CostCoding);
+    }
+}

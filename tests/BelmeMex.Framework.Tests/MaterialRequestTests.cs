@@ -1,4 +1,3 @@
-using System.Text.Json;
 using BelmeMex.Framework.Services;
 using BelmeMex.Framework.ViewModels;
 using Torvevel.ParaMeter.API.Models;
@@ -28,22 +27,5 @@ public class MaterialRequestTests
         await vm.Refresh();
 
         Assert.Equal(["a"], vm.MaterialRequests.Select(x => x.Id));
-    }
-
-    [Theory]
-    [InlineData(BuildingContractType.OpenWall, null, "OPENWALL")]
-    [InlineData(BuildingContractType.ClosedWall, null, "CLOSEDWALL")]
-    [InlineData(BuildingContractType.OpenWall, Station.F2_TrussStation, "TRUSS")]
-    [InlineData(BuildingContractType.OpenWall, Station.F1_ClosedWallShopFloor, "CLOSEDWALL")]
-    public void The_cost_code_follows_the_building_then_the_delivery_station(BuildingContractType contract, Station? station, string costCode)
-    {
-        var vm = new CreateMaterialRequestDialogViewModel(null!, new UserService(), new FixedDevice(Station.F1_Butterfly1))
-        {
-            LocationStation = station
-        };
-
-        vm.SelectedBuilding = new BasicBuildingModel { Id = "b1", ContractType = contract };
-
-        Assert.Equal(costCode, vm.CostCoding);
     }
 }

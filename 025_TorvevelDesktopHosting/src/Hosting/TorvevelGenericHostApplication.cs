@@ -28,8 +28,8 @@ public abstract class TorvevelGenericHostApplication : Application
     {
         var host = (WpfApplicationHost)Host;
         _launchWindowScope = host.Services.CreateScope();
-        var window = (Window)_launchWindowScope.ServiceProvider.GetRequiredService(host.LaunchWindowType);
-        window.ApplyShowWindowOptions(host.LaunchWindowOptions);
+        var window = (Window)_launchWindowScope.ServiceProvider.GetRequiredService(host.LaunchWindow!.WindowType);
+        window.ApplyShowWindowOptions(host.LaunchWindow.Options);
         MainWindow = window;
         window.Show();
 

@@ -1,4 +1,3 @@
-using System.Windows;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -12,29 +11,27 @@ namespace Torvevel.Desktop.Hosting;
 /// logging) rooted at the program's folder, plus the program's App and launch window. Every
 /// Configure call changes this builder and returns it, in any order.
 /// </summary>
+/// <remarks>
+/// The calls that name WPF types are in <see cref="TorvevelHostBuilderExtensions"/>, so this
+/// type loads without WPF.
+/// </remarks>
 public class TorvevelHostBuilder
 {
     private readonly IHostBuilder _hostBuilder = Microsoft.Extensions.Hosting.Host.CreateDefaultBuilder()
         .UseContentRoot(AppContext.BaseDirectory);
 
     private Type? _applicationType;
-    private Type? _launchWindowType;
-    private ShowWindowOptions? _launchWindowOptions;
+    private LaunchWindow? _launchWindow;
 
-    public TorvevelHostBuilder ConfigureApplication<TApp>() where TApp : TorvevelGenericHostApplication
+    internal TorvevelHostBuilder ConfigureApplication(Type applicationType)
     {
-        _applicationType = typeof(TApp);
+        _applicationType = applicationType;
         return this;
     }
 
-    /// <summary>
-    /// The window the application shows at startup, with its options. A window the services do
-    /// not register is registered as scoped.
-    /// </summary>
-    public TorvevelHostBuilder ConfigureLaunchWindow<TWindow>(ShowWindowOptions? options = null) where TWindow : Window
+    internal TorvevelHostBuilder ConfigureLaunchWindow(LaunchWindow launchWindow)
     {
-        _launchWindowType = typeof(TWindow);
-        _launchWindowOptions = options;
+        _launchWindow = launchWindow;
         return this;
     }
 
@@ -58,19 +55,16 @@ public class TorvevelHostBuilder
 
     public WpfApplicationHost Build()
     {
-        if (_applicationType is null)
-            throw new InvalidOperationException("ConfigureApplication must be called before Build.");
-        if (_launchWindowType is null)
-            throw new InvalidOperationException("ConfigureLaunchWindow must be called before Build.");
-
-        Type applicationType = _applicationType;
-        Type launchWindowType = _launchWindowType;
+        Type? applicationType = _applicationType;
+        Type? launchWindowType = _launchWindow?.WindowType;
         _hostBuilder.ConfigureServices(services =>
         {
-            services.TryAddSingleton(applicationType);
-            services.TryAdd(ServiceDescriptor.Scoped(launchWindowType, launchWindowType));
+            if (applicationType is not null)
+                services.TryAddSingleton(applicationType);
+            if (launchWindowType is not null)
+                services.TryAdd(ServiceDescriptor.Scoped(launchWindowType, launchWindowType));
         });
 
-        return new WpfApplicationHost(_hostBuilder.Build(), applicationType, launchWindowType, _launchWindowOptions);
+        return new WpfApplicationHost(_hostBuilder.Build(), applicationType, _launchWindow);
     }
 }

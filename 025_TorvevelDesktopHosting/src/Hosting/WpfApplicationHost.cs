@@ -10,22 +10,19 @@ namespace Torvevel.Desktop.Hosting;
 public class WpfApplicationHost : IHost
 {
     private readonly IHost _host;
-    private readonly Type _applicationType;
+    private readonly Type? _applicationType;
     private Task? _stopTask;
 
-    internal WpfApplicationHost(IHost host, Type applicationType, Type launchWindowType, ShowWindowOptions? launchWindowOptions)
+    internal WpfApplicationHost(IHost host, Type? applicationType, LaunchWindow? launchWindow)
     {
         _host = host;
         _applicationType = applicationType;
-        LaunchWindowType = launchWindowType;
-        LaunchWindowOptions = launchWindowOptions;
+        LaunchWindow = launchWindow;
     }
 
     public IServiceProvider Services => _host.Services;
 
-    public Type LaunchWindowType { get; }
-
-    public ShowWindowOptions? LaunchWindowOptions { get; }
+    public LaunchWindow? LaunchWindow { get; }
 
     /// <summary>
     /// Creates the App through the services, starts the hosted services, runs the application
@@ -34,6 +31,9 @@ public class WpfApplicationHost : IHost
     /// </summary>
     public void Run()
     {
+        if (_applicationType is null || LaunchWindow is null)
+            throw new InvalidOperationException("ConfigureApplication and ConfigureLaunchWindow must be called before Run.");
+
         var app = (TorvevelGenericHostApplication)Services.GetRequiredService(_applicationType);
         app.Host = this;
         app.PerformInitializeComponent();

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO.Pipes;
 using System.Text;
 
@@ -9,9 +10,10 @@ namespace Torvevel.Desktop.IPC;
 public static class IpcClient
 {
     /// <summary>
-    /// The pipe a program's IPC server listens on.
+    /// The pipe a program's IPC server listens on: one per program and user session, as the
+    /// single-instance mutex.
     /// </summary>
-    public static string GetPipeName(string applicationName) => $"{applicationName}.IPC";
+    public static string GetPipeName(string applicationName) => $"{applicationName}.{Process.GetCurrentProcess().SessionId}.IPC";
 
     /// <summary>
     /// Returns false when no server accepted the connection within the timeout.

@@ -75,8 +75,8 @@ public class PdfViewerControl : Control
         try
         {
             var data = ReadBytes(source);
-            // PDFium renders off the UI thread; each page comes back as PNG bytes.
-            var pngPages = await Task.Run(() => Conversion.ToImages(data).Select(ToPng).ToList());
+            // PDFium renders off the UI thread (at screen-friendly 150 dpi); each page comes back as PNG bytes.
+            var pngPages = await Task.Run(() => Conversion.ToImages(data, options: new PDFtoImage.RenderOptions(Dpi: 150)).Select(ToPng).ToList());
 
             // A newer document was set while this one rendered.
             if (loadNumber != _loadNumber)

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Linq;
 
-namespace BelmeMex.Common;
+namespace BelmeMex.Common.Extensions;
 
 public static class Extensions
 {

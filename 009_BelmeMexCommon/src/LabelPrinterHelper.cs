@@ -1,5 +1,5 @@
 using BelmeMex.Common.Controls;
-using ProductionDashboard.API.Core.Models;
+using Torvevel.ParaMeter.API.Models.Units;
 using System.Drawing.Printing;
 using System.Printing;
 
@@ -12,7 +12,7 @@ namespace BelmeMex.Common
         /// and printerName is ignored; otherwise printerName selects a queue on the local print
         /// server.
         /// </summary>
-        private static void PrintLabelFor(PanelModel panel, string printerName, bool showDialog = false)
+        private static void PrintLabelFor(UnitModel panel, string printerName, bool showDialog = false)
         {
             System.Windows.Controls.PrintDialog printDialog = new System.Windows.Controls.PrintDialog();
             if (showDialog)
@@ -27,11 +27,15 @@ namespace BelmeMex.Common
                 printDialog.PrintQueue = new PrintQueue(new PrintServer(), printerName);
             }
             // The label view is built fresh for each print, so each job renders only this panel's
-            // data.
-            printDialog.PrintVisual(new LabelView(panel), $"{panel.ProjectName} {panel.Name} Label");
+            // data. It is laid out on the printable area first, or it prints blank.
+            var label = new LabelView(panel);
+            label.Measure(new System.Windows.Size(printDialog.PrintableAreaWidth, printDialog.PrintableAreaHeight));
+            label.Arrange(new System.Windows.Rect(label.DesiredSize));
+            label.UpdateLayout();
+            printDialog.PrintVisual(label, $"{panel.ProjectName} {panel.Name} Label");
         }
 
-        public static void PrintLabelFor(PanelModel panel, string printerName)
+        public static void PrintLabelFor(UnitModel panel, string printerName)
         {
             PrintLabelFor(panel, printerName, false);
         }
@@ -39,7 +43,7 @@ namespace BelmeMex.Common
         /// <summary>
         /// The printer name is empty here because the dialog supplies the queue.
         /// </summary>
-        public static void PrintLabelFor(PanelModel panel)
+        public static void PrintLabelFor(UnitModel panel)
         {
             
             PrintLabelFor(panel, string.Empty, true);

@@ -2,6 +2,9 @@ using Torvevel.Desktop.WPF.Mvvm.Services;
 using BelmeMex.Common.Services;
 using Torvevel.Desktop.Auth.Entra;
 using Torvevel.ParaMeter.HMI.API;
+using Torvevel.ParaMeter.API;
+using BelmeMex.Common.ViewModels.Tabs;
+using BelmeMex.Common.Views.Tabs;
 using System.Net.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -35,6 +38,22 @@ public static class ServiceCollectionExtensions
 		return services;
 	}
 
+	/// <summary>
+	/// The tabs every program shows: PDF, project notes, IFC, panel info, CDT, photos, roof/floor panel and truss.
+	/// </summary>
+	public static ViewModelViewDictionaryBuilder<UserControl> AddCommonTabs(this ViewModelViewDictionaryBuilder<UserControl> builder)
+	{
+		builder.Add<PdfTabViewModel, PdfTab>(ServiceLifetime.Transient);
+		builder.Add<ProjectNotesViewModel, ProjectNotesTab>(ServiceLifetime.Transient);
+		builder.Add<IfcTabViewModel, IfcTab>(ServiceLifetime.Transient);
+		builder.Add<PanelInfoTabViewModel, PanelInfoTab>(ServiceLifetime.Transient);
+		builder.Add<CdtTabViewModel, CdtTab>(ServiceLifetime.Transient);
+		builder.Add<PhotosTabViewModel, PhotosTab>(ServiceLifetime.Transient);
+		builder.Add<RoofFloorPanelTabViewModel, RoofFloorPanelTab>(ServiceLifetime.Transient);
+		builder.Add<TrussTabViewModel, TrussTab>(ServiceLifetime.Transient);
+		return builder;
+	}
+
 	public static IServiceCollection AddHmiCommon(this IServiceCollection services)
 	{
 		services.AddSingleton<IDeviceTrackingService, DeviceTrackingService>();
@@ -51,6 +70,13 @@ public static class ServiceCollectionExtensions
 	public static HmiApiBuilder UseCommonAuthHandler(this HmiApiBuilder builder)
 	{
 		// Every API request built from this builder gets its auth header from the shared handler.
+		builder.WithAuthHeaderHandler(AuthHandlerService.HandleAuthHeader);
+		return builder;
+	}
+
+	public static DashboardApiBuilder UseCommonAuthHandler(this DashboardApiBuilder builder)
+	{
+		// Every dashboard API request built from this builder gets its auth header from the shared handler.
 		builder.WithAuthHeaderHandler(AuthHandlerService.HandleAuthHeader);
 		return builder;
 	}

@@ -31,18 +31,24 @@ public static class TabItemHelper
             {
                 continue;
             }
-            // Every file type without a case here throws, even when the files before it were fine.
-            var tabType = file.Type switch
+            // File types no tab shows (BTL, EJB, part lists, ...) get no tab.
+            Type? tabType = file.Type switch
             {
-                DesignFileType.Pdf => typeof(ViewModels.Tabs.PdfTabViewModel),
-                DesignFileType.Ipd => typeof(ViewModels.Tabs.PdfTabViewModel),
-                DesignFileType.BuildingPermits => typeof(ViewModels.Tabs.PdfTabViewModel),
-                DesignFileType.Readme => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.PanelDrawing => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.BundleLayout => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.RoofFloorPanelDrawing => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.BuildingGeneralPdf => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.BuildingDetails => typeof(ViewModels.Tabs.PdfTabViewModel),
+                DesignFileType.ClosedWallDrawing => typeof(ViewModels.Tabs.PdfTabViewModel),
                 DesignFileType.Unknown => typeof(ViewModels.Tabs.PdfTabViewModel),
-                DesignFileType.Ifc => typeof(Common.ViewModels.Tabs.IfcTabViewModel),
-                DesignFileType.Cdt => typeof(Common.ViewModels.Tabs.CdtTabViewModel),
-                _ => throw new NotImplementedException()
+                DesignFileType.IFC => typeof(ViewModels.Tabs.IfcTabViewModel),
+                DesignFileType.CDT => typeof(ViewModels.Tabs.CdtTabViewModel),
+                _ => null
             };
+            if (tabType == null)
+            {
+                continue;
+            }
 
             // Only the first file with a given name gets a tab; later files with the same name are
             // dropped.

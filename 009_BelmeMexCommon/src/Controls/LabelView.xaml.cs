@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using BelmeMex.Common.ViewModels;
-using ProductionDashboard.API.Core.Models;
+using Torvevel.ParaMeter.API.Models.Units;
 using System.Windows.Controls;
 
 namespace BelmeMex.Common.Controls
@@ -19,7 +19,7 @@ namespace BelmeMex.Common.Controls
             InitializeComponent();
         }
 
-        public LabelView(PanelModel panel) : this()
+        public LabelView(UnitModel panel) : this()
         {
             // All label bindings resolve against this view model.
             DataContext = new LabelViewModel(panel);

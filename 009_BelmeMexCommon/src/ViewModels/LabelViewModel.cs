@@ -1,5 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
-using ProductionDashboard.API.Core.Models;
+using Torvevel.ParaMeter.API.Models.Units;
 using QRCoder;
 using QRCoder.Xaml;
 using System.Text.Json;
@@ -25,7 +25,7 @@ namespace BelmeMex.Common.ViewModels
         [ObservableProperty]
         private DrawingImage _qRCode;
 
-        public LabelViewModel(PanelModel panel)
+        public LabelViewModel(UnitModel panel)
         {
             Project = panel.ProjectName;
             Panel = panel.Name;
@@ -42,14 +42,14 @@ namespace BelmeMex.Common.ViewModels
             QRCode = qrcode.GetGraphic(20);
         }
 
-        private string GeneratePanelQrCodeString(PanelModel panel)
+        internal static string GeneratePanelQrCodeString(UnitModel panel)
         {
             PanelQrCode qrCode = new PanelQrCode();
             qrCode.Bundle = panel.BundleName;
             qrCode.Name = panel.Name;
             qrCode.Company = "Contoso Fabrication Co";
             qrCode.Id = panel.Id;
-            return JsonSerializer.Serialize(panel);
+            return JsonSerializer.Serialize(qrCode);
         }
     }
 }

@@ -37,14 +37,14 @@ namespace BelmeMex.Common.ViewModels.Tabs
         /// A stage counts as done when at least one event of its type exists; duplicate events
         /// change nothing and an empty event list shows every stage as not done.
         /// </summary>
-        public bool AirtightCompleted => UnitModel.Events.Any(x => x.Type == EventType.Air);
-        public bool CelluloseCompleted => UnitModel.Events.Any(x => x.Type == EventType.Cell);
-        public bool FlashingCompleted => UnitModel.Events.Any(x => x.Type == EventType.Flashing);
-        public bool SheathingCompleted => UnitModel.Events.Any(x => x.Type == EventType.Sheathing);
-        public bool SidingCompleted => UnitModel.Events.Any(x => x.Type == EventType.Siding);
-        public bool WindowPrepCompleted => UnitModel.Events.Any(x => x.Type == EventType.WinPrep);
-        public bool WindowsCompleted => UnitModel.Events.Any(x => x.Type == EventType.Windows);
-        public bool PanelCompleted => UnitModel.Events.Any(x => x.Type == EventType.PanelComplete);
+        public bool AirtightCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallAirtight);
+        public bool CelluloseCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallCellulose);
+        public bool FlashingCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallFlashing);
+        public bool SheathingCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallSheathing);
+        public bool SidingCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallSiding);
+        public bool WindowPrepCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallWindowPrep);
+        public bool WindowsCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallWindows);
+        public bool PanelCompleted => UnitModel.Events.Any(x => x.Type == EventType.ClosedWallCompleted);
 
         public void OnCreate(object parameter)
         {

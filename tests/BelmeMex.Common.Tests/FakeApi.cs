@@ -11,6 +11,7 @@ namespace BelmeMex.Common.Tests;
 internal sealed class FakeApi : HttpMessageHandler
 {
     public Dictionary<string, string> Responses { get; } = new();
+    public Dictionary<string, byte[]> Files { get; } = new();
     public List<string> Requests { get; } = new();
 
     public IParaMeterHmiClient Client => RestService.For<IParaMeterHmiClient>(new HttpClient(this) { BaseAddress = new Uri("http://127.0.0.1") });
@@ -21,7 +22,9 @@ internal sealed class FakeApi : HttpMessageHandler
         Requests.Add(path);
         var response = Responses.TryGetValue(path, out var json)
             ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(json, Encoding.UTF8, "application/json") }
-            : new HttpResponseMessage(HttpStatusCode.NotFound);
+            : Files.TryGetValue(path, out var bytes)
+                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new ByteArrayContent(bytes) }
+                : new HttpResponseMessage(HttpStatusCode.NotFound);
         response.RequestMessage = request;
         return Task.FromResult(response);
     }

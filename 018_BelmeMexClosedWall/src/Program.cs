@@ -1,12 +1,14 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
-using BelmeMex.Auxiliary;
-using BelmeMex.Auxiliary.Services;
-using BelmeMex.Auxiliary.ViewModels;
-using BelmeMex.Auxiliary.Views;
+using Microsoft.Extensions.Logging;
+using BelmeMex.ClosedWall.Services;
+using BelmeMex.ClosedWall.ViewModels;
+using BelmeMex.ClosedWall.ViewModels.Dialogs;
+using BelmeMex.ClosedWall.Views;
+using BelmeMex.ClosedWall.Views.Dialogs;
+using BelmeMex.ClosedWall.Views.Tabs;
 using BelmeMex.Common.Services;
-using BelmeMex.Auxiliary.Dictionaries;
 using BelmeMex.Common;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.ViewModels.Tabs;
@@ -24,20 +26,11 @@ using Torvevel.Desktop.Updates.Velopack;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Views;
 using Torvevel.ParaMeter.API.Client;
+using Torvevel.ParaMeter.HMI.API;
 using System.Net.Http;
 using System.Text.Json;
 using System.Windows;
 using Velopack;
-using BelmeMex.Auxiliary.Dictionaries.Converters;
-using BelmeMex.Auxiliary.Dictionaries.Group;
-using BelmeMex.Auxiliary.Dictionaries.Areas;
-using BelmeMex.Auxiliary.Dictionaries.Headers;
-using BelmeMex.Auxiliary.Dictionaries.Panels;
-using BelmeMex.Auxiliary.Dictionaries.Primary;
-using BelmeMex.Common.Dictionaries;
-using BelmeMex.Auxiliary.Dictionaries.Buttons;
-using BelmeMex.Common.Components.Buttons.Controls;
-using BelmeMex.Auxiliary.Dictionaries.Styles;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using Sentry.Extensions.Logging;
@@ -100,7 +93,7 @@ public static class Program
                 services.AddHmiFramework();
                 services.AddHmiCommon();
 
-                // we don't configure custom azure ad details for aux, just use the default
+                // we don't configure custom azure ad details for closed wall, just use the default
                 services.AddDefaultAzureAd(context.Configuration.GetSection("AzureAD"));
 
                 services.ConfigureTorvevelMvvmDefaults(false);
@@ -111,8 +104,16 @@ public static class Program
                     pages.Add<TabletSettingsPageViewModel, TabletSettingsPage>(ServiceLifetime.Transient);
                     pages.Add<MaterialRequestsPageViewModel, MaterialRequestsPage>(ServiceLifetime.Transient);
                     pages.Add<CreateMaterialRequestDialogViewModel, CreateMaterialRequestDialog>(ServiceLifetime.Transient);
-                    pages.Add<MainPageViewModel, MainPage>(ServiceLifetime.Transient);
+                    pages.Add<WelcomePageViewModel, WelcomePage>(ServiceLifetime.Transient);
                     pages.Add<SignInDialogViewModel, SignInDialogPage>(ServiceLifetime.Transient);
+                    pages.Add<ProjectLevelViewModel, ProjectLevelPage>(ServiceLifetime.Transient);
+                    pages.Add<PanelLevelViewModel, PanelLevelPage>(ServiceLifetime.Transient);
+                    pages.Add<RoofFloorPanelPageViewModel, RoofPanelPage>(ServiceLifetime.Transient);
+                    pages.Add<TableManagerViewModel, TableManagerPage>(ServiceLifetime.Transient);
+                    pages.Add<TableViewerViewModel, TableViewerPage>(ServiceLifetime.Transient);
+                    pages.Add<UpdateCompletionDialogViewModel, UpdateCompletionDialog>(ServiceLifetime.Transient);
+                    pages.Add<MoveUnitsDialogPageViewModel, MoveUnitsDialogPage>(ServiceLifetime.Transient);
+                    pages.Add<UpdateTableUnitDialogViewModel, UpdateTableUnitDialogPage>(ServiceLifetime.Transient);
                 });
 
                 // Tab view models are transient as well, so each opened tab holds its own state.
@@ -125,7 +126,12 @@ public static class Program
                     builder.Add<CdtTabViewModel, CdtTab>(ServiceLifetime.Transient);
                     builder.Add<PhotosTabViewModel, PhotosTab>(ServiceLifetime.Transient);
                     builder.Add<RoofFloorPanelTabViewModel, RoofFloorPanelTab>(ServiceLifetime.Transient);
+                    builder.Add<UnitLevelViewModel, UnitLevelTab>(ServiceLifetime.Transient);
+                    builder.Add<ProjectLevelViewModel, ProjectLevelTab>(ServiceLifetime.Transient);
                 });
+
+                // One hub connection for the whole program, started by the welcome page.
+                services.AddSingleton<ClosedWallSignalRService>();
 
                 services.AddParaMeterHmiEventsClient(builder =>
                 {
@@ -158,9 +164,11 @@ public static class Program
                             return Task.CompletedTask;
                         };
                         conf.ApiEndpoint = API_ENDPOINT;
-                        conf.HmiType = "Auxiliary";
+                        conf.HmiType = "ClosedWall";
                     });
                 });
+
+                services.AddParaMeterHmi(builder => builder.WithEndpoint(API_ENDPOINT).UseCommonAuthHandler());
 
                 services.AddParaMeterApi(builder => {
                     builder.WithEndpoint(API_ENDPOINT).UseCommonAuthHandler();

@@ -18,6 +18,7 @@ using BelmeMex.Common.Services;
 using BelmeMex.Framework;
 using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Client;
+using Torvevel.ParaMeter.HMI.API;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
@@ -79,6 +80,7 @@ public static class Program
                     builder.AddEventLog();
                     builder.AddDebug();
                     builder.AddConsole();
+                    builder.AddSentry();
                 });
 
                 services.AddTorvevelVelopackUpdater(context.Configuration.GetSection("Velopack"));
@@ -140,6 +142,8 @@ public static class Program
                         conf.HmiType = "Auxiliary";
                     });
                 });
+
+                services.AddParaMeterHmi(builder => builder.WithEndpoint(API_ENDPOINT).UseCommonAuthHandler());
 
                 services.AddParaMeterApi(
                     builder =>

@@ -5,7 +5,7 @@ using System;
 namespace BelmeMex.ClosedWall.Messages
 {
     /// <summary>
-    /// Carries a string paired with a DateTime.
+    /// Carries the id of the panel that was left and the time it was selected.
     /// </summary>
-    public class UpdateTimeMessage(ValueTuple<String, DateTime> value) : ValueChangedMessage<ValueTuple<String, DateTime>>(value) { }
+    public class UpdateTimeMessage((String Id, DateTime Start) value) : ValueChangedMessage<(String Id, DateTime Start)>(value) { }
 }

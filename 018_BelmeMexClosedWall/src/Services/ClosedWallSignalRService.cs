@@ -4,10 +4,13 @@ using System.Windows;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.Http.Connections.Client;
 using Microsoft.AspNetCore.SignalR.Client;
+using Microsoft.Extensions.DependencyInjection;
 using BelmeMex.ClosedWall.Messages;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
 using BelmeMex.Framework;
+using Torvevel.ParaMeter.API.Models;
+using Torvevel.ParaMeter.Common;
 
 namespace BelmeMex.ClosedWall.Services;
 
@@ -48,6 +51,8 @@ public class ClosedWallSignalRService
                 options.AccessTokenProvider = AuthHandlerService.GetAccessToken;
             })
             .WithAutomaticReconnect(new FrameworkSignalRRetryPolicy())
+            // Units in a table layout arrive as their own unit model types, as from the API.
+            .AddJsonProtocol(o => o.PayloadSerializerOptions.RegisterParaMeterApiJsonModelConverters())
             .Build();
 
         // The three lifecycle events all forward the current State, so listeners read Connected,
@@ -61,6 +66,17 @@ public class ClosedWallSignalRService
         _hubConnection.On<string>("panel-updated", (panelId) =>
         {
             WeakReferenceMessenger.Default.Send(new PanelUpdated(panelId));
+        });
+
+        _hubConnection.On<TableLayoutModel>(ServerSideEvents.HMI.ClosedWalls.TABLE_LAYOUT_UPDATED, (layout) =>
+        {
+            WeakReferenceMessenger.Default.Send(new TableLayoutUpdated(layout));
+        });
+
+        // A cleared layout is an empty one: every table shows no units.
+        _hubConnection.On(ServerSideEvents.HMI.ClosedWalls.TABLE_LAYOUT_CLEARED, () =>
+        {
+            WeakReferenceMessenger.Default.Send(new TableLayoutUpdated(new TableLayoutModel()));
         });
 
         await _hubConnection.StartAsync();

@@ -3,7 +3,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Configuration;
-using Torvevel.Desktop.WPF.Extensions;
+using Torvevel.Desktop.WPF;
 using Torvevel.Desktop.WPF.Messages;
 using Torvevel.Desktop.WPF.Models;
 using Torvevel.Desktop.WPF.Mvvm;
@@ -21,6 +21,7 @@ using BelmeMex.Common.ViewModels.Tabs;
 using BelmeMex.Framework;
 using BelmeMex.Framework.Dialogs;
 using BelmeMex.Framework.Models;
+using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.API.Models.Units;
 using Torvevel.ParaMeter.Common;
@@ -50,8 +51,8 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
         // Tab contents follow SelectedPanel, so every selection change rebuilds the tab list.
         PropertyChanged += OnPropertyChanged;
         // This instance also receives its own UpdateTimeMessage, sent when the selection changes,
-        // and posts the time itself.
-        WeakReferenceMessenger.Default.Register<UpdateTimeMessage>(this);
+        // and posts the time itself; PanelUpdated and connection changes arrive the same way.
+        WeakReferenceMessenger.Default.RegisterAll(this);
         // This starts from the service's current state. Later changes arrive through
         // SignalrConnectionStateChanged.
         SignalrDisconnected = !signalrService.SignalRConnected;
@@ -106,7 +107,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
         DesignFileType[]? hiddenFiles = null;
         if (_hideCdtFiles)
         {
-            hiddenFiles = [DesignFileType.CdtCustomDnc];
+            hiddenFiles = [DesignFileType.CDT];
         }
 
         // Each design-file tab carries the id of the panel that owns the file. Contained panels
@@ -163,7 +164,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
         this._refreshing = true;
 
         State.Loading = true;
-        var panels = await _api.GetProjectUnitsByType(App.CurrentProjectId, UnitType.ClosedWallPanel);
+        var panels = await _api.GetProjectUnitsByType(App.CurrentProjectId, UnitType.ClosedWall);
         if (panels.Error == null && panels.Content != null)
         {
             UpdatePanels(panels.Content.OfType<ClosedWallUnitModel>());
@@ -180,12 +181,13 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
     private void UpdatePanels(IEnumerable<ClosedWallUnitModel> newPanels)
     {
         var previouslySelectedPanel = SelectedPanel;
+        // Taken before the panel is cleared, since clearing the panel empties the tabs.
+        var previouslySelectedTab = SelectedTab;
         // Clearing and then restoring the selection goes through OnSelectedPanelChanged. Each
         // refresh therefore posts the time spent so far on the selected panel and restarts its
         // clock.
         SelectedPanel = null;
 
-        var previouslySelectedTabType = SelectedTab?.GetType();
         SelectedTab = null;
 
         foreach (var x in newPanels)
@@ -226,9 +228,10 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
             // list.
             SelectedPanel = Panels.FirstOrDefault(x => x.Id == previouslySelectedPanel.Id);
 
-            if (previouslySelectedTabType != null)
+            // Every tab is a ViewModelTab, so tabs are told apart by their view model and header.
+            if (previouslySelectedTab != null)
             {
-                SelectedTab = Tabs.FirstOrDefault(x => x.GetType() == previouslySelectedTabType);
+                SelectedTab = Tabs.FirstOrDefault(x => x.ViewModelType == previouslySelectedTab.ViewModelType && x.Header == previouslySelectedTab.Header);
             }
         }
     }
@@ -265,7 +268,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
             DeviceId = _deviceTracking!.DeviceInfo!.Id,
             Duration = duration,
             Station = _deviceTracking.DeviceInfo.Location,
-            Type = EventType.ClosedWallCdtAssembler
+            Type = EventType.ClosedWallTimeEntry
         });
     }
 
@@ -317,7 +320,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
             var part = new StreamPart(photo.Output, $"file.png");
             var result = await _api.AddUnitPhoto(
                 SelectedPanel.Id,
-                PhotoType.ProductionReview,
+                PhotoType.QA,
                 null,
                 FactoryClock.Now.DateTime,
                 photo.Description,

@@ -6,6 +6,7 @@ using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
+using Microsoft.AspNetCore.SignalR.Client;
 using Torvevel.Desktop.Hosting;
 using Torvevel.Desktop.WPF;
 using BelmeMex.ClosedWall.Messages;
@@ -68,6 +69,7 @@ namespace BelmeMex.ClosedWall.ViewModels
 
         [ObservableProperty]
         [NotifyCanExecuteChangedFor(nameof(TakePhotoCommand))]
+        [NotifyCanExecuteChangedFor(nameof(UpdateCompletionCommand))]
         private HmiRoofFloorPanelModel _selectedPanel;
 
         public ObservableCollection<HmiRoofFloorPanelModel> Panels
@@ -91,6 +93,8 @@ namespace BelmeMex.ClosedWall.ViewModels
             _windowManager = windowManager;
 
             PropertyChanged += OnPropertyChanged;
+            // PanelUpdated and connection changes arrive through Receive.
+            WeakReferenceMessenger.Default.RegisterAll(this);
             SignalrDisconnected = !signalrService.SignalRConnected;
         }
 
@@ -238,7 +242,7 @@ namespace BelmeMex.ClosedWall.ViewModels
 				}
 
                 // Ensure ordering
-                var i = Panels.ToList();
+                var i = Panels.OrderBy( x => x.Name ).ToList();
                 for( var j = 0; j < i.Count; j++ )
                 {
                     var oldIndex = Panels.IndexOf( i[j] );
@@ -289,6 +293,7 @@ namespace BelmeMex.ClosedWall.ViewModels
 
         public void Receive(SignalrConnectionStateChanged message)
         {
+            SignalrDisconnected = message.Value != HubConnectionState.Connected;
         }
 
         [RelayCommand(CanExecute = nameof(AllowPanelButtons))]
@@ -300,7 +305,7 @@ namespace BelmeMex.ClosedWall.ViewModels
             var dialogHelper = new DialogHelper();
             var result = dialogHelper.ShowCameraDialog();
             // A null Output means no photo was taken, so nothing is uploaded.
-            if( result.Output == null )
+            if( result?.Output == null )
                 return;
 
             // Upload the photo
@@ -311,7 +316,7 @@ namespace BelmeMex.ClosedWall.ViewModels
             var stream = new StreamPart( result.Output, "file.png" );
             var uploadTask = await _api.AddUnitPhoto(
                 SelectedPanel.Id,
-                PhotoType.Geometry,
+                PhotoType.General,
                 null,
                 FactoryClock.Now.DateTime,
                 result.Description,

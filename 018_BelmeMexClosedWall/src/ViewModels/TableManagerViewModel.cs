@@ -15,6 +15,7 @@ using BelmeMex.ClosedWall.ViewModels.Dialogs;
 using BelmeMex.Common;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.API.Models.Units;
@@ -125,15 +126,15 @@ public partial class TableManagerViewModel : ObservableObject, IRecipient<TableL
     /// </summary>
     private void Update(TableLayoutModel model)
     {
-        Table1 = TableModel.Create(model, Station.Table1);
-        Table2 = TableModel.Create(model, Station.Table2);
-        F2Table1 = TableModel.Create(model, Station.F2Table1);
-        F2Table2 = TableModel.Create(model, Station.F2Table2);
-        F2Table3 = TableModel.Create(model, Station.F2Table3);
-        F1ShopFloor = TableModel.Create(model, Station.F1ShopFloor);
-        F2ShopFloor = TableModel.Create(model, Station.F2ShopFloor);
-        F1ShippingStaging = TableModel.Create(model, Station.F1ShippingStaging);
-        F2ShippingStaging = TableModel.Create(model, Station.F2ShippingStaging);
+        Table1 = TableModel.Create(model, Station.F1_Butterfly1);
+        Table2 = TableModel.Create(model, Station.F1_Butterfly2);
+        F2Table1 = TableModel.Create(model, Station.F2_Butterfly1);
+        F2Table2 = TableModel.Create(model, Station.F2_Butterfly2);
+        F2Table3 = TableModel.Create(model, Station.F2_Butterfly3);
+        F1ShopFloor = TableModel.Create(model, Station.F1_ClosedWallShopFloor);
+        F2ShopFloor = TableModel.Create(model, Station.F2_ClosedWallShopFloor);
+        F1ShippingStaging = TableModel.Create(model, Station.F1_ShipmentStaging);
+        F2ShippingStaging = TableModel.Create(model, Station.F2_ShipmentStaging);
     }
     public void Receive(TableLayoutUpdated message)
     {

@@ -16,7 +16,6 @@ using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Services;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
 using BelmeMex.Common;
-using BelmeMex.Common.Extensions;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
 using BelmeMex.Common.ViewModels.Tabs;
@@ -28,6 +27,7 @@ using BelmeMex.ClosedWall.ViewModels.Dialogs;
 using BelmeMex.Framework;
 using BelmeMex.Framework.Dialogs;
 using BelmeMex.Framework.Models;
+using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.API.Models.Units;
@@ -75,9 +75,9 @@ namespace BelmeMex.ClosedWall.ViewModels
             // change, including the first one set by OnCreate.
             PropertyChanged += OnPropertyChanged;
             
-            // Only UpdateTimeMessage is registered here. The SignalrConnectionStateChanged and
-            // PanelUpdated handlers get no messages from this constructor.
-            WeakReferenceMessenger.Default.Register<UpdateTimeMessage>(this);
+            // UpdateTimeMessage, SignalrConnectionStateChanged and PanelUpdated all arrive through
+            // Receive.
+            WeakReferenceMessenger.Default.RegisterAll(this);
 
             // Seeds the flag from the current connection state, because a state change message
             // sent before this view model existed is never received.
@@ -104,9 +104,9 @@ namespace BelmeMex.ClosedWall.ViewModels
 
                     if (_hideCdtFiles)
                     {
-                        // With HideCdtFiles set in configuration, CommonDesignTable design files
+                        // With HideCdtFiles set in configuration, CDT design files
                         // are passed as hidden to every CreateTabsFor call below.
-                        hideTabs = [DesignFileType.CommonDesignTable];
+                        hideTabs = [DesignFileType.CDT];
                     }
                     
                     _logger?.LogDebug("Switching tab to {id}", SelectedPanel.Id);
@@ -214,7 +214,7 @@ namespace BelmeMex.ClosedWall.ViewModels
                     DeviceId = _deviceTracking.DeviceInfo.Id,
                     Duration = duration,
                     Station = _deviceTracking.DeviceInfo.Location,
-                    Type = EventType.Shop
+                    Type = EventType.ClosedWallTimeEntry
                 });
 
             if (response.Error is not null)
@@ -258,7 +258,7 @@ namespace BelmeMex.ClosedWall.ViewModels
                 
                 // The part is always named file.png, whatever the image format.
                 StreamPart file = new StreamPart(result.Output, "file.png");
-                var update = await _api.AddUnitPhoto(SelectedPanel.Id, PhotoType.Installed, null, FactoryClock.Now.DateTime, result.Description, file);
+                var update = await _api.AddUnitPhoto(SelectedPanel.Id, PhotoType.Progress, null, FactoryClock.Now.DateTime, result.Description, file);
 
                 if (update.Error is not null)
                 {

@@ -134,6 +134,7 @@ public partial class WelcomePageViewModel : ObservableObject, IRecipient<Signalr
 
 			// navigate using the new main navigation
 			App.CurrentProjectId = project.Id;
+			App.CurrentProjectName = project.Name;
 			// The menus are rebuilt and the project id stored before this runs. The chosen project
 			// is the navigation parameter.
 			_navigationService.NavigateTo<ProjectLevelViewModel>(project);

@@ -10,5 +10,7 @@ public partial class PanelLevelPage : Page
         // Child elements inherit this DataContext, so their bindings resolve against the view
         // model.
         DataContext = viewModel;
+        // The view model's Loaded command is run from here (no XAML behaviours).
+        Loaded += (_, _) => viewModel.LoadedCommand.Execute(null);
     }
 }

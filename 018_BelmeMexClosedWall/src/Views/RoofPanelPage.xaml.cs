@@ -12,5 +12,7 @@ public partial class RoofPanelPage : Page
     {
         InitializeComponent();
         DataContext = viewModel;
+        // The view model's Loaded command is run from here (no XAML behaviours).
+        Loaded += (_, _) => viewModel.LoadedCommand.Execute(null);
     }
 }

@@ -10,5 +10,7 @@ public partial class WelcomePage : Page
         InitializeComponent();
         // Bindings throughout this page resolve against the view model set here.
         DataContext = viewModel;
+        // The view model's Loaded command is run from here (no XAML behaviours).
+        Loaded += (_, _) => viewModel.LoadedCommand.Execute(null);
     }
 }

@@ -13,10 +13,16 @@ using System.ComponentModel;
 
 namespace BelmeMex.ClosedWall.ViewModels.Dialogs;
 
-public partial class MoveUnitsDialogPageViewModel : Desktop.WPF.Mvvm.ViewModels.BaseShellDialogViewModel, Desktop.WPF.Mvvm.ViewModels.INavigationAwareViewModel
+public partial class MoveUnitsDialogPageViewModel : Torvevel.Desktop.WPF.Mvvm.ViewModels.BaseShellDialogViewModel, Torvevel.Desktop.WPF.Mvvm.ViewModels.INavigationAwareViewModel
 {
 
 	private readonly IParaMeterHmiClient _api;
+
+	public MoveUnitsDialogPageViewModel(IParaMeterHmiClient api)
+	{
+		_api = api;
+		ButtonMode = Torvevel.Desktop.WPF.Mvvm.ViewModels.DialogButtonMode.OKCancel;
+	}
 
 
 	[ObservableProperty]
@@ -46,11 +52,12 @@ public partial class MoveUnitsDialogPageViewModel : Desktop.WPF.Mvvm.ViewModels.
 	{
 		// The caller gets this view model back and reads the final SourceItems and
 		// DestinationItems from it.
-		SetResult?.Invoke(new DialogResult(result: true, viewModel: this));
+		SetResult?.Invoke(new DialogResult(result: true, resultParameter: this));
 	}
 	public StateModel State { get; } = new StateModel();
 
-	public Station[] Tables { get; } = [Station.ClosedWall, Station.AutoInspector, Station.Triangulation];
+	public Station[] Tables { get; } = [Station.F1_Butterfly1, Station.F1_Butterfly2, Station.F2_Butterfly1, Station.F2_Butterfly2, Station.F2_Butterfly3,
+		Station.F1_ClosedWallShopFloor, Station.F2_ClosedWallShopFloor, Station.F1_ShipmentStaging, Station.F2_ShipmentStaging];
 
 	public ObservableCollection<UnitModel> SourceItems { get; } = new();
 	public ObservableCollection<UnitModel> DestinationItems { get; } = new();

@@ -8,6 +8,7 @@ using Torvevel.Desktop.WPF.Mvvm.Models;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
 using BelmeMex.ClosedWall.Models;
 using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.API.Models.Units;
@@ -17,7 +18,7 @@ using Torvevel.ParaMeter.HMI.API.Clients;
 
 namespace BelmeMex.ClosedWall.ViewModels.Dialogs;
 
-public partial class UpdateCompletionDialogViewModel : Desktop.WPF.Mvvm.ViewModels.BaseShellDialogViewModel, INavigationAwareViewModel
+public partial class UpdateCompletionDialogViewModel : Torvevel.Desktop.WPF.Mvvm.ViewModels.BaseShellDialogViewModel, INavigationAwareViewModel
 {
 	private readonly IParaMeterHmiClient _api;
 	private readonly IDeviceTrackingService _deviceTracking;
@@ -43,7 +44,10 @@ public partial class UpdateCompletionDialogViewModel : Desktop.WPF.Mvvm.ViewMode
 		_api = api;
 		_deviceTracking = deviceTracking;
 
-		ButtonMode = DialogButtonMode.OkCancel;
+		ButtonMode = DialogButtonMode.OKCancel;
+		// The shell's OK and Cancel buttons run these, so OK posts the event before closing.
+		OKCommand = OkCommand;
+		CloseCommand = CancelCommand;
 	}
 
 	[RelayCommand]
@@ -118,8 +122,8 @@ public partial class UpdateCompletionDialogViewModel : Desktop.WPF.Mvvm.ViewMode
 							throw new Exception("Unknown panel type!");
 						Panel = new ClosedWallPanelModel(cwp);
 						break;
-					case UnitType.Roof:
-					case UnitType.Floor:
+					case UnitType.RoofPanel:
+					case UnitType.FloorPanel:
 						Panel = new HmiRoofFloorPanelModel(par);
 						break;
 					default:
@@ -149,7 +153,7 @@ public partial class UpdateCompletionDialogViewModel : Desktop.WPF.Mvvm.ViewMode
 	/// <summary>
 	/// Offers the fixed steps for the panel's kind, minus every type already in its Events. Except
 	/// also drops duplicates. For example, a closed-wall panel that already records
-	/// ShuttleToDispatchCompleted is offered seven of the eight steps. A null panel leaves the list
+	/// ClosedWallSiding is offered seven of the eight steps. A null panel leaves the list
 	/// empty, and any other model type throws.
 	/// </summary>
 	partial void OnPanelChanged(ClosedWallHmiBaseUnitModel value)
@@ -164,31 +168,31 @@ public partial class UpdateCompletionDialogViewModel : Desktop.WPF.Mvvm.ViewMode
 			case ClosedWallPanelModel cwp:
 				var cwpPossible = new List<EventType>
 				{
-					EventType.ClosedWallUnitClosedWallHangingThicknessHeightCompleted,
-					EventType.ClosedWallUnitClosedWallPositionStackingActivityCompleted,
-					EventType.ClosedWallUnitClosedWallElectricalSensorsActivityCompleted,
-					EventType.ClosedWallUnitClosedWallInspectionStationActivityCompleted,
-					EventType.ClosedWallUnitClosedWallArchitecturalActivityCompleted,
-					EventType.ClosedWallUnitShuttleToDispatchCompleted,
-					EventType.ClosedWallUnitLiftedFromDispatchCompleted,
-					EventType.ClosedWallStackedQualityDefect
+					EventType.ClosedWallAirtight,
+					EventType.ClosedWallCellulose,
+					EventType.ClosedWallSheathing,
+					EventType.ClosedWallFlashing,
+					EventType.ClosedWallWindowPrep,
+					EventType.ClosedWallWindows,
+					EventType.ClosedWallSiding,
+					EventType.ClosedWallCompleted
 				};
 				CompletionTypes.AddAll(cwpPossible.Except(cwp.Model.Events.Select(y => y.Type)));
 				break;
 			case HmiRoofFloorPanelModel r:
-				// Roof and floor panels share the floor step list. Only the
-				// shuttle-to-triangulation step depends on Type.
-				var type = r.Type == UnitType.Roof ? EventType.RoofUnitShuttleToTriangulationStationCompleted : EventType.FloorUnitShuttleToTriangulationStationCompleted;
+				// Roof and floor panels share the roof/floor step list. Only the
+				// completed step depends on Type.
+				var type = r.Type == UnitType.RoofPanel ? EventType.RoofPanelCompleted : EventType.FloorPanelCompleted;
 
 				var rfPossible = new List<EventType>
 				{
-					EventType.FloorUnitInspectionActivityCompleted,
-					EventType.FloorUnitPositionedActivityCompleted,
-					EventType.FloorUnitElectricalSensorsCompleted,
-					EventType.FloorUnitFinalIspectionCompleted,
-					EventType.FloorUnitArchitecturalCompleted,
-					EventType.FloorUnitShuttleToDispatchCompleted,
-					EventType.FloorUnitLiftedFromDispatchCompleted,
+					EventType.RoofFloorAirtight,
+					EventType.RoofFloorLiftPointsInstaled,
+					EventType.RoofFloorCellulose,
+					EventType.RoofFloorBacking,
+					EventType.RoofFloorWoodFibre,
+					EventType.RoofFloorStrapping,
+					EventType.RoofFloorSheathing,
 					type
 				};
 				CompletionTypes.AddAll(rfPossible.Except(r.Model.Events.Select(y => y.Type)));

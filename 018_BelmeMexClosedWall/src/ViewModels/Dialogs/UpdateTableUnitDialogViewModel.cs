@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Data;
 using System.Windows.Threading;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -26,7 +27,7 @@ namespace BelmeMex.ClosedWall.ViewModels.Dialogs;
 /// </summary>
 public partial class UpdateTableUnitDialogViewModel : BaseShellDialogViewModel, INavigationAwareViewModel
 {
-    public Station[] Tables { get; } = EnumExtensions.GetValues<Station>();
+    public Station[] Tables { get; } = Enum.GetValues<Station>();
 
     /// <summary>
     /// The table station.
@@ -104,6 +105,21 @@ public partial class UpdateTableUnitDialogViewModel : BaseShellDialogViewModel, 
     /// </summary>
     [ObservableProperty]
     private UnitType _selectedUnitType;
+
+    public UpdateTableUnitDialogViewModel(IParaMeterHmiClient api)
+    {
+        _api = api;
+        AddedItems = new();
+        Items = new();
+        Projects = new();
+        State = new();
+        UnitTypes = [UnitType.ClosedWall, UnitType.RoofPanel, UnitType.FloorPanel];
+        SelectedUnitType = UnitType.ClosedWall;
+        // The search box filters the units offered through this view.
+        FilterView = CollectionViewSource.GetDefaultView(Items);
+        FilterView.Filter = FilterItem;
+        ButtonMode = DialogButtonMode.OKCancel;
+    }
 
     /// <annotation>
     /// Inheritdocs

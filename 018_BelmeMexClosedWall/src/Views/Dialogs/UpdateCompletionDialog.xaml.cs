@@ -1,5 +1,5 @@
 using System;
-using Torvevel.Desktop.WPF.Controls;
+using System.Windows.Controls;
 using Torvevel.ParaMeter.API.Models.Units;
 using Torvevel.ParaMeter.Common;
 using BelmeMex.ClosedWall.ViewModels.Dialogs;
@@ -7,7 +7,7 @@ using BelmeMex.ClosedWall.Models;
 
 namespace BelmeMex.ClosedWall.Views.Dialogs;
 
-public partial class UpdateCompletionDialog : HiTechWindow
+public partial class UpdateCompletionDialog : Page
 {
     private readonly UpdateCompletionDialogViewModel _viewModel;
 
@@ -15,21 +15,18 @@ public partial class UpdateCompletionDialog : HiTechWindow
     {
         InitializeComponent();
         this.DataContext = _viewModel = model;
-        
-        // Gives the view model a reference back to this window.
-        model.Dialog = this;
     }
 
     /// <summary>
-    /// Only TR, RoofTR and FloorTR are accepted; any other type throws and leaves Panel unchanged.
+    /// Only ClosedWall, RoofPanel and FloorPanel are accepted; any other type throws and leaves Panel unchanged.
     /// </summary>
     public void SetPanel(UnitModel panel)
     {
         switch (panel.Type)
         {
-            case UnitType.TR:
-                // A TR panel must also be a ClosedWallUnitModel, which ClosedWallPanelModel
-                // requires; a plain TR UnitModel throws.
+            case UnitType.ClosedWall:
+                // A ClosedWall panel must also be a ClosedWallUnitModel, which ClosedWallPanelModel
+                // requires; a plain ClosedWall UnitModel throws.
                 if (panel is ClosedWallUnitModel wall)
                 {
                     _viewModel.Panel = new ClosedWallPanelModel(wall);
@@ -39,8 +36,8 @@ public partial class UpdateCompletionDialog : HiTechWindow
                 {
                     throw new Exception("Unknown panel type!");
                 }
-            case UnitType.RoofTR:
-            case UnitType.FloorTR:
+            case UnitType.RoofPanel:
+            case UnitType.FloorPanel:
                 _viewModel.Panel = new HmiRoofFloorPanelModel(panel);
                 break;
             default:

@@ -23,9 +23,9 @@ public abstract class ClosedWallHmiBaseUnitModel : ObservableObject
     {
         return model.Type switch
         {
-            UnitType.ClosedWallPanel => new ClosedWallPanelModel((ClosedWallUnitModel)model),
-            UnitType.Roof => new HmiRoofFloorPanelModel(model),
-            UnitType.Floor => new HmiRoofFloorPanelModel(model),
+            UnitType.ClosedWall => new ClosedWallPanelModel((ClosedWallUnitModel)model),
+            UnitType.RoofPanel => new HmiRoofFloorPanelModel(model),
+            UnitType.FloorPanel => new HmiRoofFloorPanelModel(model),
             _ => throw new System.Exception("Invalid model type.")
         };
     }

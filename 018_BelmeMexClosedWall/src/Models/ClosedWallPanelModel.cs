@@ -32,9 +32,9 @@ namespace BelmeMex.ClosedWall.Models
         public string ProjectId { get => Model.ProjectId; }
         public string ProjectName { get => Model.ProjectName; }
         public string Name { get => Model.Name; }
-        public long Length { get => Model.Dimensions.Length; }
-        public long Height { get => Model.Dimensions.Height; }
-        public long Thickness { get => Model.Dimensions.Thickness; }
+        public long Length { get => Model.Dimensions.Value.Length; }
+        public long Height { get => Model.Dimensions.Value.Height; }
+        public long Thickness { get => Model.Dimensions.Value.Thickness; }
         public string BundleName { get => Model.BundleName; }
         /// <summary>
         /// Shown one-based: a stored BundleOrder of 0 displays as 1.

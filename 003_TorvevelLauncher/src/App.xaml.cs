@@ -1,4 +1,4 @@
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
 using Microsoft.Extensions.DependencyInjection;
 using Torvevel.Desktop.Registry;
 using Torvevel.Desktop.WPF;
@@ -38,6 +38,8 @@ namespace Torvevel.Launcher
             // FindResource throws when no resource has this key, and the cast throws unless the
             // resource is a TaskbarIcon.
             ApplicationIcon = (TaskbarIcon)FindResource("ApplicationNotifyIcon");
+            // A TaskbarIcon declared as a resource shows only once it is created.
+            ApplicationIcon.ForceCreate(false);
 
             // Panels get larger controls for touch screens.
             ThemeHelper.SwitchMeasurementStyle(Current, RegistryHelper.IsHmi() ? MeasurementStyle.Large : MeasurementStyle.Normal);

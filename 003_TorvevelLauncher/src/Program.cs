@@ -99,7 +99,7 @@ public static class Program
                        (context.Configuration.GetSection("InstallConfig"));
 
                 services
-                    .AddSingleton<SoftwareManagementService>();
+                    .AddHttpClient<SoftwareManagementService>();
 
                 services
                     .AddSingleton<ISoftwareInformationProvider,

@@ -2,7 +2,7 @@ using System.Text.Json;
 
 namespace Torvevel.Launcher.Models;
 
-public class SoftwareInformation
+public partial record SoftwareInformation
 {
     public SoftwareInformation(string localFolder, string updateServerFolder, string appName)
     {

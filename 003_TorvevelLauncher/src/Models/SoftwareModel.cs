@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NuGet.Versioning;
+using SemanticVersion = Velopack.SemanticVersion;
 using Torvevel.Launcher.Models;
 using Torvevel.Launcher.Services;
 using Torvevel.ParaMeter.Common;

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using Torvevel.Desktop.DI;
 using Torvevel.Desktop.IPC;
 using Torvevel.Launcher.Services;
 using System;
@@ -26,8 +25,8 @@ public class SingleInstanceIpcService : IpcServerService
                     
                 if(!RegistryHelper.IsHmi()){
                     
-                    var x = (Hardcodet.Wpf.TaskbarNotification.TaskbarIcon)((Application.Current.FindResource("ApplicationNotifyIcon")));
-                    x.ShowTrayPopup();
+                    var x = (H.NotifyIcon.TaskbarIcon)((Application.Current.FindResource("ApplicationNotifyIcon")));
+                    x.ShowTrayPopup(x.GetPopupTrayPosition());
                     return;
                 }
                 if(mainWind.Visibility==Visibility.Hidden)

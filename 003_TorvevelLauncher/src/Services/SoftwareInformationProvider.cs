@@ -19,7 +19,7 @@ public class SoftwareInformationProvider : ISoftwareInformationProvider
             _config.BaseInstallFolder = @"C:\Torvevel\";
         _software = new Dictionary<HmiSoftware, SoftwareInformation>()
         {
-            {HmiSoftware.Subcomponent, new SoftwareInformation(Path.Combine(_config.BaseInstallFolder, "apps", "subcomponent"), "subcomponent", "BelmeMex.Subcomponents") },
+            {HmiSoftware.Subcomponents, new SoftwareInformation(Path.Combine(_config.BaseInstallFolder, "apps", "subcomponent"), "subcomponent", "BelmeMex.Subcomponents") },
             {HmiSoftware.ClosedWall, new SoftwareInformation(Path.Combine(_config.BaseInstallFolder, "apps", "closedwall"), "closedwall", "BelmeMex.ClosedWall") },
             {HmiSoftware.HandBuild, new SoftwareInformation(Path.Combine(_config.BaseInstallFolder, "apps", "handbuild"), "handbuild", "BelmeMex.HandBuild") },
             {HmiSoftware.Outfeed, new SoftwareInformation(Path.Combine(_config.BaseInstallFolder, "apps", "outfeed"), "outfeed", "BelmeMex.Outfeed") },

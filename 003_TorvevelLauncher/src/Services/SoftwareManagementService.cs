@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Options;
-using NuGet.Versioning;
-using Torvevel.Desktop.DI;
+using SemanticVersion = Velopack.SemanticVersion;
 using Torvevel.Desktop.Updates;
 using Torvevel.Desktop.Updates.Velopack;
 using Torvevel.Launcher.Models;
@@ -116,7 +115,7 @@ public class SoftwareManagementService
         var progressHandler = new Progress<float>();
         progressHandler.ProgressChanged += (s, e) =>
         {
-            progress.Report($"Downloading... ({e * 100:N}% complete");
+            progress.Report($"Downloading... ({e * 100:N}% complete)");
         };
 
         using (var fs = new FileStream(downloadPath, FileMode.CreateNew, FileAccess.Write))
@@ -125,7 +124,7 @@ public class SoftwareManagementService
         }
         
         progress.Report("Extracting...");
-        ZipFile.ExtractToDirectory(downloadPath, software.LocalFolder);
+        ZipFile.ExtractToDirectory(downloadPath, software.LocalFolder, overwriteFiles: true);
 
         progress.Report("Install complete!");
         File.Delete(downloadPath);

@@ -1,7 +1,7 @@
 using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NuGet.Versioning;
+using SemanticVersion = Velopack.SemanticVersion;
 using Torvevel.Desktop;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;

@@ -30,7 +30,9 @@ public static class Program
         
         SentrySdk.Init(o =>
         {
-            o.Dsn = "<sentry-dsn>";
+            // An empty DSN keeps Sentry off until a real DSN replaces the placeholder.
+            const string dsn = "<sentry-dsn>";
+            o.Dsn = Uri.IsWellFormedUriString(dsn, UriKind.Absolute) ? dsn : "";
         });
 
         var builder = new TorvevelHostBuilder();

@@ -6,7 +6,7 @@ using Torvevel.ParaMeter.API.Models;
 namespace ParaMeter.TV.Converters
 {
     /// <summary>
-    /// Maps a weather condition to a packed SVG asset URI. Several conditions share one image, so
+    /// Maps a weather condition to a packed PNG asset URI. Several conditions share one image, so
     /// the pictures are coarser than the conditions.
     /// </summary>
     internal class WeatherIconConverter : IValueConverter
@@ -19,22 +19,22 @@ namespace ParaMeter.TV.Converters
             {
                 return icon switch
                 {
-                    WeatherIcon.ClearNight or WeatherIcon.MostlyClearNight => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/moon.svg"),
-                    WeatherIcon.PartlyCloudyNight or WeatherIcon.IntermittentCloudsNight or WeatherIcon.MostlyCloudyNight => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/moonpartlycloudy.svg"),
-                    WeatherIcon.HazySunshine or WeatherIcon.FogDay or WeatherIcon.FogNight => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/haze.svg"),
-                    WeatherIcon.Sunny or WeatherIcon.MostlySunny or WeatherIcon.PartlyCloudyDay or WeatherIcon.IntermittentCloudsDay or WeatherIcon.Hot or WeatherIcon.Cold => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/sun.svg"),
-                    WeatherIcon.MostlyCloudyDay => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/cloudsun.svg"),
-                    WeatherIcon.Cloudy or WeatherIcon.Dreary => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/cloud.svg"),
-                    WeatherIcon.Showers => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/lightrain.svg"),
-                    WeatherIcon.Rain or WeatherIcon.ChanceOfShowers or WeatherIcon.MostlyCloudyShowers => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/rain.svg"),
-                    WeatherIcon.Hail or WeatherIcon.ChanceOfSleet or WeatherIcon.FreezingRain => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/freezingrain.svg"),
-                    WeatherIcon.Thunderstorms => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/thunder.svg"),
-                    WeatherIcon.ChanceOfThunderstorm or WeatherIcon.SunnyThunderstorm => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/sunthunderstorm.svg"),
-                    WeatherIcon.WindyDay => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/wind.svg"),
-                    WeatherIcon.Snow or WeatherIcon.ChanceOfSnow => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/snow.svg"),
-                    WeatherIcon.Flurries or WeatherIcon.LightSnow or WeatherIcon.ChanceOfLightSnow => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/lightsnow.svg"),
-                    WeatherIcon.RainAndSnowMix => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/snowrain.svg"),
-                    _ => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/notavailable.svg")
+                    WeatherIcon.ClearMoon or WeatherIcon.MostlyClearMoon => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/moon.png"),
+                    WeatherIcon.PartlyCloudyMoon or WeatherIcon.IntermittentCloudsMoon or WeatherIcon.MostlyCloudyMoon => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/moonpartlycloudy.png"),
+                    WeatherIcon.HazySunshine or WeatherIcon.Fog or WeatherIcon.HazyMoonlight => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/haze.png"),
+                    WeatherIcon.Sunny or WeatherIcon.MostlySunny or WeatherIcon.PartlySunny or WeatherIcon.IntermittentClouds or WeatherIcon.Hot or WeatherIcon.Cold => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/sun.png"),
+                    WeatherIcon.MostlyCloudy => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/cloudsun.png"),
+                    WeatherIcon.Cloudy or WeatherIcon.Dreary => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/cloud.png"),
+                    WeatherIcon.Showers => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/lightrain.png"),
+                    WeatherIcon.Rain or WeatherIcon.PartlySunnyWShowers or WeatherIcon.MostlyCloudyWShowers => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/rain.png"),
+                    WeatherIcon.Ice or WeatherIcon.Sleet or WeatherIcon.FreezingRain => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/freezingrain.png"),
+                    WeatherIcon.Thunderstorms => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/thunder.png"),
+                    WeatherIcon.MostlyCloudyWThunderstorms or WeatherIcon.PartlySunnyWThunderstorms => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/sunthunderstorm.png"),
+                    WeatherIcon.Windy => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/wind.png"),
+                    WeatherIcon.Snow or WeatherIcon.MostlyCloudyWSnow => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/snow.png"),
+                    WeatherIcon.Flurries or WeatherIcon.MostlyCloudyWFlurries or WeatherIcon.PartlySunnyWFlurries => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/lightsnow.png"),
+                    WeatherIcon.RainAndSnow => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/snowrain.png"),
+                    _ => new Uri("pack://application:,,,/ParaMeter.TV;component/Assets/weticons/notavailable.png")
                 };
             }
             // A null icon gives no image, so the weather area stays empty until the first

@@ -48,18 +48,18 @@ namespace ParaMeter.TV.Models
         /// </summary>
         public void Set(TVInfoModel model)
         {
-            TotalPanelsProduced = model.Metrics?.GetCombinedMetric(ProductionCategory.HandBuilt, ProductionCategory.Machine)?.Count ?? 0;
+            TotalPanelsProduced = model.Metrics?.GetCombinedMetric(ProductionCategory.HandBuild, ProductionCategory.RobotLine)?.Count ?? 0;
             // Lengths arrive in millimetres and are shown as feet and inches; for example 3048 mm
             // becomes 10 feet 0 inches.
-            TotalFeetProduced = Length.FromMillimeters(model.Metrics?.GetCombinedMetric(ProductionCategory.HandBuilt, ProductionCategory.Machine)?.Length ?? 0).FeetInches.ToString();
-            MachinePanelsProduced = model.Metrics?.GetMetric(ProductionCategory.Machine)?.Count ?? 0;
-            MachineFeetProduced = Length.FromMillimeters(model.Metrics?.GetMetric(ProductionCategory.Machine)?.Length ?? 0).FeetInches.ToString();
-            HandFeetProduced = Length.FromMillimeters(model.Metrics?.GetMetric(ProductionCategory.HandBuilt)?.Length ?? 0).FeetInches.ToString();
-            HandPanelsProduced = model.Metrics?.GetMetric(ProductionCategory.HandBuilt)?.Count ?? 0;
-            // Length here comes from the combined-metric call with only Framing, while the count
+            TotalFeetProduced = Length.FromMillimeters(model.Metrics?.GetCombinedMetric(ProductionCategory.HandBuild, ProductionCategory.RobotLine)?.Length ?? 0).FeetInches.ToString();
+            MachinePanelsProduced = model.Metrics?.GetMetric(ProductionCategory.RobotLine)?.Count ?? 0;
+            MachineFeetProduced = Length.FromMillimeters(model.Metrics?.GetMetric(ProductionCategory.RobotLine)?.Length ?? 0).FeetInches.ToString();
+            HandFeetProduced = Length.FromMillimeters(model.Metrics?.GetMetric(ProductionCategory.HandBuild)?.Length ?? 0).FeetInches.ToString();
+            HandPanelsProduced = model.Metrics?.GetMetric(ProductionCategory.HandBuild)?.Count ?? 0;
+            // Length here comes from the combined-metric call with only ClosedWall, while the count
             // below uses the single-metric call.
-            ClosedWallFeetProduced = Length.FromMillimeters(model.Metrics?.GetCombinedMetric(ProductionCategory.Framing)?.Length ?? 0).FeetInches.ToString();
-            ClosedWallsProduced = model.Metrics?.GetMetric(ProductionCategory.Framing)?.Count ?? 0;
+            ClosedWallFeetProduced = Length.FromMillimeters(model.Metrics?.GetCombinedMetric(ProductionCategory.ClosedWall)?.Length ?? 0).FeetInches.ToString();
+            ClosedWallsProduced = model.Metrics?.GetMetric(ProductionCategory.ClosedWall)?.Count ?? 0;
         }
 
         /// <summary>

@@ -19,8 +19,8 @@ public partial class AverageTimeSlideViewModel(IParaMeterClient client) : Observ
     public async Task Refresh()
     {
         // Both stations are queried for the same factory-clock date, one after the other.
-        var framing = await client.GetAverageTimeInStationForDay((Station)4114, FactoryClock.Now.Date);
-        var rbc = await client.GetAverageTimeInStationForDay((Station)262162, FactoryClock.Now.Date);
+        var framing = await client.GetAverageTimeInStationForDay(Station.F1_Framing, FactoryClock.Now.Date);
+        var rbc = await client.GetAverageTimeInStationForDay(Station.F1_RobotCell, FactoryClock.Now.Date);
         // A missing response body leaves the value null rather than throwing.
         Framing = framing.Content?.Value;
         Rbc = rbc.Content?.Value;

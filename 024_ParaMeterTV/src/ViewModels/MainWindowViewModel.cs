@@ -140,16 +140,16 @@ public partial class MainWindowViewModel : ObservableObject
                 // Covers Monday through Thursday of the current factory-clock week.
                 var monday = Extensions.GetDateForDayOfWeek(FactoryClock.Now.Date, DayOfWeek.Monday);
                 var thursday = Extensions.GetDateForDayOfWeek(FactoryClock.Now.Date, DayOfWeek.Thursday);
-                var response = await _prodashAPI.GetScheduleForPeriod(monday, thursday, false);
+                var response = await _prodashAPI.GetScheduleForPeriod(monday, thursday, null, false);
                 if (response.Error == null)
                 {
                     if (response.Content != null)
                     {
-                        foreach (var project in response.Content)
+                        foreach (var projectId in response.Content.Select(x => x.ProjectId).Where(x => x != null).Distinct())
                         {
                             // One slide per scheduled project, appended after the fixed slides in
                             // response order.
-                            _slides.Add(new ProjectStatusSlide(new ProjectStatusViewModel(_prodashAPI, project.ProjectId)));
+                            _slides.Add(new ProjectStatusSlide(new ProjectStatusViewModel(_prodashAPI, projectId)));
                         }
                     }
                 }

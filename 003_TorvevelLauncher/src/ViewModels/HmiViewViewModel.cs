@@ -28,7 +28,9 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
     /// <summary>
     ///     The registered location of the current device.
     /// </summary>
-    [ObservableProperty] private Station? _registeredLocation;
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(Software))]
+    private Station? _registeredLocation;
 
     /// <summary>
     ///     The device.

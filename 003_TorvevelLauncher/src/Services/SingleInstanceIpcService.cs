@@ -26,7 +26,7 @@ public class SingleInstanceIpcService : IpcServerService
                 if(!RegistryHelper.IsHmi()){
                     
                     var x = (H.NotifyIcon.TaskbarIcon)((Application.Current.FindResource("ApplicationNotifyIcon")));
-                    x.ShowTrayPopup(x.GetPopupTrayPosition());
+                    x.ShowTrayPopup(H.NotifyIcon.TaskbarIcon.GetPopupTrayPosition());
                     return;
                 }
                 if(mainWind.Visibility==Visibility.Hidden)

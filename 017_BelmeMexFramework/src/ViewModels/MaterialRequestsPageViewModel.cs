@@ -2,6 +2,7 @@ using System;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Torvevel.ParaMeter.API.Client;
+using Torvevel.ParaMeter.API.Client.Extensions;
 using Torvevel.ParaMeter.API.Models.Material;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
@@ -56,7 +57,7 @@ public partial class MaterialRequestsPageViewModel : ObservableObject, INavigati
             {
                 MaterialRequests.Clear();
                 var ourLocation = _trackingService.DeviceInfo!.Location;
-                var toAdd = x.Content.Where(y => y.DeliveryLocation is FactoryLocationEntryModel b && b.Station.HasFlag(ourLocation));
+                var toAdd = x.Content.Where(y => y.DeliveryLocation is FactoryLocationEntryModel b && ourLocation.HasFlag(b.Station));
                 MaterialRequests.AddRange(toAdd);
             })
             .OnError(err =>

@@ -1,7 +1,7 @@
 using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using NuGet.Versioning;
+using SemanticVersion = Velopack.SemanticVersion;
 using Torvevel.Desktop;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
@@ -28,7 +28,9 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
     /// <summary>
     ///     The registered location of the current device.
     /// </summary>
-    [ObservableProperty] private Station? _registeredLocation;
+    [ObservableProperty]
+    [NotifyPropertyChangedFor(nameof(Software))]
+    private Station? _registeredLocation;
 
     /// <summary>
     ///     The device.

@@ -216,7 +216,31 @@ public enum Station : ulong
     [Description("F1 Outfeed")]
     [UnitAssignableStation]
     [MaterialRequestAssignableStation]
-    F1_Outfeed = F1 | 1UL << 33
+    F1_Outfeed = F1 | 1UL << 33,
+
+    [Description("Mezzanine HMI")]
+    MezzanineHmi = 1UL << 34,
+
+    [Description("Line 1 HMI")]
+    Line1Hmi = 1UL << 35,
+
+    [Description("Mezzanine 2 HMI")]
+    Mezzaine2Hmi = 1UL << 36,
+
+    [Description("Line 2 HMI")]
+    Line2Hmi = 1UL << 37,
+
+    [Description("Boiler Room HMI")]
+    BoilerRoomHmi = 1UL << 38,
+
+    [Description("Weigh Tablet HMI")]
+    WeighTabletHmi = 1UL << 39,
+
+    [Description("RA VTW HMI")]
+    RaVtwHmi = 1UL << 40,
+
+    [Description("IMIS 2AT HMI")]
+    IMIS2ATHmi = 1UL << 41
 }
 
 /// <summary>

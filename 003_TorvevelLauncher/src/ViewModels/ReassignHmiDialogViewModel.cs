@@ -22,17 +22,16 @@ public partial class ReassignHmiDialogViewModel : BaseShellDialogViewModel
         // The order of this list is the order the stations are offered in the dialog.
         Stations = new List<Station>
         {
-            Station.F1_Framing,
-            Station.F1_RobotCell,
-            Station.F1_SawStation,
-            Station.F1_Butterfies,
-            Station.F2_Butterfies,
-            Station.F1_ClosedWallShopFloor,
-            Station.F2_ClosedWallShopFloor,
-            Station.F2_TrussStation,
-            Station.F1_HandBuild,
-            Station.F1_Outfeed,
-            Station.F1_RoughOpening
+            Station.MezzanineHmi,
+            Station.Line1Hmi,
+            Station.MezzanineHmi,
+            Station.Mezzaine2Hmi,
+            Station.Line2Hmi,
+            Station.BoilerRoomHmi,
+            Station.WeighTabletHmi,
+            Station.RaVtwHmi,
+            Station.IMIS2ATHmi,
+            Station.BoilerRoomHmi
         };
 
         ButtonMode = DialogButtonMode.OKCancel;

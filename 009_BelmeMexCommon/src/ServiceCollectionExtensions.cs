@@ -2,7 +2,7 @@ using Torvevel.Desktop.WPF.Mvvm.Services;
 using BelmeMex.Common.Services;
 using Torvevel.Desktop.Auth.Entra;
 using Torvevel.ParaMeter.HMI.API;
-using Torvevel.ParaMeter.API;
+using Torvevel.ParaMeter.API.Client;
 using BelmeMex.Common.ViewModels.Tabs;
 using BelmeMex.Common.Views.Tabs;
 using System.Net.Http;

@@ -1,4 +1,5 @@
 using BelmeMex.Common.Services;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace BelmeMex.Common.Tests;
 
@@ -8,7 +9,7 @@ public class DeviceTrackingServiceTests
     private readonly List<string> _stored = new();
 
     private DeviceTrackingService Create(string? storedId, string? mac = "001122334455")
-        => new(_api.Client, null, () => storedId, _stored.Add, () => mac);
+        => new(new ServiceCollection().AddSingleton(_api.Client).BuildServiceProvider(), null, () => storedId, _stored.Add, () => mac);
 
     [Fact]
     public async Task StoredIdKnownToServer_IsUsedWithoutMacLookup()
@@ -47,5 +48,18 @@ public class DeviceTrackingServiceTests
 
         Assert.Null(service.DeviceInfo);
         Assert.Empty(_stored);
+    }
+
+    [Fact]
+    public async Task ProgramWithoutHmiClient_AsksTheParaMeterApi()
+    {
+        _api.Responses["/devices?macAddress=001122334455"] = """{"id":"dev-3"}""";
+        var services = new ServiceCollection().AddSingleton(_api.ApiClient).BuildServiceProvider();
+        var service = new DeviceTrackingService(services, null, () => null, _stored.Add, () => "001122334455");
+
+        await service.RefreshDeviceId();
+
+        Assert.Equal("dev-3", service.DeviceInfo?.Id);
+        Assert.Equal(["dev-3"], _stored);
     }
 }

@@ -1,12 +1,13 @@
 using System.Net;
 using System.Text;
 using Refit;
+using Torvevel.ParaMeter.API.Client;
 using Torvevel.ParaMeter.HMI.API.Clients;
 
 namespace BelmeMex.Common.Tests;
 
 /// <summary>
-/// The HMI client over a handler in the test: each request path gets the JSON set for it, or 404.
+/// The API clients over a handler in the test: each request path (and query) gets what is set for it, or 404.
 /// </summary>
 internal sealed class FakeApi : HttpMessageHandler
 {
@@ -16,9 +17,11 @@ internal sealed class FakeApi : HttpMessageHandler
 
     public IParaMeterHmiClient Client => RestService.For<IParaMeterHmiClient>(new HttpClient(this) { BaseAddress = new Uri("http://127.0.0.1") });
 
+    public IParaMeterClient ApiClient => RestService.For<IParaMeterClient>(new HttpClient(this) { BaseAddress = new Uri("http://127.0.0.1") });
+
     protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
-        var path = request.RequestUri!.AbsolutePath;
+        var path = request.RequestUri!.PathAndQuery;
         Requests.Add(path);
         var response = Responses.TryGetValue(path, out var json)
             ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(json, Encoding.UTF8, "application/json") }

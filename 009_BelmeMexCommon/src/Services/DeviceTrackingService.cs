@@ -1,6 +1,9 @@
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using Refit;
 using Microsoft.Win32;
 using Torvevel.Desktop;
+using Torvevel.ParaMeter.API.Client;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.HMI.API.Clients;
 using System;
@@ -10,11 +13,13 @@ namespace BelmeMex.Common.Services
 {
 	/// <summary>
 	/// Keeps the device this machine is registered as: the one of the id stored in the registry, else the
-	/// one of this machine's MAC address (whose id is then stored).
+	/// one of this machine's MAC address (whose id is then stored). It asks the HMI API where the program
+	/// registers it, else the ParaMeter API.
 	/// </summary>
 	public class DeviceTrackingService : IDeviceTrackingService
 	{
-		private readonly IParaMeterHmiClient _api;
+		private readonly Func<string, Task<IApiResponse<DeviceModel>>> _getById;
+		private readonly Func<string, Task<IApiResponse<DeviceModel>>> _getByMac;
 		private readonly ILogger<DeviceTrackingService>? _logger;
 		private readonly Func<string?> _readStoredId;
 		private readonly Action<string> _storeId;
@@ -22,15 +27,26 @@ namespace BelmeMex.Common.Services
 
 		public DeviceModel? DeviceInfo { get; private set; }
 
-		public DeviceTrackingService(IParaMeterHmiClient api, ILogger<DeviceTrackingService> logger)
-			: this(api, logger, ReadRegistryId, StoreRegistryId, DeviceIdProvider.GetMacAddress)
+		public DeviceTrackingService(IServiceProvider services, ILogger<DeviceTrackingService> logger)
+			: this(services, logger, ReadRegistryId, StoreRegistryId, DeviceIdProvider.GetMacAddress)
 		{
 		}
 
-		internal DeviceTrackingService(IParaMeterHmiClient api, ILogger<DeviceTrackingService>? logger,
+		internal DeviceTrackingService(IServiceProvider services, ILogger<DeviceTrackingService>? logger,
 			Func<string?> readStoredId, Action<string> storeId, Func<string?> getMacAddress)
 		{
-			_api = api;
+			var hmi = services.GetService<IParaMeterHmiClient>();
+			if (hmi != null)
+			{
+				_getById = hmi.GetDeviceInfoById;
+				_getByMac = hmi.GetDeviceInfoByMacAddress;
+			}
+			else
+			{
+				var api = services.GetRequiredService<IParaMeterClient>();
+				_getById = id => api.GetDevice(id: id);
+				_getByMac = mac => api.GetDevice(macAddress: mac);
+			}
 			_logger = logger;
 			_readStoredId = readStoredId;
 			_storeId = storeId;
@@ -42,7 +58,7 @@ namespace BelmeMex.Common.Services
 			var id = _readStoredId();
 			if (id is not null)
 			{
-				var byId = await _api.GetDeviceInfoById(id);
+				var byId = await _getById(id);
 				if (byId.Error is null && byId.Content is not null)
 				{
 					DeviceInfo = byId.Content;
@@ -64,7 +80,7 @@ namespace BelmeMex.Common.Services
 				return;
 			}
 
-			var byMac = await _api.GetDeviceInfoByMacAddress(mac);
+			var byMac = await _getByMac(mac);
 			if (byMac.Error is null && byMac.Content is not null)
 			{
 				DeviceInfo = byMac.Content;

@@ -34,7 +34,7 @@ public partial class ReassignHmiDialogViewModel : BaseShellDialogViewModel
             Station.BoilerRoomHmi
         };
 
-        ButtonMode = DialogButtonMode.OkCancel;
+        ButtonMode = DialogButtonMode.OKCancel;
     }
 
     public override void OK()

@@ -130,10 +130,16 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
 
     public void OnNavigatedFrom()
     {
+        // A page left in the navigation history stays alive: it must not post time or refresh for
+        // the page shown now.
+        WeakReferenceMessenger.Default.UnregisterAll(this);
     }
 
     public void OnNavigatedTo(object? parameter)
     {
+        // Shown again from the history.
+        if (!WeakReferenceMessenger.Default.IsRegistered<UpdateTimeMessage>(this))
+            WeakReferenceMessenger.Default.RegisterAll(this);
     }
 
     [RelayCommand]

@@ -1,4 +1,3 @@
-using System.Text.Json.Serialization;
 using System.Text.Json;
 
 using Torvevel.ParaMeter.API.Models.Assets;
@@ -10,7 +9,7 @@ namespace Torvevel.ParaMeter.API.Models.Converters;
 /// Reads any abstract AssetModel (such as FleetAssetModel) by picking the concrete asset class from its
 /// "assetType" or "AssetType" property.
 /// </summary>
-public class AssetTypeJsonConverter : JsonConverter<AssetModel>
+public class AssetTypeJsonConverter() : TypePropertyJsonConverter<AssetModel, AssetType>("assetType")
 {
 	/// <summary>
 	/// Only abstract types match, so concrete asset classes use default handling and do not come back
@@ -21,34 +20,22 @@ public class AssetTypeJsonConverter : JsonConverter<AssetModel>
 		return typeof(AssetModel).IsAssignableFrom(type) && type.IsAbstract;
 	}
 
-	public override AssetModel Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+	protected override Type GetValueType(AssetType type)
 	{
-		using JsonDocument jsonDocument = JsonDocument.ParseValue(ref reader);
-		JsonElement root = jsonDocument.RootElement;
-
-		if (!root.TryGetProperty("assetType", out JsonElement typeProperty) && !root.TryGetProperty("AssetType", out typeProperty))
-		{
-			throw new JsonException("Cannot determine type without type property.");
-		}
-
-		AssetType type = JsonSerializer.Deserialize<AssetType>(typeProperty, options);
-
 		// Only vehicles and trailers have an abstract base (FleetAssetModel). Any other type throws.
-		Type valueType = type switch
+		return type switch
 		{
 			AssetType.Vehicle => typeof(VehicleAssetModel),
 			AssetType.Trailer => typeof(TrailerAssetModel),
 			_ => throw new NotImplementedException()
 		};
-
-		return (AssetModel)JsonSerializer.Deserialize(root, valueType, options);
 	}
 
 	/// <summary>
-	/// Serializes by runtime type so that subclass properties are written.
+	/// The caller's options: the concrete classes do not match this converter.
 	/// </summary>
-	public override void Write(Utf8JsonWriter writer, AssetModel value, JsonSerializerOptions options)
+	protected override JsonSerializerOptions ValueOptions(JsonSerializerOptions options)
 	{
-		JsonSerializer.Serialize(writer, value, value.GetType(), options);
+		return options;
 	}
 }

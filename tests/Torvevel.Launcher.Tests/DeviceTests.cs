@@ -98,12 +98,15 @@ public class DeviceTests
         public void OpenSecondaryWindow<TVM>(ShowWindowOptions? options, object? parameter) where TVM : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
             => throw new NotSupportedException();
     }
+}
 
-    private sealed class Handler(Func<HttpRequestMessage, HttpResponseMessage> respond) : HttpMessageHandler
-    {
-        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-            => Task.FromResult(respond(request));
-    }
+/// <summary>
+/// Answers every request of an HttpClient in the test.
+/// </summary>
+internal sealed class Handler(Func<HttpRequestMessage, HttpResponseMessage> respond) : HttpMessageHandler
+{
+    protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        => Task.FromResult(respond(request));
 }
 
 /// <summary>

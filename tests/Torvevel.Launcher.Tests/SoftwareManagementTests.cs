@@ -73,10 +73,4 @@ public class SoftwareManagementTests : IDisposable
         Assert.Equal("2.0.0", service.GetInstalledVersion(HmiSoftware.Subcomponents)!.ToString());
         Assert.Empty(Directory.GetFiles(Path.Combine(_base, "temp")));
     }
-
-    private sealed class Handler(Func<HttpRequestMessage, HttpResponseMessage> respond) : HttpMessageHandler
-    {
-        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-            => Task.FromResult(respond(request));
-    }
 }

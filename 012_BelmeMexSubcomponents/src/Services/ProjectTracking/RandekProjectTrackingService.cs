@@ -40,8 +40,8 @@ public class RandekProjectTrackingService : IProjectTrackingService
     {
         await UpdateTrackingFile(x =>
         {
-            if (!x.CompletedComponents.Contains(componentId))
-                x.CompletedComponents.Add(componentId);
+            if (!x.CompletedComponents.Contains(Key(unitId, componentId)))
+                x.CompletedComponents.Add(Key(unitId, componentId));
         });
 
         WeakReferenceMessenger.Default.Send(new ComponentCompletedMessage(new ComponentCompletedMessageData()
@@ -68,12 +68,12 @@ public class RandekProjectTrackingService : IProjectTrackingService
 
     public async Task<bool> IsComponentCompleted(string unitId, string componentId)
     {
-        return (await ReadTrackingFile()).CompletedComponents.Contains(componentId);
+        return (await ReadTrackingFile()).CompletedComponents.Contains(Key(unitId, componentId));
     }
 
     public async Task RemoveCompletedComponent(string unitId, string componentId)
     {
-        await UpdateTrackingFile(x => x.CompletedComponents.Remove(componentId));
+        await UpdateTrackingFile(x => x.CompletedComponents.Remove(Key(unitId, componentId)));
 
         WeakReferenceMessenger.Default.Send(new ComponentCompletedMessage(new ComponentCompletedMessageData()
         {
@@ -122,7 +122,7 @@ public class RandekProjectTrackingService : IProjectTrackingService
                 })
                 .ToList();
 
-            components.ForEach(x => x.Completed = completed.Contains(x.UniqueId));
+            components.ForEach(x => x.Completed = completed.Contains(Key(panelId, x.UniqueId)));
             result.AddRange(components.OrderBy(x => x.Assembly.Position.X).Where(x => x.Components.Any()));
         }
 
@@ -150,6 +150,12 @@ public class RandekProjectTrackingService : IProjectTrackingService
     {
         return Path.GetDirectoryName(Path.Combine(_currentProjectFolder, unitId))!;
     }
+
+    /// <summary>
+    /// A completion is kept under its unit and component id, as the same component id may exist in
+    /// several units.
+    /// </summary>
+    private static string Key(string unitId, string componentId) => $"{unitId}|{componentId}";
 
     private string TrackingFilePath => Path.Combine(_currentProjectFolder, TrackingFileName);
 

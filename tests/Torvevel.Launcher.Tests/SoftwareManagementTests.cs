@@ -6,6 +6,10 @@ using Torvevel.Launcher.Models;
 using Torvevel.Launcher.Services;
 using Torvevel.ParaMeter.Common;
 
+// SoftwareInformationProvider keeps its table in a static field that each new provider replaces, so the
+// classes creating providers with other install folders must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Torvevel.Launcher.Tests;
 
 public class SoftwareManagementTests : IDisposable

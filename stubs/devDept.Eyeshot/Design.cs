@@ -38,7 +38,6 @@ namespace devDept.Eyeshot.Control
         public LightSettings Light8 { get; } = new();
 
         public event EventHandler<SelectionChangedEventArgs>? SelectionChanged;
-        public event EventHandler? WorkCompleted;
 
         public Workspace()
         {
@@ -65,7 +64,6 @@ namespace devDept.Eyeshot.Control
             {
                 reader.AddTo((Design)this);
             }
-            WorkCompleted?.Invoke(this, EventArgs.Empty);
             Invalidate();
         }
 
@@ -80,29 +78,12 @@ namespace devDept.Eyeshot.Control
 
     public class DisplayModeSettingsRendered
     {
-        public bool ShowEdges { get; }
-        public edgeColorMethodType EdgeColorMethod { get; }
-        public System.Drawing.Color EdgeColor { get; }
-        public float EdgeThickness { get; }
-        public float SilhouetteThickness { get; }
-        public silhouettesDrawingType SilhouettesDrawingMode { get; }
-        public shadowType ShadowMode { get; }
-        public realisticShadowQualityType RealisticShadowQuality { get; }
-
         public DisplayModeSettingsRendered(bool showEdges, edgeColorMethodType edgeColorMethod, System.Drawing.Color edgeColor,
             float edgeThickness, float silhouetteThickness, silhouettesDrawingType silhouettesDrawingMode = silhouettesDrawingType.LastFrame,
             bool smoothingAntiAliasing = false, shadowType shadowMode = shadowType.None, object? environment = null,
             bool useMaterials = false, bool showInternalWires = false, float planarShadowOpacity = 0f,
             realisticShadowQualityType realisticShadowQuality = realisticShadowQualityType.Medium)
         {
-            ShowEdges = showEdges;
-            EdgeColorMethod = edgeColorMethod;
-            EdgeColor = edgeColor;
-            EdgeThickness = edgeThickness;
-            SilhouetteThickness = silhouetteThickness;
-            SilhouettesDrawingMode = silhouettesDrawingMode;
-            ShadowMode = shadowMode;
-            RealisticShadowQuality = realisticShadowQuality;
         }
     }
 
@@ -141,12 +122,10 @@ namespace devDept.Eyeshot.Control
     public class SelectionChangedEventArgs : EventArgs
     {
         public IList<SelectedItem> AddedItems { get; }
-        public IList<SelectedItem> RemovedItems { get; }
 
-        public SelectionChangedEventArgs(IList<SelectedItem> addedItems, IList<SelectedItem> removedItems)
+        public SelectionChangedEventArgs(IList<SelectedItem> addedItems)
         {
             AddedItems = addedItems;
-            RemovedItems = removedItems;
         }
     }
 }

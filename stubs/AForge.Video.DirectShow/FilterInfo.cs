@@ -28,8 +28,6 @@ public class FilterInfoCollection : IEnumerable<FilterInfo>
     {
     }
 
-    public int Count => _filters.Count;
-
     public IEnumerator<FilterInfo> GetEnumerator() => _filters.GetEnumerator();
 
     IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

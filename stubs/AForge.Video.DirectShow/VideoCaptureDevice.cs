@@ -8,10 +8,7 @@ public class VideoCaptureDevice
 {
     public VideoCaptureDevice(string deviceMoniker)
     {
-        Source = deviceMoniker;
     }
-
-    public string Source { get; }
 
     public VideoCapabilities[] VideoCapabilities { get; } = [];
 

@@ -3,7 +3,6 @@ namespace MahApps.Metro.IconPacks;
 
 public enum PackIconModernKind
 {
-    None,
     Checkmark,
     Close
 }

@@ -53,12 +53,14 @@ public class WpfApplicationHost : IHost
     public Task StartAsync(CancellationToken cancellationToken = default) => _host.StartAsync(cancellationToken);
 
     /// <summary>
-    /// Stops the host once; later calls wait for the same stop.
+    /// Stops the host once; later calls wait for the same stop. Off the UI thread, as at start:
+    /// the first call comes from OnExit, and a hosted service's continuation posted to the
+    /// dispatcher then would never run, so Run would wait for ever.
     /// </summary>
     public Task StopAsync(CancellationToken cancellationToken = default)
     {
         lock (_host)
-            return _stopTask ??= _host.StopAsync(cancellationToken);
+            return _stopTask ??= Task.Run(() => _host.StopAsync(cancellationToken));
     }
 
     public void Dispose() => _host.Dispose();

@@ -1,5 +1,6 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 
 namespace Torvevel.Desktop.Hosting.Tests;
 
@@ -20,5 +21,38 @@ public class HostBuilderTests
 
         Assert.Equal("https://updates.test/app", host.Services.GetRequiredService<Marker>().UpdateUrl);
         Assert.Equal("https://updates.test/app", host.Services.GetRequiredService<IConfiguration>()["Velopack:UpdateUrl"]);
+    }
+
+    private class SlowStopService : IHostedService
+    {
+        public Task StartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+
+        // Its continuation goes to the caller's context, as 001's SignalR service's does.
+        public async Task StopAsync(CancellationToken cancellationToken) => await Task.Delay(50);
+    }
+
+    // A dispatcher that has shut down: what is posted to it never runs.
+    private class ShutDownDispatcherContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object? state)
+        {
+        }
+    }
+
+    [Fact]
+    public void AStopStartedOnTheUiThreadAtExitStillCompletes()
+    {
+        using var host = new TorvevelHostBuilder()
+            .ConfigureServices((_, services) => services.AddHostedService<SlowStopService>())
+            .Build();
+        host.StartAsync().GetAwaiter().GetResult();
+
+        // As OnExit does, then Run after the dispatcher is gone.
+        var previous = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(new ShutDownDispatcherContext());
+        _ = host.StopAsync();
+        SynchronizationContext.SetSynchronizationContext(previous);
+
+        Assert.True(host.StopAsync().Wait(TimeSpan.FromSeconds(10)));
     }
 }

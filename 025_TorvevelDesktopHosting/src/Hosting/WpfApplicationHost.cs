@@ -26,8 +26,7 @@ public class WpfApplicationHost : IHost
 
     /// <summary>
     /// Creates the App through the services, starts the hosted services, runs the application
-    /// until it exits, then stops and disposes the host. A host stopped from elsewhere shuts the
-    /// application down.
+    /// until it exits, then stops and disposes the host.
     /// </summary>
     public void Run()
     {
@@ -41,8 +40,6 @@ public class WpfApplicationHost : IHost
         // Started only now, as hosted services may use Application.Current; and off the UI
         // thread, so their continuations do not wait for a dispatcher that is gone at exit.
         Task.Run(() => StartAsync()).GetAwaiter().GetResult();
-        Services.GetRequiredService<IHostApplicationLifetime>().ApplicationStopping
-            .Register(() => app.Dispatcher.BeginInvoke(() => app.Shutdown()));
 
         app.Run();
 

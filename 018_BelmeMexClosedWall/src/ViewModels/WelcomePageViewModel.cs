@@ -66,6 +66,8 @@ public partial class WelcomePageViewModel : ObservableObject, IRecipient<Signalr
 	public async Task Loaded()
 	{
 		await _signalrService.Start();
+		// The first connect sends no state message; later changes arrive through Receive.
+		SignalrConnected = _signalrService.SignalRConnected;
 	}
 
 	/// <summary>

@@ -33,6 +33,7 @@ using System.Windows;
 using Velopack;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
+using Sentry;
 using Sentry.Extensions.Logging;
 using Microsoft.AspNetCore.SignalR.Client;
 using System;
@@ -89,6 +90,8 @@ public static class Program
             {
                 services.AddHostedService<SingleInstanceIpcService>();
                 services.AddLogging(l => l.AddSentry());
+                // The logging integration reports only through an initialised SDK; its DSN is in the Sentry section.
+                SentrySdk.Init(o => context.Configuration.GetSection("Sentry").Bind(o));
                 services.AddTorvevelVelopackUpdater(context.Configuration.GetSection("Velopack"));
                 services.AddHmiFramework();
                 services.AddHmiCommon();

@@ -24,6 +24,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using Velopack;
+using Sentry;
 
 namespace BelmeMex.Auxiliary;
 
@@ -82,6 +83,8 @@ public static class Program
                     builder.AddConsole();
                     builder.AddSentry();
                 });
+                // The logging integration reports only through an initialised SDK; its DSN is in the Sentry section.
+                SentrySdk.Init(o => context.Configuration.GetSection("Sentry").Bind(o));
 
                 services.AddTorvevelVelopackUpdater(context.Configuration.GetSection("Velopack"));
                 services.AddHmiFramework();

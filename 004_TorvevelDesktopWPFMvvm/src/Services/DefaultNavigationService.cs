@@ -51,8 +51,8 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
       if (CanGoBack && _frame is not null) {
         // Read before GoBack so OnNavigatedFrom reaches the view model of the page being left.
         var dataContext = _frame.GetDataContext();
-        _frame.GoBack();
         _lastParameterUsed = _parameterHistory.Count > 0 ? _parameterHistory.Pop() : null;
+        _frame.GoBack();
         if (dataContext is INavigationAwareViewModel view) {
           view.OnNavigatedFrom();
         }
@@ -115,8 +115,9 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
 
         if (dataContext is INavigationAwareViewModel frameDataContext) {
           _logger?.LogDebug("Invoking {type} OnNavigatedTo", nameof(INavigationAwareViewModel));
-          // ExtraData is the parameter that was passed to Frame.Navigate.
-          frameDataContext.OnNavigatedTo(e.ExtraData);
+          // ExtraData is the parameter that was passed to Frame.Navigate; a journal (back) navigation
+          // carries none, so the page gets the parameter it was shown with.
+          frameDataContext.OnNavigatedTo(e.NavigationMode == NavigationMode.Back ? _lastParameterUsed : e.ExtraData);
         }
         Navigated?.Invoke(sender, dataContext);
       }

@@ -22,6 +22,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
     private object? _lastParameterUsed;
     // The parameters of the pages in the back history, latest on top.
     private readonly Stack<object?> _parameterHistory = new();
+    private bool _goingBack;
 
     public DefaultNavigationService(IPageService pageService, ILogger<DefaultNavigationService>? logger = null) {
       _pageService = pageService;
@@ -52,6 +53,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
         // Read before GoBack so OnNavigatedFrom reaches the view model of the page being left.
         var dataContext = _frame.GetDataContext();
         _lastParameterUsed = _parameterHistory.Count > 0 ? _parameterHistory.Pop() : null;
+        _goingBack = true;
         _frame.GoBack();
         if (dataContext is INavigationAwareViewModel view) {
           view.OnNavigatedFrom();
@@ -117,8 +119,9 @@ namespace Torvevel.Desktop.WPF.Mvvm.Services {
           _logger?.LogDebug("Invoking {type} OnNavigatedTo", nameof(INavigationAwareViewModel));
           // ExtraData is the parameter that was passed to Frame.Navigate; a journal (back) navigation
           // carries none, so the page gets the parameter it was shown with.
-          frameDataContext.OnNavigatedTo(e.NavigationMode == NavigationMode.Back ? _lastParameterUsed : e.ExtraData);
+          frameDataContext.OnNavigatedTo(_goingBack ? _lastParameterUsed : e.ExtraData);
         }
+        _goingBack = false;
         Navigated?.Invoke(sender, dataContext);
       }
     }

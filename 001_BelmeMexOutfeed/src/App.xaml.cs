@@ -6,7 +6,7 @@ using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Models;
 using Torvevel.Desktop.WPF.Mvvm.Services;
 using BelmeMex.Common.Messages;
-using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using BelmeMex.Framework.ViewModels;
 using BelmeMex.Outfeed.ViewModels;
 using System.Net.Http;

@@ -10,16 +10,15 @@ using Torvevel.Desktop.Updates.Velopack;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Services;
 using Torvevel.Desktop.WPF.Mvvm.Views;
-using BelmeMex.ClosedWall.Services;
 using BelmeMex.Common;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
 using BelmeMex.Common.ViewModels.Tabs;
 using BelmeMex.Common.Views.Tabs;
 using BelmeMex.Framework;
-using BelmeMex.Framework.Clients;
 using BelmeMex.Framework.ViewModels;
 using BelmeMex.Framework.Views;
+using BelmeMex.Outfeed.Services;
 using BelmeMex.Outfeed.ViewModels;
 using BelmeMex.Outfeed.Views;
 using Torvevel.ParaMeter.HMI.API;
@@ -76,7 +75,9 @@ namespace BelmeMex.Outfeed
                 // Required for SingleInstance implementation.
                 services.AddHostedService<SingleInstanceIpcService>();
                 // Starts the hub connection together with the host and stops it on shutdown.
-                services.AddHostedService<OutfeedSignalRService>();
+                // One instance, so the home page can read the connection state the hosted service holds.
+                services.AddSingleton<OutfeedSignalRService>();
+                services.AddHostedService(provider => provider.GetRequiredService<OutfeedSignalRService>());
 
                 services.AddHmiFramework();
                 services.AddHmiCommon();
@@ -86,6 +87,9 @@ namespace BelmeMex.Outfeed
                 // Transient, so each sign-off dialog gets a fresh view model with its own document
                 // and state.
                 services.AddTransient<BundleSignoffDialogViewModel>();
+
+                services.Configure<OutfeedAppConfig>(context.Configuration.GetSection("OutfeedAppConfig"));
+                services.AddSingleton<IShopDrawingLocator, ShopDrawingLocator>();
 
                 services.ConfigureDefaultPageService(pages =>
                 {

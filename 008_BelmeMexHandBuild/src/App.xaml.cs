@@ -4,7 +4,7 @@ using Torvevel.Desktop.Hosting;
 using Torvevel.Desktop.WPF;
 using Torvevel.Desktop.WPF.Mvvm;
 using Torvevel.Desktop.WPF.Mvvm.Services;
-using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using BelmeMex.Framework.ViewModels;
 using BelmeMex.HandBuild.ViewModels;
 
@@ -26,7 +26,7 @@ public partial class App : TorvevelMvvmApplication
     {
         await _deviceTracking.RefreshDeviceId();
         // HMI station devices get the HMI measurement style; all other devices use Mim.
-        ThemeHelper.SwitchMeasurementStyle(Current, Desktop.Registry.RegistryHelper.IsHmi() ? MeasurementStyle.Hmi : MeasurementStyle.Mim);
+        ThemeHelper.SwitchMeasurementStyle(Current, Torvevel.Desktop.Registry.RegistryHelper.IsHmi() ? MeasurementStyle.Hmi : MeasurementStyle.Mim);
         Host.Services.GetService<INavigationService>()!.NavigateTo<WelcomePageViewModel>();
         // Menus are cleared before adding so only these entries appear, with no duplicates if
         // startup runs again.

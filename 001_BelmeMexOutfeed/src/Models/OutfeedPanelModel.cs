@@ -158,7 +158,7 @@ namespace BelmeMex.Outfeed.Models
         public async Task LoadCdtFile()
         {
             //Download cdt file if available
-            DesignFileModel? dfile = Panel!.DesignFiles.FirstOrDefault(x => x.Type == DesignFileType.Cdt);
+            DesignFileModel? dfile = Panel!.DesignFiles.FirstOrDefault(x => x.Type == DesignFileType.CDT);
             if (dfile != null)
             {
                 HttpResponseMessage file = await _api.GetUnitFileAttachment(Panel!.Id, dfile!.FileName);
@@ -205,7 +205,7 @@ namespace BelmeMex.Outfeed.Models
             if (Panel != null)
             {
                 //Check with signoff is last
-                BaseEventModel? last = Panel.Events.LastOrDefault(x => x.Type == EventType.WallPanelOutfeedSignedOff || x.Type == EventType.WallPanelOutfeedSignedOn || x.Type == EventType.WallPanelOutfeedUnsigned);
+                BaseEventModel? last = Panel.Events.LastOrDefault(x => x.Type == EventType.QualityControlPassed || x.Type == EventType.QualityControlNote || x.Type == EventType.QualityControlRejected);
                 if (last is WallPanelOutfeedSignOffEventModel model)
                 {
                     MeasurementsCorrect = model.MeasurementsCorrect;
@@ -220,7 +220,7 @@ namespace BelmeMex.Outfeed.Models
                     // SignOffTime is set only for a signed-off event. Sign-on and unsigned events
                     // clear it, which makes SignedOff false. The offset is dropped, so the value
                     // is the event's clock time.
-                    SignOffTime = model.Type == EventType.WallPanelOutfeedSignedOff ? model.Timestamp.DateTime : null;
+                    SignOffTime = model.Type == EventType.QualityControlPassed ? model.Timestamp.DateTime : null;
                 }
                 else if (last != null)
                 {

@@ -27,7 +27,8 @@ namespace BelmeMex.Outfeed.ViewModels
         /// <summary>
         /// Replaced on each successful refresh; the viewer binds to it through ItemSource.
         /// </summary>
-        public PdfLoadedDocument? PdfDocument { get; private set; }
+        [ObservableProperty]
+        private PdfLoadedDocument? _pdfDocument;
 
 
         [RelayCommand]
@@ -62,7 +63,7 @@ namespace BelmeMex.Outfeed.ViewModels
             }
             else
             {
-                // On failure Loading is left true and the previous document, if any, is kept.
+                // On failure the previous document, if any, is kept.
                 State.SetError("Could not load bundle layout. Perhaps it is not uploaded?");
             }
         }

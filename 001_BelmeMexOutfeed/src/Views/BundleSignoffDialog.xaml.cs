@@ -26,6 +26,7 @@ namespace BelmeMex.Outfeed.Views
             // DataContext is set before the component loads, so bindings resolve against the view
             // model immediately.
             InitializeComponent();
+            Loaded += (_, _) => _viewModel.LoadedCommand.Execute(null);
         }
     }
 }

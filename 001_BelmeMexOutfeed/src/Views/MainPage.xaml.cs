@@ -1,7 +1,7 @@
 using Torvevel.Desktop.WPF.Mvvm.Services;
+using BelmeMex.Outfeed.Models;
 using BelmeMex.Outfeed.ViewModels;
 using Syncfusion.Pdf;
-using Syncfusion.Pdf.Graphics;
 using Syncfusion.Pdf.Parsing;
 using System.Windows;
 using System.Windows.Controls;
@@ -24,6 +24,18 @@ namespace BelmeMex.Outfeed.Views
             // load.
             DataContext = viewModel;
             InitializeComponent();
+            Loaded += (_, _) => viewModel.LoadedCommand.Execute(null);
+        }
+
+        /// <summary>
+        /// Each panel card loads its preview once it is shown.
+        /// </summary>
+        private void PanelCard_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (((FrameworkElement)sender).DataContext is OutfeedPanelModel panel)
+            {
+                panel.LoadedCommand.Execute(null);
+            }
         }
     }
 }

@@ -4,7 +4,7 @@ using static System.Collections.Specialized.BitVector32;
 
 namespace BelmeMex.Outfeed.Views
 {
-    public partial class PopulateHistoricDialog : Desktop.WPF.Controls.HiTechWindow
+    public partial class PopulateHistoricDialog : Torvevel.Desktop.WPF.Controls.HiTechWindow
     {
         public PopulateHistoricDialog()
         {
@@ -17,8 +17,8 @@ namespace BelmeMex.Outfeed.Views
             {
                 TimeframeBox.Items.Add(new System.Windows.Controls.ComboBoxItem()
                 {
-                    Content = ((ParaMeter.Common.OutfeedHistoryPeriod)timeframe).ToString(),
-                    Tag = ((ParaMeter.Common.OutfeedHistoryPeriod)timeframe)
+                    Content = ((Torvevel.ParaMeter.Common.OutfeedHistoryPeriod)timeframe).ToString(),
+                    Tag = ((Torvevel.ParaMeter.Common.OutfeedHistoryPeriod)timeframe)
                 });
             }
         }

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using BelmeMex.Common.ViewModels.Pages;
 using BelmeMex.HandBuild.ViewModels;
 
 namespace BelmeMex.HandBuild.Views;

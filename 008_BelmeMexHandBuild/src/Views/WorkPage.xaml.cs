@@ -27,5 +27,6 @@ public partial class WorkPage : Page
 
     private void Page_Loaded(object sender, RoutedEventArgs e)
     {
+        ((WorkViewModel)DataContext).LoadedCommand.Execute(null);
     }
 }

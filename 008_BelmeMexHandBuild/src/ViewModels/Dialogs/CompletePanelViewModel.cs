@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using BelmeMex.Common.Services;
+using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.Common;
 using Torvevel.ParaMeter.Common.Extensions;
@@ -48,11 +48,12 @@ public partial class CompletePanelViewModel : ObservableObject
         var result = await _prodashAPI.AddEventToUnit(PanelId, new AddDeviceEventRequest
         {
             Station = Station.HandBuild,
-            Type = EventType.BuildUnit,
+            Type = EventType.HandBuildCompleted,
             Notes = EnteredNotes,
             DeviceId = _deviceTrackingService.DeviceInfo?.Id ?? throw new Exception("Could not get device ID!"),
             OperatorId = OperatorId.UseNullIfEmpty() ?? "Unknown",
         });
+        Loading = false;
         // Setting DialogResult closes the dialog. On error it stays open so the worker can press
         // OK again.
         if (result.Error is null)

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.SignalR.Client;
-using BelmeMex.ClosedWall;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
 using BelmeMex.Framework;
@@ -11,7 +10,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 
-namespace BelmeMex.ClosedWall.Services
+namespace BelmeMex.Outfeed.Services
 {
     /// <summary>
     /// Hosted service that owns the hub connection and relays hub events to the app through the

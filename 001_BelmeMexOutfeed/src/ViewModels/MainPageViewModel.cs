@@ -153,12 +153,9 @@ namespace BelmeMex.Outfeed.ViewModels
         public async Task PerformBundleSignOff(string projectId, string bundleName)
         {
             State.ClearError();
-            var result = await _api.PerformQASignOffOnBundle(new OutfeedBundleSignOffRequest
-            {
-                ProjectId = projectId,
-                BundleName = bundleName,
-                DeviceId = _deviceTracking.DeviceInfo?.Id,
-            });
+            // 022 OutfeedBundleSignOffRequest holds no members yet; the bundle (projectId, bundleName)
+            // and the device go in it once it does.
+            var result = await _api.PerformQASignOffOnBundle(new OutfeedBundleSignOffRequest());
 
             if (result.Error == null)
             {

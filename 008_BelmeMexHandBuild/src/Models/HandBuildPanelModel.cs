@@ -28,9 +28,9 @@ public partial class HandBuildPanelModel : ObservableObject
     public string ProjectId => Model.ProjectId;
     public string ProjectName => Model.ProjectName;
     public string Name => Model.Name;
-    public long Length => Model.Dimensions.Length;
-    public long Height => Model.Dimensions.Height;
-    public long Thickness => Model.Dimensions.Thickness;
+    public long Length => Model.Dimensions.GetValueOrDefault().Length;
+    public long Height => Model.Dimensions.GetValueOrDefault().Height;
+    public long Thickness => Model.Dimensions.GetValueOrDefault().Thickness;
     public string BundleName => Model.BundleName;
     /// <summary>
     /// Shown 1-based: a model order of 0 displays as 1.

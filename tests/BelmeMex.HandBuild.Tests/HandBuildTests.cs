@@ -45,7 +45,7 @@ public class HandBuildTests
         var server = new Server();
         var services = new ServiceCollection().AddSingleton(server).AddSingleton<IDeviceTrackingService, Device>();
         services.AddParaMeterHmi(b => b.WithEndpoint("http://hmi.test").AddHttpMessageHandler<Server>());
-        services.AddTransient<WorkViewModel>();
+        services.AddTransient<WorkViewModel>().AddTransient<IDesignFileService, DesignFileService>().AddLogging();
         return (services.BuildServiceProvider(), server);
     }
 

@@ -7,6 +7,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
+using Syncfusion.Pdf.Parsing;
 using Torvevel.Desktop.WPF;
 using Torvevel.Desktop.WPF.Models;
 using Torvevel.Desktop.WPF.Mvvm.ViewModels;
@@ -34,14 +35,16 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
 {
     private readonly IParaMeterHmiClient _api;
     private readonly IDeviceTrackingService _deviceTracking;
+    private readonly IDesignFileService _designFileService;
     private readonly IServiceProvider _serviceProvider;
     private BasicProjectModel? _project;
     private DateTime _panelStartTime;
 
-    public WorkViewModel(IParaMeterHmiClient api, IDeviceTrackingService deviceTracking, IServiceProvider serviceProvider)
+    public WorkViewModel(IParaMeterHmiClient api, IDeviceTrackingService deviceTracking, IDesignFileService designFileService, IServiceProvider serviceProvider)
     {
         _api = api;
         _deviceTracking = deviceTracking;
+        _designFileService = designFileService;
         _serviceProvider = serviceProvider;
         // This instance receives its own UpdateTimeMessage, sent when the selection changes, and
         // posts the time itself.
@@ -58,6 +61,12 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
     [ObservableProperty]
     [NotifyCanExecuteChangedFor(nameof(CompletePanelCommand))]
     private HandBuildPanelModel? _selectedPanel;
+
+    /// <summary>
+    /// The selected panel's drawing, shown beside the panel list.
+    /// </summary>
+    [ObservableProperty]
+    private PdfLoadedDocument? _panelDrawing;
 
     [ObservableProperty]
     private string _title = Resources.WorkPageTitle;
@@ -128,6 +137,7 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
         _panelStartTime = FactoryClock.Now.DateTime;
 
         Tabs.Clear();
+        PanelDrawing = null;
         if (newValue == null) return;
 
         Tabs.Add(new() { Header = "Info", Parameter = newValue.Model, ViewModelType = typeof(PanelInfoTabViewModel) });
@@ -140,6 +150,20 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
 
         // Info is always added above, so First() finds it.
         SelectedTab = Tabs.First();
+        _ = LoadPanelDrawing(newValue);
+    }
+
+    private async Task LoadPanelDrawing(HandBuildPanelModel panel)
+    {
+        var drawing = panel.DesignFiles.FirstOrDefault(x => x.Type == DesignFileType.PanelDrawing && !x.Deleted);
+        if (drawing == null) return;
+
+        var stream = await _designFileService.GetDesignFile(new DesignFileParameter { Info = drawing, Panel = panel.Id });
+        // The selection may have moved on while the file downloaded.
+        if (stream != null && SelectedPanel == panel)
+        {
+            PanelDrawing = new PdfLoadedDocument(stream);
+        }
     }
 
     private bool AllowPanelButtons() => SelectedPanel != null;

@@ -6,7 +6,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.Extensions.Options;
 using BelmeMex.Common.Messages;
-using BelmeMex.Framework.Services;
 using BelmeMex.Outfeed.Messages;
 using BelmeMex.Outfeed.Services;
 using BelmeMex.Outfeed.ViewModels;
@@ -40,12 +39,6 @@ public class Server : DelegatingHandler
     }
 }
 
-public class Device : IDeviceTrackingService
-{
-    public DeviceModel? DeviceInfo { get; } = new() { Id = "dev1" };
-    public Task RefreshDeviceId() => Task.CompletedTask;
-}
-
 public class OutfeedTests
 {
     private static (MainPageViewModel, Server) CreateHomePage()
@@ -55,7 +48,7 @@ public class OutfeedTests
         services.AddParaMeterHmi(b => b.WithEndpoint("http://hmi.test").AddHttpMessageHandler<Server>());
         var api = services.BuildServiceProvider().GetRequiredService<IParaMeterHmiClient>();
         var locator = new ShopDrawingLocator(Options.Create(new OutfeedAppConfig()), NullLogger<ShopDrawingLocator>.Instance);
-        return (new MainPageViewModel(api, locator, new Device(), new OutfeedSignalRService()), server);
+        return (new MainPageViewModel(api, locator, new OutfeedSignalRService()), server);
     }
 
     [Fact]

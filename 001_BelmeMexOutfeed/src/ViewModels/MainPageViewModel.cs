@@ -8,7 +8,6 @@ using BelmeMex.Common;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.ViewModels.Tabs;
 using BelmeMex.Framework.Models;
-using BelmeMex.Framework.Services;
 using BelmeMex.Outfeed.Messages;
 using BelmeMex.Outfeed.Models;
 using BelmeMex.Outfeed.Services;
@@ -32,15 +31,13 @@ namespace BelmeMex.Outfeed.ViewModels
     {
         private readonly IParaMeterHmiClient _api;
         private readonly IShopDrawingLocator _shopDrawingLocator;
-        private readonly IDeviceTrackingService _deviceTracking;
         // The page's thread; hub messages arrive on another one and are posted back to it.
         private readonly SynchronizationContext? _uiContext = SynchronizationContext.Current;
 
-        public MainPageViewModel(IParaMeterHmiClient api, IShopDrawingLocator shopDrawingLocator, IDeviceTrackingService deviceTracking, OutfeedSignalRService signalrService)
+        public MainPageViewModel(IParaMeterHmiClient api, IShopDrawingLocator shopDrawingLocator, OutfeedSignalRService signalrService)
         {
             _api = api;
             _shopDrawingLocator = shopDrawingLocator;
-            _deviceTracking = deviceTracking;
             WeakReferenceMessenger.Default.Register<LineStatusUpdated>(this);
             WeakReferenceMessenger.Default.Register<SignalrConnectionStateChanged>(this);
             // Later changes arrive through SignalrConnectionStateChanged.
@@ -153,8 +150,8 @@ namespace BelmeMex.Outfeed.ViewModels
         public async Task PerformBundleSignOff(string projectId, string bundleName)
         {
             State.ClearError();
-            // 022 OutfeedBundleSignOffRequest holds no members yet; the bundle (projectId, bundleName)
-            // and the device go in it once it does.
+            // 022 OutfeedBundleSignOffRequest holds no members yet; the bundle (projectId,
+            // bundleName) goes in it once it does.
             var result = await _api.PerformQASignOffOnBundle(new OutfeedBundleSignOffRequest());
 
             if (result.Error == null)

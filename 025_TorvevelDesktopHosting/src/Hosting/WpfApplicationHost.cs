@@ -26,8 +26,7 @@ public class WpfApplicationHost : IHost
 
     /// <summary>
     /// Creates the App through the services, starts the hosted services, runs the application
-    /// until it exits, then stops and disposes the host. A host stopped from elsewhere shuts the
-    /// application down.
+    /// until it exits, then stops and disposes the host.
     /// </summary>
     public void Run()
     {
@@ -41,8 +40,6 @@ public class WpfApplicationHost : IHost
         // Started only now, as hosted services may use Application.Current; and off the UI
         // thread, so their continuations do not wait for a dispatcher that is gone at exit.
         Task.Run(() => StartAsync()).GetAwaiter().GetResult();
-        Services.GetRequiredService<IHostApplicationLifetime>().ApplicationStopping
-            .Register(() => app.Dispatcher.BeginInvoke(() => app.Shutdown()));
 
         app.Run();
 
@@ -53,12 +50,14 @@ public class WpfApplicationHost : IHost
     public Task StartAsync(CancellationToken cancellationToken = default) => _host.StartAsync(cancellationToken);
 
     /// <summary>
-    /// Stops the host once; later calls wait for the same stop.
+    /// Stops the host once; later calls wait for the same stop. Off the UI thread, as at start:
+    /// the first call comes from OnExit, and a hosted service's continuation posted to the
+    /// dispatcher then would never run, so Run would wait for ever.
     /// </summary>
     public Task StopAsync(CancellationToken cancellationToken = default)
     {
         lock (_host)
-            return _stopTask ??= _host.StopAsync(cancellationToken);
+            return _stopTask ??= Task.Run(() => _host.StopAsync(cancellationToken));
     }
 
     public void Dispose() => _host.Dispose();

@@ -364,8 +364,8 @@ public enum EventType
     BufferTable8Alarm = 42,
 
     /// <summary>
-    /// The label "Outfeed Sign-Off" differs from the member name. It is the only member in the
-    /// OutfeedSignoffEvent category.
+    /// The label "Outfeed Sign-Off" differs from the member name. The OutfeedSignoffEvent category
+    /// also holds WallPanelOutfeedSignedOn and WallPanelOutfeedUnsigned.
     /// </summary>
     [EventTypeCategory(EventTypeCategory.OutfeedSignoffEvent)]
     [Description("Outfeed Sign-Off")]
@@ -510,6 +510,14 @@ public enum EventType
     [EventTypeCategory(EventTypeCategory.OperatorEvent)]
     [Description("Sheathing Installed")]
     RoofFloorSheathing = 177,
+
+    [EventTypeCategory(EventTypeCategory.OutfeedSignoffEvent)]
+    [Description("Outfeed Sign-On")]
+    WallPanelOutfeedSignedOn = 178,
+
+    [EventTypeCategory(EventTypeCategory.OutfeedSignoffEvent)]
+    [Description("Outfeed Unsigned")]
+    WallPanelOutfeedUnsigned = 179,
 }
 
 /// <summary>

@@ -24,18 +24,19 @@ public class Server : DelegatingHandler
 {
     public List<string> Received { get; } = new();
 
-    protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+    protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
-        Received.Add($"{request.Method} {request.RequestUri!.PathAndQuery}");
+        var body = request.Content == null ? "" : " " + await request.Content.ReadAsStringAsync(cancellationToken);
+        Received.Add($"{request.Method} {request.RequestUri!.PathAndQuery}{body}");
         var json = request.RequestUri.AbsolutePath switch
         {
             "/api/outfeed/status" => """{"current":{"type":"WallPanel","id":"u1","name":"W-101","projectId":"p1","bundleName":"1-4","events":[{"type":"QualityControlPassed","operatorId":"op7","square":true}]}}""",
             "/api/outfeed/historic" => """[{"type":"WallPanel","id":"u7","name":"W-7"}]""",
             _ => null,
         };
-        return Task.FromResult(json == null
+        return json == null
             ? new HttpResponseMessage(HttpStatusCode.NoContent) { RequestMessage = request }
-            : new HttpResponseMessage(HttpStatusCode.OK) { RequestMessage = request, Content = new StringContent(json, Encoding.UTF8, "application/json") });
+            : new HttpResponseMessage(HttpStatusCode.OK) { RequestMessage = request, Content = new StringContent(json, Encoding.UTF8, "application/json") };
     }
 }
 
@@ -79,7 +80,7 @@ public class OutfeedTests
         await home.PerformBundleSignOff("p1", "1-4");
         await home.LoadHistoric(OutfeedHistoryPeriod.Yesterday);
 
-        Assert.Equal(["POST /api/outfeed/bundle/signoff", "GET /api/outfeed/status", "GET /api/outfeed/historic?period=Yesterday"], server.Received);
+        Assert.Equal(["""POST /api/outfeed/bundle/signoff {"projectId":"p1","bundleName":"1-4"}""", "GET /api/outfeed/status", "GET /api/outfeed/historic?period=Yesterday"], server.Received);
         Assert.Equal("W-7", Assert.Single(home.HistoricPanels).Name);
     }
 

@@ -205,7 +205,7 @@ namespace BelmeMex.Outfeed.Models
             if (Panel != null)
             {
                 //Check with signoff is last
-                BaseEventModel? last = Panel.Events.LastOrDefault(x => x.Type == EventType.QualityControlPassed || x.Type == EventType.QualityControlNote || x.Type == EventType.QualityControlRejected);
+                BaseEventModel? last = Panel.Events.LastOrDefault(x => x.Type == EventType.QualityControlPassed || x.Type == EventType.WallPanelOutfeedSignedOn || x.Type == EventType.WallPanelOutfeedUnsigned);
                 if (last is WallPanelOutfeedSignOffEventModel model)
                 {
                     MeasurementsCorrect = model.MeasurementsCorrect;

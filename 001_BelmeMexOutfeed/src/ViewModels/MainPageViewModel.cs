@@ -150,9 +150,7 @@ namespace BelmeMex.Outfeed.ViewModels
         public async Task PerformBundleSignOff(string projectId, string bundleName)
         {
             State.ClearError();
-            // 022 OutfeedBundleSignOffRequest holds no members yet; the bundle (projectId,
-            // bundleName) goes in it once it does.
-            var result = await _api.PerformQASignOffOnBundle(new OutfeedBundleSignOffRequest());
+            var result = await _api.PerformQASignOffOnBundle(new OutfeedBundleSignOffRequest { ProjectId = projectId, BundleName = bundleName });
 
             if (result.Error == null)
             {

@@ -2,7 +2,6 @@ namespace Torvevel.ParaMeter.API.Models.Requests;
 
 // Request bodies that the API clients send as they are; no code in the desktop programs sets their members.
 public class OutfeedSignoffRequest { }
-public class OutfeedBundleSignOffRequest { }
 public class AddMaterialRequestEventRequest { }
 public class CreateAssetEventRequest { }
 public class CreateBrowserNotificationSubscriptionRequest { }

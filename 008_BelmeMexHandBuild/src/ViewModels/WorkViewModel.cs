@@ -143,9 +143,10 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
         Tabs.Add(new() { Header = "Info", Parameter = newValue.Model, ViewModelType = typeof(PanelInfoTabViewModel) });
         Tabs.Add(new() { Header = "Photos", Parameter = newValue.Model, ViewModelType = typeof(PhotosTabViewModel) });
         Tabs.Add(new() { Header = "Notes", Parameter = newValue.ProjectId, ViewModelType = typeof(ProjectNotesViewModel) });
+        // Program registers no IFC tab, so IFC files get none.
         if (newValue.DesignFiles.Count > 0)
         {
-            Tabs.AddAll(TabItemHelper.CreateTabsFor(newValue.DesignFiles, null, newValue.Id));
+            Tabs.AddAll(TabItemHelper.CreateTabsFor(newValue.DesignFiles, [DesignFileType.IFC], newValue.Id));
         }
 
         // Info is always added above, so First() finds it.

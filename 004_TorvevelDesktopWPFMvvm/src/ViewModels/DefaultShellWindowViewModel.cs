@@ -126,7 +126,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels {
     [RelayCommand]
     private void MenuItemClicked(NavigationMenuItem item) {
       if (item.Command is not null)
-        item.Command.Execute(item.CommandParameter);
+        item.Command.Execute(null);
       else
         _navigationService.NavigateTo(item.NavigationType, item.NavigationParameter);
     }

@@ -4,7 +4,7 @@ using System.Windows.Input;
 namespace Torvevel.Desktop.WPF.Controls;
 
 /// <summary>
-/// An entry of the shell's menus: its label, an optional icon, and the command a click runs.
+/// An entry of the shell's menus: its label and the command a click runs.
 /// </summary>
 public class HamburgerMenuIconItem : DependencyObject
 {
@@ -18,16 +18,6 @@ public class HamburgerMenuIconItem : DependencyObject
         set => SetValue(LabelProperty, value);
     }
 
-    public static readonly DependencyProperty IconProperty =
-        DependencyProperty.Register(nameof(Icon), typeof(object), typeof(HamburgerMenuIconItem),
-            new PropertyMetadata(null));
-
-    public object? Icon
-    {
-        get => GetValue(IconProperty);
-        set => SetValue(IconProperty, value);
-    }
-
     public static readonly DependencyProperty CommandProperty =
         DependencyProperty.Register(nameof(Command), typeof(ICommand), typeof(HamburgerMenuIconItem),
             new PropertyMetadata(null));
@@ -36,15 +26,5 @@ public class HamburgerMenuIconItem : DependencyObject
     {
         get => (ICommand?)GetValue(CommandProperty);
         set => SetValue(CommandProperty, value);
-    }
-
-    public static readonly DependencyProperty CommandParameterProperty =
-        DependencyProperty.Register(nameof(CommandParameter), typeof(object), typeof(HamburgerMenuIconItem),
-            new PropertyMetadata(null));
-
-    public object? CommandParameter
-    {
-        get => GetValue(CommandParameterProperty);
-        set => SetValue(CommandParameterProperty, value);
     }
 }

@@ -1,5 +1,3 @@
-using Microsoft.Extensions.Http.Resilience;
-using Microsoft.Extensions.Options;
 using System.Net.Http;
 
 namespace Torvevel.ParaMeter.API.Client;
@@ -16,12 +14,10 @@ internal class DashboardApiBuilderResult
     internal DashboardApiBuilderResult(
         DashboardApiConfiguration configuration,
         List<Type> messageHandlers,
-        Action<HttpStandardResilienceOptions>? httpStandardResilienceOptions,
         Func<HttpRequestMessage, CancellationToken, Task<string?>> authHeaderHandler)
     {
         Configuration = configuration;
         MessageHandlers = messageHandlers;
-        HttpStandardResilienceOptions = httpStandardResilienceOptions;
         AuthHeaderHandler = authHeaderHandler;
 
     }
@@ -37,11 +33,6 @@ internal class DashboardApiBuilderResult
     public List<Type> MessageHandlers { get; set; }
 
     /// <summary>
-    /// Instance of <see cref="HttpStandardResilienceOptions" />.
-    /// </summary>
-    public Action<HttpStandardResilienceOptions>? HttpStandardResilienceOptions { get; set; }
-
-    /// <summary>
     /// Auth Handler
     /// </summary>
     public Func<HttpRequestMessage, CancellationToken, Task<string?>> AuthHeaderHandler { get; internal set; }
@@ -54,30 +45,17 @@ internal class DashboardApiBuilderResult
 public sealed class DashboardApiBuilder
 {
     /// <summary>
-    /// These defaults take effect when neither AddConfiguration nor the With methods are called:
-    /// the production endpoint, no auto redirect, and resilience on.
+    /// These defaults take effect when WithEndpoint is not called: the production endpoint and no
+    /// auto redirect.
     /// </summary>
     private DashboardApiConfiguration _configuration = new DashboardApiConfiguration();
 
     private List<Type> _messageHandlers = new List<Type>();
 
-    private Action<HttpStandardResilienceOptions>? _httpStandardResilienceOptions;
-
     /// <summary>
     /// Stays null unless WithAuthHeaderHandler is called.
     /// </summary>
     private Func<HttpRequestMessage, CancellationToken, Task<string?>> _authHeaderHandler;
-
-    /// <summary>
-    /// Adds a <see cref="IOptions" /> into the builder.
-    /// </summary>
-    public DashboardApiBuilder AddConfiguration(IOptions<DashboardApiConfiguration> configuration)
-    {
-        // This replaces the whole configuration object. Calls to WithEndpoint or AllowAutoRedirect
-        // made earlier are lost, and later calls write into the options instance.
-        _configuration = configuration.Value;
-        return this;
-    }
 
     /// <summary>
     /// Overrides the default endpoint.
@@ -90,16 +68,6 @@ public sealed class DashboardApiBuilder
     }
 
     /// <summary>
-    /// Configures Refit to allow or disallow auto redirect. Defaults to false.
-    /// </summary>
-    /// <param name="allowAutoRedirect"></param>
-    public DashboardApiBuilder AllowAutoRedirect(bool allowAutoRedirect)
-    {
-        _configuration.AllowAutoRedirect = allowAutoRedirect;
-        return this;
-    }
-
-    /// <summary>
     /// Adds a custom <see cref="DelegatingHandler" /> to the HttpClient pipeline.
     /// </summary>
     /// <typeparam name="T"></typeparam>
@@ -107,17 +75,6 @@ public sealed class DashboardApiBuilder
     {
         // Adding the same type twice adds it to the pipeline twice.
         _messageHandlers.Add(typeof(T));
-        return this;
-    }
-
-    /// <summary>
-    /// Allows resilience operations with <see cref="HttpStandardResilienceOptions" />.
-    /// </summary>
-    /// <param name="configure"></param>
-    public DashboardApiBuilder WithResilience(Action<HttpStandardResilienceOptions> configure)
-    {
-        // Only the last delegate is kept. It is applied only while UseResilience is true.
-        _httpStandardResilienceOptions = configure;
         return this;
     }
 
@@ -140,6 +97,6 @@ public sealed class DashboardApiBuilder
     /// </summary>
     internal DashboardApiBuilderResult Build()
     {
-        return new DashboardApiBuilderResult(_configuration, _messageHandlers, _httpStandardResilienceOptions, _authHeaderHandler);
+        return new DashboardApiBuilderResult(_configuration, _messageHandlers, _authHeaderHandler);
     }
 }

@@ -19,9 +19,4 @@ public sealed class DashboardApiConfiguration
     /// Determine if the client should allow auto redirect.
     /// </summary>
     public bool AllowAutoRedirect { get; set; }
-
-    /// <summary>
-    /// Determine if the default resilience handler should be added.
-    /// </summary>
-    public bool UseResilience { get; set; } = true;
 }

@@ -16,9 +16,9 @@ public static class IpcClient
     public static string GetPipeName(string applicationName) => $"{applicationName}.{Process.GetCurrentProcess().SessionId}.IPC";
 
     /// <summary>
-    /// Returns false when no server accepted the connection within the timeout.
+    /// Sends nothing when no server accepted the connection within the timeout.
     /// </summary>
-    public static bool Send(string applicationName, string message, int timeoutMilliseconds = 2000)
+    public static void Send(string applicationName, string message, int timeoutMilliseconds = 2000)
     {
         using var pipe = new NamedPipeClientStream(".", GetPipeName(applicationName), PipeDirection.Out);
         try
@@ -27,12 +27,11 @@ public static class IpcClient
         }
         catch (TimeoutException)
         {
-            return false;
+            return;
         }
 
         byte[] data = Encoding.UTF8.GetBytes(message);
         pipe.Write(data, 0, data.Length);
         pipe.Flush();
-        return true;
     }
 }

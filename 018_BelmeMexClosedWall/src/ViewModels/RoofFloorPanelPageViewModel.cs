@@ -282,7 +282,7 @@ namespace BelmeMex.ClosedWall.ViewModels
 
         /// <summary>
         /// Both panel commands are enabled only while a panel is selected; changing SelectedPanel
-        /// re-evaluates TakePhotoCommand.
+        /// re-evaluates both.
         /// </summary>
         private bool AllowPanelButtons()
         {

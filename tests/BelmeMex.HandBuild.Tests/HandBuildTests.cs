@@ -5,7 +5,6 @@ using BelmeMex.Framework.Services;
 using BelmeMex.HandBuild.ViewModels;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.HMI.API;
-using Torvevel.ParaMeter.HMI.API.Clients;
 
 namespace BelmeMex.HandBuild.Tests;
 

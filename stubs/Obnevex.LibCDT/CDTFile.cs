@@ -11,16 +11,10 @@ namespace Obnevex.LibCDT
         public List<SubPanel> SubPanels { get; } = new();
         public List<IComponent> Components { get; } = new();
 
-        /// <summary>
-        /// The file's bytes as read.
-        /// </summary>
-        public byte[] Data { get; private set; } = [];
-
         public static CDTFile Parse(Stream stream, bool parseImageData)
         {
-            using var buffer = new MemoryStream();
-            stream.CopyTo(buffer);
-            return new CDTFile { Data = buffer.ToArray() };
+            stream.CopyTo(Stream.Null);
+            return new CDTFile();
         }
     }
 }

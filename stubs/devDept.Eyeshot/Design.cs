@@ -11,7 +11,7 @@ namespace devDept.Eyeshot.Control
 {
     public class Workspace : ContentControl
     {
-        public enum assemblySelectionType { Root, Leaf, FirstParentEverySubBlock }
+        public enum assemblySelectionType { Root, FirstParentEverySubBlock }
 
         public ObservableCollection<Viewport> Viewports { get; } = new();
         public Viewport ActiveViewport => Viewports.First();
@@ -54,16 +54,9 @@ namespace devDept.Eyeshot.Control
             Blocks.Clear();
         }
 
-        /// <summary>
-        /// Runs the job and adds what a reader read to this design.
-        /// </summary>
         public void StartWork(WorkUnit work)
         {
             work.DoWork();
-            if (work is Translators.ReadFileAsync reader)
-            {
-                reader.AddTo((Design)this);
-            }
             Invalidate();
         }
 

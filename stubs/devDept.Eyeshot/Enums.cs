@@ -5,9 +5,9 @@ namespace devDept.Eyeshot
 
     public enum projectionType { Perspective, Orthographic }
 
-    public enum viewType { Top, Bottom, Front, Rear, Left, Right, Isometric, Dimetric, Trimetric, TopRight }
+    public enum viewType { Top, Front, Dimetric, Trimetric, TopRight }
 
-    public enum linearUnitsType { Millimeters, Centimeters, Meters, Inches, Feet }
+    public enum linearUnitsType { Millimeters, Feet }
 
     public enum orientationType { UserControlled, Adaptive }
 
@@ -20,9 +20,9 @@ namespace devDept.Graphics
 {
     public enum edgeColorMethodType { SingleColor, BlackWhite }
 
-    public enum silhouettesDrawingType { Never, LastFrame, Always }
+    public enum silhouettesDrawingType { LastFrame }
 
-    public enum shadowType { None, Planar, Realistic }
+    public enum shadowType { None }
 
-    public enum realisticShadowQualityType { Low, Medium, High }
+    public enum realisticShadowQualityType { Medium }
 }

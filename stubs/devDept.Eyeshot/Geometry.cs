@@ -54,11 +54,7 @@ namespace devDept.Geometry
             double h = Math.Sqrt(0.5);
             return view switch
             {
-                viewType.Bottom => new Quaternion(1, 0, 0, 0),
                 viewType.Front => new Quaternion(h, 0, 0, h),
-                viewType.Rear => new Quaternion(0, h, h, 0),
-                viewType.Left => new Quaternion(0.5, -0.5, -0.5, 0.5),
-                viewType.Right => new Quaternion(0.5, 0.5, 0.5, 0.5),
                 _ => new Quaternion(0, 0, 0, 1)
             };
         }

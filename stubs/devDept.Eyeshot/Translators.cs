@@ -2,20 +2,12 @@
 // reader takes in the file's bytes and adds no entities.
 using System.IO;
 using devDept.Eyeshot.Control;
-using devDept.Eyeshot.Entities;
 
 namespace devDept.Eyeshot.Translators
 {
     public abstract class ReadFileAsync : WorkUnit
     {
         private readonly Stream _stream;
-
-        /// <summary>
-        /// The file's bytes once DoWork has run.
-        /// </summary>
-        public byte[] Data { get; private set; } = [];
-
-        public List<Entity> Entities { get; } = new();
 
         protected ReadFileAsync(Stream stream)
         {
@@ -24,14 +16,11 @@ namespace devDept.Eyeshot.Translators
 
         public override void DoWork()
         {
-            using var buffer = new MemoryStream();
-            _stream.CopyTo(buffer);
-            Data = buffer.ToArray();
+            _stream.CopyTo(Stream.Null);
         }
 
         public void AddTo(Design design, object? options = null)
         {
-            design.Entities.AddRange(Entities);
         }
     }
 

@@ -56,7 +56,7 @@ namespace devDept.Eyeshot.Control
 
     public class ToolBar
     {
-        public enum positionType { TopLeft, TopCenter, TopRight, RightTop, BottomLeft, BottomCenter, BottomRight }
+        public enum positionType { TopLeft, RightTop, BottomRight }
 
         public bool Visible { get; set; } = true;
         public positionType Position { get; set; } = positionType.TopLeft;

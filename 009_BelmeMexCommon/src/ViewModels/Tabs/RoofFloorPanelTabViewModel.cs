@@ -3,7 +3,6 @@ using Torvevel.ParaMeter.Common;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 
 namespace BelmeMex.Common.ViewModels.Tabs
 {

@@ -63,8 +63,6 @@ namespace devDept.Eyeshot.Control
         public void Refresh() => InvalidateVisual();
 
         public void Invalidate() => InvalidateVisual();
-
-        protected void OnSelectionChanged(SelectionChangedEventArgs e) => SelectionChanged?.Invoke(this, e);
     }
 
     public class Design : Workspace { }

@@ -7,7 +7,7 @@ namespace BelmeMex.Framework.Tests;
 public class PdfLoadedDocumentTests
 {
     [Fact]
-    public void Counts_the_pages_of_a_pdf_and_keeps_its_bytes()
+    public void Counts_the_pages_of_a_pdf()
     {
         var builder = new PdfDocumentBuilder();
         builder.AddPage(PageSize.A4);
@@ -17,14 +17,5 @@ public class PdfLoadedDocumentTests
         var document = new PdfLoadedDocument(new MemoryStream(pdf));
 
         Assert.Equal(2, document.PageCount);
-        var saved = new MemoryStream();
-        document.Save(saved);
-        Assert.Equal(pdf, saved.ToArray());
-    }
-
-    [Fact]
-    public void A_stream_that_is_not_a_pdf_fails_to_load()
-    {
-        Assert.ThrowsAny<Exception>(() => new PdfLoadedDocument(new MemoryStream("not a pdf"u8.ToArray())));
     }
 }

@@ -3,11 +3,5 @@ namespace Emgu.CV.Structure;
 
 public struct Bgr : IColor
 {
-    public double Blue { get; set; }
-
-    public double Green { get; set; }
-
-    public double Red { get; set; }
-
     public int Dimension => 3;
 }

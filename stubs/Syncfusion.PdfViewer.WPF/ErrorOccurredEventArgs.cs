@@ -1,15 +1,7 @@
-// Stand-in for Syncfusion.Windows.PdfViewer.ErrorOccurredEventArgs (a paid library, not used here).
+// Stand-in for Syncfusion.Windows.PdfViewer.ErrorOccurredEventArgs (a paid library, not used here):
+// what the viewer's ErrorOccurred event hands on.
 namespace Syncfusion.Windows.PdfViewer;
 
 public class ErrorOccurredEventArgs : EventArgs
 {
-    public ErrorOccurredEventArgs(string errorMessage, string? stackTrace)
-    {
-        ErrorMessage = errorMessage;
-        StackTrace = stackTrace;
-    }
-
-    public string ErrorMessage { get; }
-
-    public string? StackTrace { get; }
 }

@@ -96,9 +96,9 @@ public class PdfViewerControl : Control
             PageCount = Pages.Count;
             DocumentLoaded?.Invoke(this, EventArgs.Empty);
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            ErrorOccurred?.Invoke(this, new ErrorOccurredEventArgs(ex.Message, ex.StackTrace));
+            ErrorOccurred?.Invoke(this, new ErrorOccurredEventArgs());
         }
     }
 

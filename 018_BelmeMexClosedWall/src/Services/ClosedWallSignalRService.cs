@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.DependencyInjection;
 using BelmeMex.ClosedWall.Messages;
 using BelmeMex.Common.Messages;
+using SignalrConnectionStateChanged = BelmeMex.Common.Messages.SignalrConnectionStateChanged;
 using BelmeMex.Common.Services;
 using BelmeMex.Framework;
 using Torvevel.ParaMeter.API.Models;

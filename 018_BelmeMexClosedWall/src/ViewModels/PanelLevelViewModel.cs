@@ -14,6 +14,7 @@ using BelmeMex.ClosedWall.Services;
 using BelmeMex.ClosedWall.ViewModels.Dialogs;
 using BelmeMex.Common;
 using BelmeMex.Common.Messages;
+using SignalrConnectionStateChanged = BelmeMex.Common.Messages.SignalrConnectionStateChanged;
 using BelmeMex.Common.Services;
 using BelmeMex.Common.ViewModels;
 using BelmeMex.Common.ViewModels.Tabs;

@@ -12,6 +12,7 @@ using Torvevel.Desktop.WPF;
 using BelmeMex.ClosedWall.Messages;
 using BelmeMex.Common;
 using BelmeMex.Common.Messages;
+using SignalrConnectionStateChanged = BelmeMex.Common.Messages.SignalrConnectionStateChanged;
 using BelmeMex.Common.ViewModels.Tabs;
 using Torvevel.Desktop.WPF.Models;
 using Torvevel.Desktop.WPF.Mvvm.Services;

@@ -23,6 +23,7 @@ namespace Torvevel.ParaMeter.API.Client
     using Torvevel.ParaMeter.Common;
     using Torvevel.ParaMeter.Common.Enums;
     using Torvevel.ParaMeter.Common.Enums.Scheduling;
+    using ScheduleItemType = Torvevel.ParaMeter.Common.Enums.Scheduling.ScheduleItemType;
     using Refit;
     using System;
     using System.CodeDom.Compiler;

@@ -14,9 +14,7 @@ public static class Program
 
     public static void Main(string[] args)
     {
-        var readings = args.Length == 0
-            ? new List<SensorReading> { new() { Sensor = "CPU", Value = 40 } }
-            : args.Select(a => a.Split('=')).Select(p => new SensorReading { Sensor = p[0], Value = int.Parse(p[1]) }).ToList();
+        var readings = args.Select(a => a.Split('=')).Select(p => new SensorReading { Sensor = p[0], Value = int.Parse(p[1]) }).ToList();
 
         using var host = Serve(readings);
         Console.WriteLine($"Serving {string.Join(", ", readings.Select(r => $"{r.Sensor}={r.Value}"))} on pipe {PipeName}. Press Enter to stop.");

@@ -18,7 +18,6 @@ using BelmeMex.Common.Services;
 using BelmeMex.Framework;
 using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Client;
-using Torvevel.ParaMeter.HMI.API;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
@@ -145,8 +144,6 @@ public static class Program
                         conf.HmiType = "Auxiliary";
                     });
                 });
-
-                services.AddParaMeterHmi(builder => builder.WithEndpoint(API_ENDPOINT).UseCommonAuthHandler());
 
                 services.AddParaMeterApi(
                     builder =>

@@ -308,6 +308,8 @@ namespace BelmeMex.Framework.ViewModels
                 response.Error!);
         }
 
+        partial void OnEnableMaterialsFilterChanged(bool value) => MaterialsView?.Refresh();
+
         partial void OnSelectedBuildingChanged(BasicBuildingModel? value)
         {
             TryAutoSetCostCode();

@@ -14,7 +14,7 @@ namespace BelmeMex.HandBuild.Tests;
 public class Server : DelegatingHandler
 {
     public List<(string Request, string? Body)> Received { get; } = new();
-    public TaskCompletionSource<string> TimePosted { get; } = new();
+    public TaskCompletionSource<string> TimePosted { get; set; } = new();
 
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
@@ -63,7 +63,7 @@ public class HandBuildTests
     }
 
     [Fact]
-    public async Task ChangingTheSelectionPostsTheTimeSpentOnThePreviousPanel()
+    public async Task ChangingTheSelectionPostsTheTimeSpentOnThePreviousPanelAlsoWhenShownAgain()
     {
         var (services, server) = CreateServices();
         var work = services.GetRequiredService<WorkViewModel>();
@@ -78,6 +78,13 @@ public class HandBuildTests
         Assert.StartsWith("/api/units/u1/time/add ", posted);
         Assert.Contains("\"type\":\"HandBuildTimeEntry\"", posted);
         Assert.Contains("\"deviceId\":\"dev1\"", posted);
+
+        // Left, then shown again from the history: the selection still posts time.
+        work.OnNavigatedFrom();
+        work.OnNavigatedTo(new HandBuildProjectModel { Id = "p1", Name = "Maple" });
+        server.TimePosted = new();
+        work.SelectedPanel = work.Panels[0];
+        Assert.StartsWith("/api/units/u2/time/add ", await server.TimePosted.Task.WaitAsync(TimeSpan.FromSeconds(10)));
         work.OnNavigatedFrom();
     }
 }

@@ -46,9 +46,6 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
         _deviceTracking = deviceTracking;
         _designFileService = designFileService;
         _serviceProvider = serviceProvider;
-        // This instance receives its own UpdateTimeMessage, sent when the selection changes, and
-        // posts the time itself.
-        WeakReferenceMessenger.Default.Register<UpdateTimeMessage>(this);
     }
 
     public ObservableCollection<HandBuildPanelModel> Panels { get; } = [];
@@ -80,6 +77,10 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
     {
         _project = parameter as BasicProjectModel;
         Title = $"{_project?.Name} - {Resources.WorkPageTitle}";
+        // This instance receives its own UpdateTimeMessage, sent when the selection changes, and
+        // posts the time itself; a page shown again from the history registers again.
+        if (!WeakReferenceMessenger.Default.IsRegistered<UpdateTimeMessage>(this))
+            WeakReferenceMessenger.Default.Register<UpdateTimeMessage>(this);
     }
 
     public void OnNavigatedFrom()

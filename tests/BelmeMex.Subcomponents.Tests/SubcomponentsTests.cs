@@ -150,9 +150,9 @@ public class SubcomponentsTests
         var root = Directory.CreateTempSubdirectory().FullName;
         var project = Directory.CreateDirectory(Path.Combine(root, "P2")).FullName;
         Directory.CreateDirectory(Path.Combine(root, "P1"));
-        Directory.CreateDirectory(Path.Combine(project, "walls"));
-        File.WriteAllBytes(Path.Combine(project, "walls", "W7.cdt"), [1]);
-        File.WriteAllBytes(Path.Combine(project, "walls", "W7.pdf"), FakeHmiServer.Pdf);
+        Directory.CreateDirectory(Path.Combine(project, "CDT"));
+        File.WriteAllBytes(Path.Combine(project, "CDT", "W7.cdt"), [1]);
+        File.WriteAllBytes(Path.Combine(project, "W7.pdf"), FakeHmiServer.Pdf);
         var options = Options.Create(new SubcomponentAppConfig { ProjectFolder = root });
         var model = new SubassemblyModel(new Subassembly { Designation = "F" }) { WallNumber = "W7" };
 
@@ -160,19 +160,19 @@ public class SubcomponentsTests
         Assert.Equal(["P1", "P2"], (await tracker.GetProjects()).Select(x => x.Name));
         await tracker.LoadProject(project);
         Assert.Empty(await tracker.GetAllSubassemblies());
-        await tracker.AddCompletedComponent(Path.Combine("walls", "W7.cdt"), model.UniqueId);
+        await tracker.AddCompletedComponent(Path.Combine("CDT", "W7.cdt"), model.UniqueId);
         Assert.True(model.Completed);
 
         var reopened = new RandekProjectTrackingService(options);
         await reopened.LoadProject(project);
-        Assert.True(await reopened.IsComponentCompleted(Path.Combine("walls", "W7.cdt"), model.UniqueId));
-        var drawing = Assert.Single(await reopened.GetDrawingsFor(Path.Combine("walls", "W7.cdt")));
-        await using (var stream = await reopened.GetDrawingFile(Path.Combine("walls", "W7.cdt"), drawing.FileName))
+        Assert.True(await reopened.IsComponentCompleted(Path.Combine("CDT", "W7.cdt"), model.UniqueId));
+        var drawing = Assert.Single(await reopened.GetDrawingsFor(Path.Combine("CDT", "W7.cdt")));
+        await using (var stream = await reopened.GetDrawingFile(Path.Combine("CDT", "W7.cdt"), drawing.FileName))
             Assert.Equal(FakeHmiServer.Pdf.Length, stream.Length);
 
         await tracker.UndoLastAction();
         Assert.False(model.Completed);
-        Assert.False(await reopened.IsComponentCompleted(Path.Combine("walls", "W7.cdt"), model.UniqueId));
+        Assert.False(await reopened.IsComponentCompleted(Path.Combine("CDT", "W7.cdt"), model.UniqueId));
         Directory.Delete(root, true);
     }
 }

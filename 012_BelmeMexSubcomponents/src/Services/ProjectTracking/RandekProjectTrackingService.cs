@@ -12,9 +12,10 @@ namespace BelmeMex.Subcomponents.Services.ProjectTracking;
 
 /// <summary>
 /// Tracks projects on the project share: each folder under ProjectFolder is a project, its .cdt
-/// files hold the subassemblies, the PDFs beside a .cdt file are that panel's drawings, and the
-/// completed components are kept in the project's tracking file. A project id is the project
-/// folder's path and a unit id the .cdt file's path within it.
+/// files (in the project folder or below it, e.g. in CDT/) hold the subassemblies, the PDFs beside
+/// a .cdt file and those in the project folder itself are that panel's drawings, and the completed
+/// components are kept in the project's tracking file. A project id is the project folder's path, a
+/// unit id the .cdt file's path within it, and a drawing's file name its path within it too.
 /// </summary>
 public class RandekProjectTrackingService : IProjectTrackingService
 {
@@ -131,17 +132,18 @@ public class RandekProjectTrackingService : IProjectTrackingService
 
     public Task<Stream> GetDrawingFile(string unitId, string designFileName)
     {
-        return Task.FromResult<Stream>(File.OpenRead(Path.Combine(GetPanelFolder(unitId), designFileName)));
+        return Task.FromResult<Stream>(File.OpenRead(Path.Combine(_currentProjectFolder, designFileName)));
     }
 
     public Task<IEnumerable<DesignFileModel>> GetDrawingsFor(string unitId)
     {
-        return Task.FromResult(Directory.GetFiles(GetPanelFolder(unitId), "*.pdf")
-            .Order()
+        return Task.FromResult(new[] { GetPanelFolder(unitId), Path.TrimEndingDirectorySeparator(_currentProjectFolder) }
+            .Distinct()
+            .SelectMany(folder => Directory.GetFiles(folder, "*.pdf").Order())
             .Select(x => new DesignFileModel()
             {
                 Name = Path.GetFileNameWithoutExtension(x),
-                FileName = Path.GetFileName(x),
+                FileName = Path.GetRelativePath(_currentProjectFolder, x),
                 Type = DesignFileType.PanelDrawing
             }));
     }

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.SignalR.Client;
+using Microsoft.Extensions.DependencyInjection;
 using BelmeMex.Common.Messages;
 using BelmeMex.Common.Services;
 using BelmeMex.Framework;
@@ -61,6 +62,8 @@ namespace BelmeMex.Outfeed.Services
             _hubConnection = new HubConnectionBuilder()
                     .WithUrl($"{Program.API_ENDPOINT}/outfeed", options => options.AccessTokenProvider = AuthHandlerService.GetAccessToken)
                     .WithAutomaticReconnect(new FrameworkSignalRRetryPolicy())
+                    // Line status arrives as the API sends it: enums by name, events as their own types.
+                    .AddJsonProtocol(o => o.PayloadSerializerOptions.RegisterParaMeterApiJsonModelConverters())
                     .Build();
 
             _hubConnection.Closed += HubConnection_Closed;

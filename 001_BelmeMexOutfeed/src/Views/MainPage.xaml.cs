@@ -37,5 +37,17 @@ namespace BelmeMex.Outfeed.Views
                 panel.LoadedCommand.Execute(null);
             }
         }
+
+        /// <summary>
+        /// The Current and Previous cards keep their visual tree when their panel changes, so a
+        /// panel shown in a card that is already loaded loads its preview here.
+        /// </summary>
+        private void PanelCard_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if (((FrameworkElement)sender).IsLoaded && e.NewValue is OutfeedPanelModel panel)
+            {
+                panel.LoadedCommand.Execute(null);
+            }
+        }
     }
 }

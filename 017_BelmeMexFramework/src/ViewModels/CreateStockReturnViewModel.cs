@@ -235,12 +235,12 @@ namespace BelmeMex.Framework.ViewModels
             }
         }
 
+        partial void OnEnableMaterialsFilterChanged(bool value) => MaterialsView?.Refresh();
+
         /// <summary>
         /// No change hook on LocationStation is shown, so picking a station alone does not
         /// recompute the cost code.
         /// </summary>
-        partial void OnEnableMaterialsFilterChanged(bool value) => MaterialsView?.Refresh();
-
         partial void OnSelectedBuildingChanged(BasicBuildingModel? value) => TryAutoSetCostCode();
 
         partial void OnSelectedProjectChanged(DevelopmentModel? value)

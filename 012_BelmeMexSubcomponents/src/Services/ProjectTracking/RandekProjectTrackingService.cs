@@ -137,7 +137,7 @@ public class RandekProjectTrackingService : IProjectTrackingService
 
     public Task<IEnumerable<DesignFileModel>> GetDrawingsFor(string unitId)
     {
-        return Task.FromResult(new[] { GetPanelFolder(unitId), Path.TrimEndingDirectorySeparator(_currentProjectFolder) }
+        return Task.FromResult(new[] { GetPanelFolder(unitId), _currentProjectFolder }
             .Distinct()
             .SelectMany(folder => Directory.GetFiles(folder, "*.pdf").Order())
             .Select(x => new DesignFileModel()

@@ -88,4 +88,19 @@ public class ApiClientTests
         Assert.Contains("name=type\r\n\r\nQA\r\n", body);
         Assert.DoesNotContain("\"QA\"", body);
     }
+
+    [Fact]
+    public async Task AiFileAttachmentCarriesTheFile()
+    {
+        var services = new ServiceCollection().AddTransient<StubServer>();
+        services.AddParaMeterApi(b => b.WithEndpoint("http://api.test"));
+        services.AddHttpClient("ParaMeterAIApi").AddHttpMessageHandler<StubServer>();
+        var client = services.BuildServiceProvider().GetRequiredService<IParaMeterAIClient>();
+
+        await client.AddFile("c1", new StreamPart(new MemoryStream("hello"u8.ToArray()), "a.txt", "text/plain"));
+        var (request, body) = StubServer.Received.Last();
+        Assert.Equal("?convoId=c1", request.RequestUri!.Query);
+        Assert.Contains("name=file; filename=a.txt", body);
+        Assert.Contains("hello", body);
+    }
 }

@@ -90,15 +90,14 @@ namespace Refit.Implementation {
 
         static readonly System.Type[] __________typeParameters2 = new System.Type[] { typeof(string), typeof(string), typeof(CancellationToken) };
         /// <inheritdoc />
-        public async Task<IApiResponse<Torvevel.ParaMeter.API.AI.Client.FileUploadResponseDto>> AddFile(string convoId, CancellationToken cancellationToken)
+        public async Task<IApiResponse<Torvevel.ParaMeter.API.AI.Client.FileUploadResponseDto>> AddFile(string convoId, StreamPart file, CancellationToken cancellationToken)
         {
-            // Only the conversation id and the token are passed. This method signature carries no
-            // file part.
-            var arguments = new object[] { convoId, cancellationToken };
+            // The conversation id, the file part and the token, in signature order.
+            var arguments = new object[] { convoId, file, cancellationToken };
             return await ((Task<IApiResponse<Torvevel.ParaMeter.API.AI.Client.FileUploadResponseDto>>)requestBuilder.BuildRestResultFuncForMethod("AddFile", ___________typeParameters3)(Client, arguments)).ConfigureAwait(false);
         }
 
-        static readonly System.Type[] ___________typeParameters3 = new System.Type[] { typeof(string), typeof(CancellationToken) };
+        static readonly System.Type[] ___________typeParameters3 = new System.Type[] { typeof(string), typeof(StreamPart), typeof(CancellationToken) };
         /// <inheritdoc />
         public async Task<IApiResponse> DeleteFile(string convoId, string fileId, CancellationToken cancellationToken)
         {

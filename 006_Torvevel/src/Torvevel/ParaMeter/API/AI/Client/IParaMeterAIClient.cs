@@ -36,11 +36,12 @@ namespace Torvevel.ParaMeter.API.AI.Client {
         global::System.Threading.Tasks.Task<global::Refit.IApiResponse> GetFile([global::Refit.QueryAttribute] System.String? convoId = null, [global::Refit.QueryAttribute] System.String? fileId = null, global::System.Threading.CancellationToken cancellationToken = default);
         
         /// <summary>
-        /// This declares no body or multipart part, so the request carries only the convoId query.
+        /// The file goes out as the multipart part "file"; convoId stays in the query.
         /// </summary>
+        [global::Refit.MultipartAttribute]
         [global::Refit.HeadersAttribute("Accept: text/plain, application/json, text/json")]
         [global::Refit.PostAttribute("/Chat/file-attachment")]
-        global::System.Threading.Tasks.Task<global::Refit.IApiResponse<FileUploadResponseDto>> AddFile([global::Refit.QueryAttribute] System.String? convoId = null, global::System.Threading.CancellationToken cancellationToken = default);
+        global::System.Threading.Tasks.Task<global::Refit.IApiResponse<FileUploadResponseDto>> AddFile([global::Refit.QueryAttribute] System.String? convoId = null, global::Refit.StreamPart? file = null, global::System.Threading.CancellationToken cancellationToken = default);
         
         [global::Refit.DeleteAttribute("/Chat/file-attachment")]
         global::System.Threading.Tasks.Task<global::Refit.IApiResponse> DeleteFile([global::Refit.QueryAttribute] System.String? convoId = null, [global::Refit.QueryAttribute] System.String? fileId = null, global::System.Threading.CancellationToken cancellationToken = default);

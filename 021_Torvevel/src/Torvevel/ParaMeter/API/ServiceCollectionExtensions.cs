@@ -88,9 +88,9 @@ namespace Torvevel.ParaMeter.API
 
             foreach (var client in clients)
             {
-                // All clients share one RefitSettings instance and are registered under the same
-                // name.
-                var clientBuilder = services.AddRefitClient(client, _ => refitSettings, "ParaMeterApi").ConfigureHttpClient(x =>
+                // All clients share one RefitSettings instance; each gets its own named HttpClient,
+                // so its handlers run once per request.
+                var clientBuilder = services.AddRefitClient(client, _ => refitSettings).ConfigureHttpClient(x =>
                     {
                         // A malformed Endpoint throws UriFormatException here, during
                         // registration, not on the first request.

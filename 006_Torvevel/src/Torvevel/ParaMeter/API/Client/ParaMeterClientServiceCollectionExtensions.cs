@@ -57,9 +57,8 @@ namespace Torvevel.ParaMeter.API.Client
                                     && x.Namespace == (apiClientNamespace ?? "")
                                     select x))
             {
-                // All of these clients use the same name "ParaMeterApi", so each
-                // ConfigureHttpClient and handler registration applies to the same named client.
-                var builder = services.AddRefitClient(client, _ => refitSettings, "ParaMeterApi")
+                // Each client gets its own named HttpClient, so its handlers run once per request.
+                var builder = services.AddRefitClient(client, _ => refitSettings)
                                         .ConfigureHttpClient(x =>
                                         {
                                             // This throws UriFormatException when the first client

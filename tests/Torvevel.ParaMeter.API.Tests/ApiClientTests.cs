@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
@@ -59,5 +60,32 @@ public class ApiClientTests
         IApiResponse<UnitModel>? failed = null;
         await client.GetUnitById("bad").OnError(r => failed = r).OnSuccess(_ => Assert.Fail("no success expected"));
         Assert.Equal(HttpStatusCode.BadRequest, failed!.StatusCode);
+    }
+
+    [Fact]
+    public async Task DatesGoOutAsWrittenInTheGregorianCalendar()
+    {
+        var services = new ServiceCollection().AddTransient<StubServer>();
+        services.AddParaMeterApi(b => b.WithEndpoint("http://api.test").AddHttpMessageHandler<StubServer>());
+        var provider = services.BuildServiceProvider();
+
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        await provider.GetRequiredService<IParaMeterClient>().GetTimePerMode(new DateOnly(2024, 5, 1));
+        Assert.Equal("/api/kpis/timepermode/2024-05-01", StubServer.Received.Last().Request.RequestUri!.AbsolutePath);
+
+        // Local midnight in a zone ahead of UTC keeps its day.
+        var formatter = provider.GetRequiredService<SettingsFor<IParaMeterClient>>().Settings!.UrlParameterFormatter;
+        var zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            Assert.Equal("2024-05-01", formatter.Format(new DateTime(2024, 5, 1, 0, 0, 0, DateTimeKind.Local), typeof(DateTime), typeof(DateTime)));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net;
 using System.Text;
 using Refit;
@@ -62,5 +63,17 @@ public class HmiClientTests
         IApiResponse<UnitModel>? failed = null;
         await client.GetUnitById("missing").OnError(r => failed = r).OnSuccess(_ => Assert.Fail("no success expected"));
         Assert.Equal(HttpStatusCode.NotFound, failed!.StatusCode);
+    }
+
+    [Fact]
+    public async Task PhotoCaptureTimeGoesOutAsAGregorianDate()
+    {
+        var services = new ServiceCollection().AddTransient<StubServer>();
+        services.AddParaMeterHmi(b => b.WithEndpoint("http://hmi.test").AddHttpMessageHandler<StubServer>());
+        var client = services.BuildServiceProvider().GetRequiredService<IParaMeterHmiClient>();
+
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        await client.AddUnitPhoto("u1", null, "op7", new DateTimeOffset(2024, 5, 1, 9, 0, 0, TimeSpan.Zero), "d", new StreamPart(new MemoryStream([1]), "p.jpg"));
+        Assert.Contains("captureTime=2024-05-01", StubServer.Received.Last().Request.RequestUri!.Query);
     }
 }

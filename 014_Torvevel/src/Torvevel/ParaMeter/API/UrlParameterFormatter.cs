@@ -40,31 +40,25 @@ internal class UrlParameterFormatter : IUrlParameterFormatter
                 // Custom behavior: Make Enum encoding respect the EnumMemberAttribute
                 // instead of sending the enum's ordinal, send the EnumMember value if it's found.
                 var members = EnumMemberCache.GetOrAdd(parameterType, static t => new ConcurrentDictionary<string, EnumMemberAttribute?>());
-                // The key is the enum's ToString() name. GetMember must find a member with that
-                // name, or First() throws.
-                value = members.GetOrAdd(parameterValue.ToString() ?? "", val => parameterType.GetMember(val).First().GetCustomAttribute<EnumMemberAttribute>());
+                // The key is the enum's ToString() name. A name GetMember cannot find (a flags
+                // combination or an undefined value) has no attribute.
+                value = members.GetOrAdd(parameterValue.ToString() ?? "", val => parameterType.GetMember(val).FirstOrDefault()?.GetCustomAttribute<EnumMemberAttribute>());
             }
             else if (parameterValue is DateOnly date)
             {
                 // Only the calendar date is sent.
-                return date.ToString("yyyy-MM-dd");
+                return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             }
             else if (parameterValue is DateTime dateTime)
             {
                 // .NET default format for DateTime is INCREDIBLY inconvenient to use in URLs, as it has slashes and colons
-                // Convert to UTC if the DateTimeKind is Local
-                if (dateTime.Kind == DateTimeKind.Local)
-                {
-                    // A Local time is converted first so the date is the UTC day. Utc and
-                    // Unspecified kinds are used as they are, and the time of day is dropped.
-                    dateTime = dateTime.ToUniversalTime();
-                }
-                return dateTime.ToString("yyyy-MM-dd");
+                // The date is used as written, whatever its kind, and the time of day is dropped.
+                return dateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             }
             else if (parameterValue is DateTimeOffset dateTimeOffset)
             {
                 // Uses the date in the value's own offset, with no conversion to UTC.
-                return dateTimeOffset.ToString("yyyy-MM-dd");
+                return dateTimeOffset.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             }
         }
 

@@ -38,32 +38,27 @@ internal class UrlParameterFormatter : IUrlParameterFormatter
             {
                 // The cache can store a null attribute, in which case the plain enum name is used.
                 // A flags combination or an undefined value produces a name that GetMember cannot
-                // find, and First throws.
+                // find, and is written as the enum formats itself.
                 enumMemberAttribute = EnumMemberCache
                     .GetOrAdd(parameterType,
                         _ => new ConcurrentDictionary<string, EnumMemberAttribute>())
                     .GetOrAdd(parameterValue.ToString()!, val => parameterType
                         .GetMember(val)
-                        .First()
-                        .GetCustomAttribute<EnumMemberAttribute>());
+                        .FirstOrDefault()
+                        ?.GetCustomAttribute<EnumMemberAttribute>());
             }
             else switch (parameterValue)
             {
                 case DateOnly dateOnly:
-                    return dateOnly.ToString("yyyy-MM-dd");
+                    return dateOnly.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 case DateTime dt:
                 {
-                    if (dt.Kind == DateTimeKind.Local)
-                    {
-                        dt = dt.ToUniversalTime();
-                    }
-
-                    return dt.ToString("yyyy-MM-dd");
+                    return dt.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 }
                 // The offset is ignored and the date is taken as written. A QueryAttribute Format
                 // does not apply to any of the three date types.
                 case DateTimeOffset dto:
-                    return dto.ToString("yyyy-MM-dd");
+                    return dto.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             }
         }
 

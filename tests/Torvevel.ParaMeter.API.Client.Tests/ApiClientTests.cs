@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
@@ -7,6 +8,7 @@ using Torvevel.ParaMeter.API.Client;
 using Torvevel.ParaMeter.API.Client.Extensions;
 using Torvevel.ParaMeter.API.Models;
 using Torvevel.ParaMeter.API.Models.Requests;
+using Torvevel.ParaMeter.API.Models.Scheduling;
 using Torvevel.ParaMeter.API.Models.Units;
 using Torvevel.ParaMeter.Common;
 
@@ -87,6 +89,21 @@ public class ApiClientTests
         var body = StubServer.Received.Last().Body!;
         Assert.Contains("name=type\r\n\r\nQA\r\n", body);
         Assert.DoesNotContain("\"QA\"", body);
+    }
+
+    [Fact]
+    public async Task ScheduleCallsSendTheItemAsBodyAndGregorianDates()
+    {
+        var client = Provider().GetRequiredService<IParaMeterClient>();
+
+        await client.EditScheduleItem(new BaseScheduleItemModel { Id = "s1", ProjectId = "p1" });
+        var (request, body) = StubServer.Received.Last();
+        Assert.Equal((HttpMethod.Put, "/schedule/s1"), (request.Method, request.RequestUri!.AbsolutePath));
+        Assert.Contains("\"projectId\":\"p1\"", body);
+
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        await client.ListScheduledItemsForPeriod(new DateOnly(2024, 5, 1), new DateOnly(2024, 5, 2), false);
+        Assert.Equal("/schedule/2024-05-01/2024-05-02", StubServer.Received.Last().Request.RequestUri!.AbsolutePath);
     }
 
     [Fact]

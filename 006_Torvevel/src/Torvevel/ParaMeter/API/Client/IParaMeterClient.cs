@@ -221,9 +221,9 @@ namespace Torvevel.ParaMeter.API.Client
         Task<IApiResponse<ICollection<CarrierModel>>> GetPackageCarriers(
             System.Threading.CancellationToken cancellationToken = default);
         
-        [Put("/schedule/{item}")]
+        [Put("/schedule/{item.Id}")]
         Task<IApiResponse> EditScheduleItem(
-            BaseScheduleItemModel item, 
+            [Body] BaseScheduleItemModel item, 
             System.Threading.CancellationToken cancellationToken = default);
         
         [Headers("Accept: application/json", "Content-Type: application/json")]

@@ -25,6 +25,8 @@ namespace BelmeMex.ClosedWall.Models
         [NotifyPropertyChangedFor(nameof(BundleName))]
         [NotifyPropertyChangedFor(nameof(BundleOrder))]
         [NotifyPropertyChangedFor(nameof(Built))]
+        [NotifyPropertyChangedFor(nameof(DesignFiles))]
+        [NotifyPropertyChangedFor(nameof(AllDesignFiles))]
         [ObservableProperty]
         private ClosedWallUnitModel _model;
         

@@ -10,14 +10,15 @@ namespace BelmeMex.ClosedWall.Models
     public partial class HmiRoofFloorPanelModel : ClosedWallHmiBaseUnitModel
     {
         /// <summary>
-        /// Only these properties are re-raised when Model changes; DesignFiles and Type are not
-        /// listed.
+        /// The derived properties all read through Model, so each is re-raised when Model changes.
         /// </summary>
         [NotifyPropertyChangedFor(nameof(Id))]
         [NotifyPropertyChangedFor(nameof(ProjectId))]
         [NotifyPropertyChangedFor(nameof(ProjectName))]
         [NotifyPropertyChangedFor(nameof(Name))]
         [NotifyPropertyChangedFor(nameof(Built))]
+        [NotifyPropertyChangedFor(nameof(Type))]
+        [NotifyPropertyChangedFor(nameof(DesignFiles))]
         [ObservableProperty]
         private UnitModel _model;
 

@@ -85,6 +85,53 @@ public class ClosedWallJobTests
         Assert.Equal("W-2 rev B", ((ClosedWallPanelModel)vm.SelectedPanel).Name);
     }
 
+    private static UnitLevelViewModel UnitTab(HmiServer server, IDeviceTrackingService? device, string unit)
+    {
+        var vm = new UnitLevelViewModel(server.Client(), device, null!, new ClosedWallSignalRService(), new ConfigurationBuilder().Build(), NullLogger<UnitLevelViewModel>.Instance);
+        vm.OnCreate(Wall(unit));
+        return vm;
+    }
+
+    [Fact]
+    public async Task Open_unit_tabs_post_a_panel_switch_once()
+    {
+        var server = new HmiServer();
+        var (tab, other) = (UnitTab(server, new Tablet(), "a1"), UnitTab(server, new Tablet(), "b1"));
+
+        tab.SelectedPanel = new ClosedWallPanelModel(Wall("a2"));
+        await server.BodyOf("/api/units/a1/time/add");
+        await Task.Delay(300);
+
+        Assert.Equal(["/api/units/a1/time/add"], server.Received.Select(x => x.Path));
+        GC.KeepAlive(other);
+    }
+
+    [Fact]
+    public void Unit_tab_without_a_device_posts_no_time_and_throws_nothing()
+    {
+        // A void test fails on an exception that an async void handler throws.
+        var server = new HmiServer();
+        UnitTab(server, null, "c1").SelectedPanel = new ClosedWallPanelModel(Wall("c2"));
+
+        Assert.Empty(server.Received);
+    }
+
+    [Fact]
+    public void Panel_models_tell_bindings_their_design_files_changed_with_the_model()
+    {
+        var wall = new ClosedWallPanelModel(Wall("w1"));
+        var roof = new HmiRoofFloorPanelModel(new RoofFloorPanelUnitModel { Id = "r1", Type = UnitType.RoofPanel });
+        var raised = new List<string?>();
+        wall.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+        roof.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+
+        wall.InheritedModel = Wall("w1");
+        roof.InheritedModel = new RoofFloorPanelUnitModel { Id = "r1", Type = UnitType.RoofPanel };
+
+        Assert.Equal(2, raised.Count(x => x == "DesignFiles"));
+        Assert.Contains("AllDesignFiles", raised);
+    }
+
     [Fact]
     public async Task Tables_show_the_layout_by_station_follow_layout_updates_and_units_move_between_tables()
     {

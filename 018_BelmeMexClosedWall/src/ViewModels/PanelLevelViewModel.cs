@@ -50,8 +50,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
         _windowManagerService = windowManagerService;
         // Tab contents follow SelectedPanel, so every selection change rebuilds the tab list.
         PropertyChanged += OnPropertyChanged;
-        // This instance also receives its own UpdateTimeMessage, sent when the selection changes,
-        // and posts the time itself; PanelUpdated and connection changes arrive the same way.
+        // PanelUpdated and connection changes arrive through Receive.
         WeakReferenceMessenger.Default.RegisterAll(this);
         // This starts from the service's current state. Later changes arrive through
         // SignalrConnectionStateChanged.
@@ -265,7 +264,8 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
 
     public async void Receive(UpdateTimeMessage message)
     {
-        _deviceTracking?.DeviceInfo?.ThrowIfNull(".DeviceInfo");
+        // Without DeviceInfo there is no device or station to post the time under.
+        if (_deviceTracking?.DeviceInfo == null) return;
         // Example: a panel selected at 10:00 and left at 10:12 posts a duration of 12 minutes.
         var duration = FactoryClock.Now.DateTime - message.Value.Start;
 
@@ -307,7 +307,8 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
             return;
         }
 
-        WeakReferenceMessenger.Default.Send(new UpdateTimeMessage((oldValue.Id, _panelStartTime)));
+        // Handed to this instance's own Receive: a broadcast would also reach every open unit tab.
+        Receive(new UpdateTimeMessage((oldValue.Id, _panelStartTime)));
         _panelStartTime = FactoryClock.Now.DateTime;
     }
 

@@ -199,12 +199,13 @@ namespace BelmeMex.ClosedWall.ViewModels
         }
 
         /// <summary>
-        /// async void, since message handlers return void. An exception thrown here, including from
-        /// the null check on DeviceInfo, is not caught by this method.
+        /// async void, since message handlers return void. Without a device (no tracking service or
+        /// no DeviceInfo yet) there is no device or station to post the time under, so none is posted.
         /// </summary>
         public async void Receive(UpdateTimeMessage message)
         {
-            _deviceTracking?.DeviceInfo.ThrowIfNull();
+            if (_deviceTracking?.DeviceInfo is null)
+                return;
 
             var endTime = FactoryClock.Now.DateTime;
             // Duration is the time since the panel was selected. For example, a start at 10:00 and
@@ -306,9 +307,10 @@ namespace BelmeMex.ClosedWall.ViewModels
                 return;
             }
             
-            // The time for the previous panel is sent by message before the timer restarts. The
-            // Receive handler then computes the duration from this start time.
-            WeakReferenceMessenger.Default.Send(new UpdateTimeMessage((oldValue.Id, _panelStartTime)));
+            // The time for the previous panel is handed to this instance's own Receive before the
+            // timer restarts (a broadcast would reach every open unit tab and panel page, each
+            // posting it again). Receive then computes the duration from this start time.
+            Receive(new UpdateTimeMessage((oldValue.Id, _panelStartTime)));
             
             _panelStartTime = FactoryClock.Now.DateTime;
 

@@ -49,9 +49,9 @@ namespace BelmeMex.ClosedWall.Services
         public UserControl GetView(Type key, object? createParameter)
         {
             var vt = GetViewType(key);
-            // The view comes from the container, so its data context is whatever its constructor
-            // set; views not registered there come back null.
-            UserControl view = _serviceProvider.GetService(vt) as UserControl;
+            // The view comes from the container, or is built with the container's services when it
+            // was registered only through AddView; its data context is whatever its constructor set.
+            UserControl view = ActivatorUtilities.GetServiceOrCreateInstance(_serviceProvider, vt) as UserControl;
             
             // OnCreate runs before the view is returned, so any exception it throws reaches the
             // caller of GetView.

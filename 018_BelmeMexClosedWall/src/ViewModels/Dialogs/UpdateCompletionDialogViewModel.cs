@@ -82,9 +82,12 @@ public partial class UpdateCompletionDialogViewModel : Torvevel.Desktop.WPF.Mvvm
 		
 		State.Loading = false;
 
-		// The dialog still closes with a true result after an error is shown.
+		// After an error the dialog stays open, so the user can try again or cancel.
 		if (res.Error != null)
+		{
 			System.Windows.MessageBox.Show("An error occurred updating the panel status. \n" + res.Error.Message);
+			return;
+		}
 		TorvevelMvvmApplication.TrackAnalytic("update-completion", b => b
 			.AddProperty("panelId", Panel.Id)
 			.AddProperty("eventtype", SelectedCompletionType)

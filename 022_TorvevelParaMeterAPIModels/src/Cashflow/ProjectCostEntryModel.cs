@@ -19,8 +19,10 @@ namespace Torvevel.ParaMeter.API.Models.Cashflow
 		public string BuildingId { get; set; }
 
 		/// <summary>
-		/// Holds the discriminator value. QboCostEntryModel sets it to "QBO".
+		/// Holds the discriminator value. QboCostEntryModel sets it to "QBO"; the serializer reads and
+		/// writes it as the type discriminator, not as a property.
 		/// </summary>
+		[JsonIgnore]
 		public string Source { get; set; }
 
 		public ProjectCostType Type { get; set; }

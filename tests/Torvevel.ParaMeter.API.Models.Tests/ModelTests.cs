@@ -1,5 +1,7 @@
 using System.Text.Json;
 using Torvevel.ParaMeter.API.Models;
+using Torvevel.ParaMeter.API.Models.Assets;
+using Torvevel.ParaMeter.API.Models.Cashflow;
 using Torvevel.ParaMeter.API.Models.Units;
 using Torvevel.ParaMeter.Common;
 
@@ -41,6 +43,36 @@ public class JsonConverterTests
         Assert.Equal((true, "op7"), (read.Square, read.OperatorId));
         Assert.Equal("n", Assert.IsType<BaseEventModel>(events[1]).Notes);
         Assert.Throws<JsonException>(() => JsonSerializer.Deserialize<BaseEventModel>("{\"notes\":\"no type\"}", Options));
+    }
+
+    [Fact]
+    public void CostEntriesAreReadAsTheClassOfTheirSource()
+    {
+        var web = new JsonSerializerOptions(JsonSerializerDefaults.Web);
+        web.RegisterParaMeterApiJsonModelConverters();
+
+        foreach (var options in new[] { Options, web })
+        {
+            var entries = JsonSerializer.Deserialize<List<ProjectCostEntryModel>>("""[{"Source":"QBO","Id":"c1","BillId":"b7","TotalCost":12.5}]""", options)!;
+            var json = JsonSerializer.Serialize(entries, options);
+
+            var qbo = Assert.IsType<QboCostEntryModel>(Assert.Single(entries));
+            Assert.Equal(("c1", "b7", 12.5m, "QBO"), (qbo.Id, qbo.BillId, qbo.TotalCost, qbo.Source));
+            Assert.StartsWith("""[{"Source":"QBO",""", json);
+        }
+    }
+}
+
+public class AssetTests
+{
+    [Fact]
+    public void TechAssetNameDefaultsToBrandModelAndSerial()
+    {
+        var built = new TechAssetModel { Brand = "Dell", Model = "Latitude 5440", SerialNumber = "SN42" };
+        var read = JsonSerializer.Deserialize<TechAssetModel>("""{"brand":"HP","model":"Elite","serialNumber":"X1"}""", new JsonSerializerOptions(JsonSerializerDefaults.Web))!;
+
+        Assert.Equal(("Dell Latitude 5440 (SN42)", "HP Elite (X1)"), (built.Name, read.Name));
+        Assert.Equal("Named", new TechAssetModel { Brand = "Dell", Name = "Named" }.Name);
     }
 }
 

@@ -11,7 +11,7 @@ namespace Torvevel.ParaMeter.API.Models.Assets
 	public class AssetModel
 	{
 		public string Id { get; set; }
-		public string Name { get; set; }
+		public virtual string Name { get; set; }
 		public string Description { get; set; }
 		/// <summary>
 		/// Extra values with no typed property. It starts empty.

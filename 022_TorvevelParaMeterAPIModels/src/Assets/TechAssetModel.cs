@@ -61,10 +61,13 @@ namespace Torvevel.ParaMeter.API.Models.Assets
 		[InputFormGroup("Asset Assignment")]
 		public LocationEntryModel AssignedLocation { get; set; }
 
-		public TechAssetModel()
+		/// <summary>
+		/// Defaults to the brand, model and serial number while no name is set. Setting Name replaces it.
+		/// </summary>
+		public override string Name
 		{
-			// Sets a default name only when none is already set. Setting Name later replaces it.
-			Name ??= $"{Brand} {Model} ({SerialNumber})";
+			get => base.Name ?? $"{Brand} {Model} ({SerialNumber})";
+			set => base.Name = value;
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace Torvevel.ParaMeter.Common
         /// </summary>
         public static DateTime ConvertFromUniversalTime(DateTime utcDateTime)
         {
-            return TimeZoneInfo.ConvertTime(utcDateTime, TimeZone);
+            return TimeZoneInfo.ConvertTimeFromUtc(utcDateTime, TimeZone);
         }
 
         /// <summary>

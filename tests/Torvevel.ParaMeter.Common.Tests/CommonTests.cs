@@ -46,3 +46,26 @@ public class PeriodTests
         Assert.Throws<InvalidOperationException>(() => PeriodTools.GroupResultsByPeriod(Period.Month, periods, [new DateOnly(2025, 4, 1)], x => x).ToList());
     }
 }
+
+public class FactoryClockTests
+{
+    [Fact]
+    public void UniversalTimeOfUnspecifiedKindIsReadAsUtcWhateverTheMachineZone()
+    {
+        var zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            // 19:00 UTC on 1 July is noon in the factory (UTC-7 in summer).
+            var utc = new DateTime(2025, 7, 1, 19, 0, 0);
+            Assert.Equal(new DateTime(2025, 7, 1, 12, 0, 0), FactoryClock.ConvertFromUniversalTime(utc));
+            Assert.Equal(new DateTime(2025, 7, 1, 12, 0, 0), FactoryClock.ConvertFromUniversalTime(DateTime.SpecifyKind(utc, DateTimeKind.Utc)));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
+    }
+}

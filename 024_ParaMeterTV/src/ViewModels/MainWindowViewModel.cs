@@ -193,10 +193,18 @@ public partial class MainWindowViewModel : ObservableObject
         }
 
         // The slide is refreshed before it is shown, so it appears with current data; a failed
-        // refresh stops the navigation.
+        // refresh stops the navigation, and the next tick moves on past the slide.
         if (_slides[_slideIndex].DataContext is IRefreshable refreshable)
         {
-            await refreshable.Refresh();
+            try
+            {
+                await refreshable.Refresh();
+            }
+            catch (Exception e)
+            {
+                SentrySdk.CaptureException(e);
+                return;
+            }
         }
         // With a single slide the index stays on the same page, so navigation is skipped.
         if (ViewFrame.Content != _slides[_slideIndex])

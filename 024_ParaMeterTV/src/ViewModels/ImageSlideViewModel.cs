@@ -16,6 +16,8 @@ public partial class ImageSlideViewModel(TvSlideModel slide, IParaMeterClient cl
         // Downloads the attachment for this slide's Id on each refresh, so edits show on the next
         // pass.
         var contents = await client.GetExtraSlideAttachment(Slide.Id);
+        // An error response holds no image; the failed refresh leaves this slide out of the turn.
+        contents.EnsureSuccessStatusCode();
         // OnLoad reads the whole image into memory at creation, so the image does not depend on
         // the stream staying open.
         ImageContents = BitmapFrame.Create(contents.Content.ReadAsStream(), BitmapCreateOptions.None, BitmapCacheOption.OnLoad);

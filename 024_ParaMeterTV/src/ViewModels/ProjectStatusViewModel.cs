@@ -86,11 +86,11 @@ public partial class ProjectStatusViewModel : ObservableObject, IRefreshable
 	}
 	public async Task Refresh()
 	{
-		var refitResponse = await _prodashAPI.GetProjectMetrics(_projectId);
-
 		State = "Loading";
 		try
 		{
+			var refitResponse = await _prodashAPI.GetProjectMetrics(_projectId);
+
 			if (refitResponse.Error is null)
 			{
 				var prodashM360Model = refitResponse.Content;

@@ -8,7 +8,7 @@ public static class HttpClientExtensions
 	{
 		// ResponseHeadersRead streams the body instead of buffering it, which lets progress be
 		// reported as bytes arrive.
-		using var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead);
+		using var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
 		response.EnsureSuccessStatusCode();
 
 		var contentLength = response.Content.Headers.ContentLength;

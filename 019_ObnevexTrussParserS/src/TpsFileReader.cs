@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -52,7 +53,7 @@ public partial class TpsFileReader
 
                 Match boardHeightMatch = BoardHeightRegex().Match(line);
                 if (boardHeightMatch.Success && currentTruss != null &&
-                    double.TryParse(boardHeightMatch.Groups[1].Value, out var boardHeight))
+                    double.TryParse(boardHeightMatch.Groups[1].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out var boardHeight))
                 {
                     currentTruss.BoardHeight = boardHeight;
                 }
@@ -126,7 +127,7 @@ public partial class TpsFileReader
             Match vertexMatch = VertexRegex().Match(line);
 
             // Group 1 is X and group 2 is Y, so "12.5, -3" gives (12.5, -3).
-            Vertex vertex = new Vertex(double.Parse(vertexMatch.Groups[1].Value), double.Parse(vertexMatch.Groups[2].Value));
+            Vertex vertex = new Vertex(double.Parse(vertexMatch.Groups[1].Value, CultureInfo.InvariantCulture), double.Parse(vertexMatch.Groups[2].Value, CultureInfo.InvariantCulture));
             trussComponent.Vertices.Add(vertex);
         }
         return trussComponent;

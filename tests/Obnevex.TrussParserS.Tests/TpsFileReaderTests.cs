@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using Obnevex.TrussParserS;
 
@@ -40,5 +41,22 @@ public class TpsFileReaderTests
     {
         var e = Assert.Throws<TpsReaderException>(() => Read("START J\nTT1 1 m1\n# note\n0, 0\nX9 1 m2\n1, 1\n"));
         Assert.Equal(5, e.LineNumber);
+    }
+
+    [Fact]
+    public void ReadsDecimalPointsWhereTheCultureUsesCommas()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var truss = Assert.Single(Read("START J\n# Board height: 44.5\nTT1 1 m1\n100.5, -3.25\nEOD\n"));
+            Assert.Equal(44.5, truss.BoardHeight);
+            Assert.Equal([new Vertex(100.5, -3.25)], truss.Components[0].Vertices);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }

@@ -79,7 +79,8 @@ public partial class TpsFileReader
     /// <exception cref="Exception"/>
     public List<Truss> ReadFile(string filePath)
     {
-        return ReadFile(File.OpenRead(filePath));
+        using FileStream fileStream = File.OpenRead(filePath);
+        return ReadFile(fileStream);
     }
 
     private TrussComponent ParseComponent(TextReader reader, ref string line, ref int lineNumber)

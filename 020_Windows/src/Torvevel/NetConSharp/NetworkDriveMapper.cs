@@ -63,8 +63,7 @@ public class NetworkDriveMapper
     }
 
     /// <summary>
-    /// Only the listed codes become results; any other code throws, so OtherError is never produced
-    /// here.
+    /// A code with no case here becomes OtherError; the three cases that throw still throw.
     /// </summary>
     private NetworkDriveResult ConvertToDriveResult(WIN32_ERROR err)
     {
@@ -84,7 +83,7 @@ public class NetworkDriveMapper
             WIN32_ERROR.ERROR_NO_NET_OR_BAD_PATH => NetworkDriveResult.BadPath,
             WIN32_ERROR.ERROR_NO_NETWORK => NetworkDriveResult.NoNetwork,
             WIN32_ERROR.NO_ERROR => NetworkDriveResult.Success,
-            _ => throw new NotImplementedException("Unknown error type: " + err.ToString())
+            _ => NetworkDriveResult.OtherError
         };
     }
 }

@@ -7,9 +7,9 @@ namespace BelmeMex.Framework.Tests;
 
 public class MaterialRequestTests
 {
-    private class FixedDevice(Station location) : IDeviceTrackingService
+    private class FixedDevice(Station? location) : IDeviceTrackingService
     {
-        public DeviceModel? DeviceInfo { get; } = new() { Id = "d1", Location = location };
+        public DeviceModel? DeviceInfo { get; } = location is null ? null : new() { Id = "d1", Location = location.Value };
 
         public Task RefreshDeviceId() => Task.CompletedTask;
     }
@@ -27,5 +27,18 @@ public class MaterialRequestTests
         await vm.Refresh();
 
         Assert.Equal(["a"], vm.MaterialRequests.Select(x => x.Id));
+    }
+
+    [Fact]
+    public async Task The_requests_page_loads_while_the_tablets_station_is_unknown()
+    {
+        var handler = new TestHttpHandler(_ => TestHttpHandler.Json("""
+            [{"id":"a","materialName":"LUM 2x4","deliveryLocation":{"type":"Station","station":"F1_Butterfies"}}]
+            """));
+        var vm = new MaterialRequestsPageViewModel(ParaMeterApi.Client(handler), null!, new FixedDevice(null));
+
+        await vm.Refresh();
+
+        Assert.Empty(vm.MaterialRequests);
     }
 }

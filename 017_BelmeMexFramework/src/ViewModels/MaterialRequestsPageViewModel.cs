@@ -56,13 +56,13 @@ public partial class MaterialRequestsPageViewModel : ObservableObject, INavigati
             .OnSuccess(x =>
             {
                 MaterialRequests.Clear();
-                var ourLocation = _trackingService.DeviceInfo!.Location;
+                var ourLocation = _trackingService.DeviceInfo?.Location ?? default;
                 var toAdd = x.Content.Where(y => y.DeliveryLocation is FactoryLocationEntryModel b && ourLocation.HasFlag(b.Station));
                 MaterialRequests.AddRange(toAdd);
             })
             .OnError(err =>
             {
-                TorvevelMvvmApplication.Current.ShowErrorHandlerDialog($"Could not load material requests for {EnumHelper.GetName(_trackingService.DeviceInfo!.Location)}", err.Error);
+                TorvevelMvvmApplication.Current.ShowErrorHandlerDialog($"Could not load material requests for {StationName}", err.Error);
             });
     }
 

@@ -143,7 +143,7 @@ namespace BelmeMex.Framework.ViewModels
 
             // The four list loads and the user load run at the same time. Loading stays true until
             // all of them finish, and the cost code is suggested only once buildings and stations
-            // are in.
+            // are in. A failed load shows its error, and the lists that did load stay usable.
             Task materialsTask = _api.ListMaterials()
                 .OnSuccess((result) =>
                 {
@@ -183,7 +183,14 @@ namespace BelmeMex.Framework.ViewModels
 
             Task usersTask = SetUsersIfNecessary();
 
-            await Task.WhenAll(materialsTask, buildingsTask, projectsTask, stationsTask, usersTask);
+            try
+            {
+                await Task.WhenAll(materialsTask, buildingsTask, projectsTask, stationsTask, usersTask);
+            }
+            catch (Exception ex)
+            {
+                TorvevelMvvmApplication.Current.ShowErrorHandlerDialog("Failed to load material request options", ex);
+            }
 
             State.Loading = false;
             TryAutoSetCostCode();

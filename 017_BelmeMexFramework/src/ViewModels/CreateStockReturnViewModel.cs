@@ -132,10 +132,17 @@ namespace BelmeMex.Framework.ViewModels
                 .OnError(ex => throw ex.Error);
 
             // All loads run at once, so this awaits the slowest; an OnError handler rethrows, so
-            // one failed load faults this task and the pre-fill below does not run.
-            await Task.WhenAll(getMaterials, getBuildings, getProjects, getStations, SetUsersIfNecessary());
+            // one failed load faults this task, its error is shown, and the pre-fill below uses the
+            // lists that did load.
+            try
+            {
+                await Task.WhenAll(getMaterials, getBuildings, getProjects, getStations, SetUsersIfNecessary());
+            }
+            catch (Exception ex)
+            {
+                TorvevelMvvmApplication.Current.ShowErrorHandlerDialog("Failed to load stock return options", ex);
+            }
 
-            // Loading stays true if a load throws, because nothing resets it on failure.
             State.Loading = false;
 
             // This runs before the pre-fill, when nothing is selected yet; the later

@@ -1,4 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
+using Torvevel.Desktop.WPF.Mvvm.Services;
 using BelmeMex.Framework.Services;
 using System;
 using System.Windows.Controls;
@@ -23,7 +24,7 @@ public static class TabServiceServiceCollectionExtensions
             // Each screen and view model is transient, so every opened tab gets fresh instances
             // while TabService stays shared.
             services.AddTransient(view.Key);
-            services.AddTransient(view.Value);
+            services.AddTransient(view.Value.PageType);
         }
 
         return services;

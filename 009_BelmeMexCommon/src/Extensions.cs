@@ -11,9 +11,8 @@ public static class Extensions
         var ordered = collection.OrderBy(keySelector).ToList();
         for (int i = 0; i < ordered.Count(); i++)
         {
-            // IndexOf finds the first equal item, so duplicate entries may not settle in stable
-            // order.
-            collection.Move(collection.IndexOf(ordered[i]), i);
+            // The search starts at i, so an equal item already placed before i is not moved again.
+            collection.Move(collection.ToList().IndexOf(ordered[i], i), i);
         }
     }
 }

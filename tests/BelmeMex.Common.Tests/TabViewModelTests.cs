@@ -29,6 +29,17 @@ public class TabViewModelTests
     }
 
     [Fact]
+    public async Task PdfTab_LeavesTheDocumentEmptyWhenItsFileIsNotFound()
+    {
+        var tab = new PdfTabViewModel(new DesignFileService(_api.Client, NullLogger<DesignFileService>.Instance));
+
+        tab.OnCreate(new DesignFileParameter { Panel = "p1", Info = new DesignFileModel { FileName = "missing.pdf" } });
+        await tab.OnLoadedAsync();
+
+        Assert.Null(tab.PdfDocument);
+    }
+
+    [Fact]
     public async Task ProjectNotesTab_FetchesTheNotesOfAProjectId()
     {
         _api.Responses["/api/projects/info/pr1"] = """{"id":"pr1","notes":"Crane on site Tuesday"}""";

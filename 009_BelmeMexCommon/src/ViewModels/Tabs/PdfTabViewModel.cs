@@ -39,6 +39,11 @@ namespace BelmeMex.Common.ViewModels.Tabs
             // The stream is not disposed here because the loaded document reads from it while it
             // is displayed.
             var stream = await _designFileService.GetDesignFile(_parameter);
+            // A file that could not be downloaded leaves the tab without a document.
+            if (stream == null)
+            {
+                return;
+            }
             var doc = new PdfLoadedDocument(stream);
 
             PdfDocument = doc;

@@ -49,7 +49,11 @@ namespace BelmeMex.Common.ViewModels.Tabs
                     {
                         DesignControl.Clear();
                         var readIfc = new ReadIFC(stream, 0);
-                        DesignControl.StartWork(readIfc);
+                        // Read here, as the DWG and DXF tabs do, so the stream is still open and a
+                        // reading failure is caught below.
+                        readIfc.DoWork();
+                        readIfc.AddTo(DesignControl);
+                        DesignControl.ZoomFit();
                     }
                     catch (Exception ex)
                     {

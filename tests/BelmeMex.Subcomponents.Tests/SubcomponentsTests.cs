@@ -142,6 +142,11 @@ public class SubcomponentsTests
         var tab = Assert.Single(viewer.Tabs);
         Assert.Equal(("W1 drawing", 1), (tab.Header, tab.Document.PageCount));
         Assert.False(viewer.NoDrawingsFound);
+
+        // u2's drawing is not on the server: it gets no tab.
+        viewer.UnitId = "u2";
+        await viewer.Refresh();
+        Assert.Empty(viewer.Tabs);
     }
 
     [Fact]

@@ -60,6 +60,9 @@ public partial class DrawingViewerViewModel : ObservableObject, INavigationAware
         foreach (var document in drawings)
         {
             var stream = await  _projectService.GetDrawingFile(UnitId, document.FileName);
+            // A drawing that could not be downloaded gets no tab.
+            if (stream == null)
+                continue;
             // Each drawing is copied into memory and rewound to position zero so the PDF loader
             // reads it from the start.
             var tempStream = new MemoryStream();

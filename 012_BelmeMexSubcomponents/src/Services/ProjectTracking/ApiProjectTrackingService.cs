@@ -192,6 +192,12 @@ public class ApiProjectTrackingService : IProjectTrackingService
             
             // download the drawing
             var attachment = await _api.GetUnitFileAttachment(panel.Id, drawing.FileName);
+
+            // skip this panel too if its drawing could not be downloaded
+            if (!attachment.IsSuccessStatusCode)
+            {
+                continue;
+            }
             
             // load the drawing file into CDTFile for parsing
             using MemoryStream memoryStream = new MemoryStream();

@@ -324,6 +324,11 @@ public partial class MainViewModel : ObservableObject, IViewModelWithTitle
     public async Task MarkAsComplete()
     {
         var component = SelectedComponent;
+        // Nothing is selected when no project is open or every subassembly is completed.
+        if (component is null)
+        {
+            return;
+        }
         await _projectTrackingService.AddCompletedComponent(component.PanelId, component.UniqueId);
         // Advancing the index moves the selection to the next subassembly in the list.
         ComponentsSelectedIndex += 1;

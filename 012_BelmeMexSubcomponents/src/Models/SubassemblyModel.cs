@@ -54,7 +54,15 @@ namespace BelmeMex.Subcomponents.Models
         /// </summary>
         public ImageSource Preview => GetImageSource();
         public Bitmap PreviewBitmap => GetDrawing(System.Drawing.Brushes.Transparent);
-        public BitmapSource PreviewBitmapSource => PreviewBitmap.BitmapToImageSource();
+        public BitmapSource PreviewBitmapSource
+        {
+            get
+            {
+                // The image source is a copy, so the GDI bitmap is released straight after.
+                using var bitmap = PreviewBitmap;
+                return bitmap.BitmapToImageSource();
+            }
+        }
 
         public ImageSource PreviewCrossectionBottom { get; }
         public ImageSource PreviewCrossectionTop { get; }
@@ -92,7 +100,7 @@ namespace BelmeMex.Subcomponents.Models
             using Graphics graphics = Graphics.FromImage(bmp);
 
             // Draw background
-            graphics.FillRectangle(System.Drawing.Brushes.White, new Rectangle(0, 0, width, height));
+            graphics.FillRectangle(background, new Rectangle(0, 0, width, height));
 
             Rectangle parentRectangle = new(0, 0, width, height);
 

@@ -33,6 +33,12 @@ namespace BelmeMex.Common
             label.Arrange(new System.Windows.Rect(label.DesiredSize));
             label.UpdateLayout();
             printDialog.PrintVisual(label, $"{panel.ProjectName} {panel.Name} Label");
+            // The queue opened above and its print server hold spooler handles until disposed.
+            if (!showDialog)
+            {
+                using var printServer = printDialog.PrintQueue.HostingPrintServer;
+                printDialog.PrintQueue.Dispose();
+            }
         }
 
         public static void PrintLabelFor(UnitModel panel, string printerName)

@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.Extensions.DependencyInjection;
 using BelmeMex.Framework.Services;
+using Torvevel.Desktop.WPF.Mvvm.Services;
 using System;
 using System.Windows.Controls;
 
@@ -21,7 +22,7 @@ namespace BelmeMex.ClosedWall.Services
                 // Both the view model and view types become transient, so every GetView call
                 // builds a new pair.
                 services.AddTransient(item.Key);
-                services.AddTransient(item.Value);
+                services.AddTransient(item.Value.PageType);
             }
             return services;
         }

@@ -77,8 +77,8 @@ namespace BelmeMex.ClosedWall.ViewModels
             // change, including the first one set by OnCreate.
             PropertyChanged += OnPropertyChanged;
             
-            // UpdateTimeMessage, SignalrConnectionStateChanged and PanelUpdated all arrive through
-            // Receive.
+            // SignalrConnectionStateChanged and PanelUpdated arrive through Receive; the
+            // UpdateTimeMessage of a panel switch is handed to this instance's own Receive.
             WeakReferenceMessenger.Default.RegisterAll(this);
 
             // Seeds the flag from the current connection state, because a state change message

@@ -19,7 +19,7 @@ public struct MIplImage
     public int WidthStep;
 }
 
-public class Image<TColor, TDepth> where TColor : struct, IColor where TDepth : unmanaged
+public class Image<TColor, TDepth> : IDisposable where TColor : struct, IColor where TDepth : unmanaged
 {
     private readonly byte[] _data;
 
@@ -45,4 +45,9 @@ public class Image<TColor, TDepth> where TColor : struct, IColor where TDepth : 
         ImageSize = _data.Length,
         WidthStep = WidthStep
     };
+
+    // The pixels sit in a managed array that the collector frees, so disposing has nothing to release here.
+    public void Dispose()
+    {
+    }
 }

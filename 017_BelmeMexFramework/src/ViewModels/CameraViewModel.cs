@@ -186,7 +186,8 @@ namespace BelmeMex.Framework.ViewModels
             // Apply rotation
             eventArgs.Frame.RotateFlip(Rotation);
 
-            var frame = eventArgs.Frame.ToImage<Bgr, byte>();
+            // The image's native buffer is released once its pixels are written.
+            using var frame = eventArgs.Frame.ToImage<Bgr, byte>();
 
             // A 90 or 270 rotation swaps the sides, for example 1920x1080 becomes 1080x1920, so
             // the bitmap made in Start is replaced.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -42,7 +43,21 @@ public class TemperatureSensorReadingService : BackgroundService
 
             while (!stoppingToken.IsCancellationRequested)
             {
-                var readings = _npClient.Proxy.GetReadings();
+                List<SensorReading> readings;
+                try
+                {
+                    // A client broken by a pipe server that stopped or restarted is dropped (closing
+                    // it would write to the broken pipe) and a new one connects on a later pass.
+                    _npClient ??= new NpClient<ISensorInterface>(new NpEndPoint("Torvevel.Temperature", 2500));
+                    readings = _npClient.Proxy.GetReadings();
+                }
+                catch (Exception ex)
+                {
+                    _logger?.LogError(ex, "Could not read the Torvevel Temperature interface!");
+                    _npClient = null;
+                    await Task.Delay(2000);
+                    continue;
+                }
                 WeakReferenceMessenger.Default.Send(new DeviceTemperatureMessage(readings));
 
                 // Only the first sensor strictly above 90 is reported per pass, so a reading of

@@ -152,9 +152,9 @@ public static class Program
             })
             .ConfigureAppConfiguration((context, builder) =>
             {
-                // Settings resolve against the current directory, not the executable folder, so a
-                // shortcut with another working directory misses appsettings.json.
-                builder.SetBasePath(Environment.CurrentDirectory);
+                // Settings resolve against the executable folder, so a start at sign-in or from a
+                // shortcut with another working directory still finds appsettings.json.
+                builder.SetBasePath(AppContext.BaseDirectory);
                 builder.AddJsonFile("appsettings.json");
                 // Added last so command-line values override the JSON file.
                 builder.AddCommandLine(args);

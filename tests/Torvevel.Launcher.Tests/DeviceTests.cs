@@ -22,7 +22,7 @@ using Torvevel.ParaMeter.Common;
 namespace Torvevel.Launcher.Tests;
 
 /// <summary>
-/// The device jobs read the Windows registry and WPF window options, so they run on Windows only.
+/// The device jobs that read the Windows registry or WPF window options run on Windows only.
 /// </summary>
 public class DeviceTests
 {
@@ -72,7 +72,7 @@ public class DeviceTests
         var options = Options.Create(new InstallationConfiguration { BaseInstallFolder = Path.GetTempPath() });
         var software = new SoftwareManagementService(options, new SoftwareInformationProvider(options), new HttpClient());
         var device = new DeviceModel { Id = "d7", Location = Station.F1_Outfeed };
-        var model = new HmiViewViewModel(Client(_ => "{}"), new FakeDeviceService(device), new ChoosingWindowManager(Station.F1_HandBuild), software)
+        var model = new HmiViewViewModel(Client(_ => "{}"), new FakeDeviceService(() => device), new ChoosingWindowManager(Station.F1_HandBuild), software)
         {
             Device = device
         };
@@ -85,9 +85,25 @@ public class DeviceTests
         Assert.Equal(("d7", Station.F1_HandBuild), (sent.Id, sent.Station));
     }
 
-    private sealed class FakeDeviceService(DeviceModel device) : IDeviceService
+    [Fact]
+    public async Task Refresh_ShowsTheDeviceOnceFoundAfterItWasUnregisteredOrUnreachable()
     {
-        public Task<DeviceModel> GetInfo() => Task.FromResult(device);
+        var answers = new Queue<Func<DeviceModel>>([() => throw new UnregisteredDeviceException("?"), () => throw new HttpRequestException("offline"), () => new DeviceModel { Id = "d7", Location = Station.F1_HandBuild }]);
+        var options = Options.Create(new InstallationConfiguration { BaseInstallFolder = Path.GetTempPath() });
+        var model = new HmiViewViewModel(Client(_ => "{}"), new FakeDeviceService(() => answers.Dequeue()()), null!, new SoftwareManagementService(options, new SoftwareInformationProvider(options), new HttpClient()));
+
+        await model.Refresh();
+        Assert.True(model.IsUnregistered);
+        await model.Refresh();
+        Assert.Equal("offline", model.State.ErrorMessage);
+        await model.Refresh();
+
+        Assert.Equal(("d7", false, false), (model.Device!.Id, model.IsUnregistered, model.State.HasError));
+    }
+
+    private sealed class FakeDeviceService(Func<DeviceModel> device) : IDeviceService
+    {
+        public Task<DeviceModel> GetInfo() => Task.FromResult(device());
     }
 
     private sealed class ChoosingWindowManager(Station station) : IWindowManagerService

@@ -146,6 +146,7 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
     [RelayCommand]
     public async Task Refresh()
     {
+        State.ClearError();
         State.Loading = true;
         try
         {
@@ -154,6 +155,7 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
             // it.
             RegisteredLocation = info.Location;
             Device = info;
+            IsUnregistered = false;
             // AppVersion is null when no software maps to the station or the software isn't
             // installed.
             AppVersion = Software == null ? null : _softwareManager.GetInstalledVersion(Software.Value);

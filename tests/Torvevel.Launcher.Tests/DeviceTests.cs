@@ -86,7 +86,7 @@ public class DeviceTests
     }
 
     [Fact]
-    public async Task Refresh_ShowsTheDeviceOnceFoundAfterItWasUnregisteredOrUnreachable()
+    public async Task HmiView_ShowsTheDeviceFoundOnRefreshAndWhyAnUpdateCheckCannotRun()
     {
         var answers = new Queue<Func<DeviceModel>>([() => throw new UnregisteredDeviceException("?"), () => throw new HttpRequestException("offline"), () => new DeviceModel { Id = "d7", Location = Station.F1_HandBuild }]);
         var options = Options.Create(new InstallationConfiguration { BaseInstallFolder = Path.GetTempPath() });
@@ -99,6 +99,10 @@ public class DeviceTests
         await model.Refresh();
 
         Assert.Equal(("d7", false, false), (model.Device!.Id, model.IsUnregistered, model.State.HasError));
+
+        // The station's software is not installed here, so no update check can run.
+        await model.CheckForUpdates();
+        Assert.Equal("Application is not installed!", model.UpdateStatus);
     }
 
     private sealed class FakeDeviceService(Func<DeviceModel> device) : IDeviceService

@@ -190,7 +190,17 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
             return;
         }
         
-        (SoftwareUpdateAvailable, SemanticVersion latestVersion) = await _softwareManager.CheckForUpdate(Software.Value);
+        SemanticVersion latestVersion;
+        try
+        {
+            (SoftwareUpdateAvailable, latestVersion) = await _softwareManager.CheckForUpdate(Software.Value);
+        }
+        catch (Exception ex)
+        {
+            // For example the software is running or not installed: the reason is shown instead.
+            UpdateStatus = ex.Message;
+            return;
+        }
         
         // This flag was set by the tuple deconstruction above.
         if (SoftwareUpdateAvailable)

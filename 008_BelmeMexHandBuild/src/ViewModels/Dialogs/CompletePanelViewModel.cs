@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Refit;
 using BelmeMex.Framework.Services;
 using Torvevel.ParaMeter.API.Models.Requests;
 using Torvevel.ParaMeter.Common;
@@ -43,16 +44,26 @@ public partial class CompletePanelViewModel : ObservableObject
         // state. The opener must set PanelId first.
         if (PanelId == null) throw new Exception("PanelID is null.");
         Loading = true;
-        // A missing device id throws while the request is built, so nothing is sent. A blank
-        // operator id is sent as "Unknown".
-        var result = await _prodashAPI.AddEventToUnit(PanelId, new AddDeviceEventRequest
+        // A missing device id throws while the request is built, so nothing is sent; the error is
+        // shown like a server's. A blank operator id is sent as "Unknown".
+        IApiResponse result;
+        try
         {
-            Station = Station.HandBuild,
-            Type = EventType.HandBuildCompleted,
-            Notes = EnteredNotes,
-            DeviceId = _deviceTrackingService.DeviceInfo?.Id ?? throw new Exception("Could not get device ID!"),
-            OperatorId = OperatorId.UseNullIfEmpty() ?? "Unknown",
-        });
+            result = await _prodashAPI.AddEventToUnit(PanelId, new AddDeviceEventRequest
+            {
+                Station = Station.HandBuild,
+                Type = EventType.HandBuildCompleted,
+                Notes = EnteredNotes,
+                DeviceId = _deviceTrackingService.DeviceInfo?.Id ?? throw new Exception("Could not get device ID!"),
+                OperatorId = OperatorId.UseNullIfEmpty() ?? "Unknown",
+            });
+        }
+        catch (Exception ex)
+        {
+            Loading = false;
+            ErrorMessage = ex.Message;
+            return;
+        }
         Loading = false;
         // Setting DialogResult closes the dialog. On error it stays open so the worker can press
         // OK again.

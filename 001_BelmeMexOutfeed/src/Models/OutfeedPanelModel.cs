@@ -161,7 +161,7 @@ namespace BelmeMex.Outfeed.Models
             DesignFileModel? dfile = Panel!.DesignFiles.FirstOrDefault(x => x.Type == DesignFileType.CDT);
             if (dfile != null)
             {
-                HttpResponseMessage file = await _api.GetUnitFileAttachment(Panel!.Id, dfile!.FileName);
+                using HttpResponseMessage file = await _api.GetUnitFileAttachment(Panel!.Id, dfile!.FileName);
                 if (file.IsSuccessStatusCode)
                 {
                     try

@@ -240,6 +240,8 @@ namespace BelmeMex.Outfeed.Models
                 // overwrites the check values from the new events.
                 Panel = unit.Content;
                 SetPanelProperties();
+                // The panel's design file may have changed, so the preview downloads it again.
+                _file = null;
                 await GetPreview();
             }
         }

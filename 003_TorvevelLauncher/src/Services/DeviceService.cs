@@ -20,7 +20,7 @@ public class DeviceService : IDeviceService
 
     public async Task<DeviceModel> GetInfo()
     {
-        var regKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Torvevel", true);
+        using var regKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Torvevel", true);
         var id = (string?)regKey.GetValue("DeviceId");
         if (id is not null)
         {

@@ -19,5 +19,9 @@ public static class RegistryHelper
     /// Reads HMI from the machine-wide key; returns false when the key or value is missing, or when
     /// the value is anything but the DWORD 1.
     /// </summary>
-    public static bool IsHmi() => (int?)TorvevelLocalMachine?.GetValue("HMI", 0) == 1;
+    public static bool IsHmi()
+    {
+        using var key = TorvevelLocalMachine;
+        return key?.GetValue("HMI", 0) is 1;
+    }
 }

@@ -73,7 +73,11 @@ public class SoftwareManagementService
     {
         var softwareInfo = _softProv.GetSoftwareInfoFor(application);
         var location = Path.Combine(_config.BaseInstallFolder, softwareInfo.LocalFolder);
-        return Process.GetProcesses().Any( x => TryGetFileName(x)?.StartsWith(location, StringComparison.OrdinalIgnoreCase) ?? false);
+        var processes = Process.GetProcesses();
+        var running = processes.Any( x => TryGetFileName(x)?.StartsWith(location, StringComparison.OrdinalIgnoreCase) ?? false);
+        foreach (var process in processes)
+            process.Dispose();
+        return running;
     }
 
     string? TryGetFileName(Process p)

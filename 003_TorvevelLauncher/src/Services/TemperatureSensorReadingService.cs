@@ -86,6 +86,7 @@ public class TemperatureSensorReadingService : BackgroundService
                 // read.
                 await Task.Delay(2000);
             }
+            _npClient?.Dispose();
         }, stoppingToken);
     }
 }

@@ -161,7 +161,7 @@ namespace BelmeMex.Outfeed.Models
             DesignFileModel? dfile = Panel!.DesignFiles.FirstOrDefault(x => x.Type == DesignFileType.CDT);
             if (dfile != null)
             {
-                HttpResponseMessage file = await _api.GetUnitFileAttachment(Panel!.Id, dfile!.FileName);
+                using HttpResponseMessage file = await _api.GetUnitFileAttachment(Panel!.Id, dfile!.FileName);
                 if (file.IsSuccessStatusCode)
                 {
                     try
@@ -240,6 +240,8 @@ namespace BelmeMex.Outfeed.Models
                 // overwrites the check values from the new events.
                 Panel = unit.Content;
                 SetPanelProperties();
+                // The panel's design file may have changed, so the preview downloads it again.
+                _file = null;
                 await GetPreview();
             }
         }

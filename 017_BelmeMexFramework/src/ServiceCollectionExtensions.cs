@@ -45,12 +45,12 @@ namespace BelmeMex.Framework
             }
 
             // An existing per-app file is never overwritten; only the first run seeds it from
-            // appsettings.json in the current working directory.
+            // appsettings.json in the executable folder, whatever the working directory.
             if (!File.Exists($@"C:\Torvevel\Config\{appName}.json"))
             {
                 try
                 {
-                    File.Copy(Path.Combine(Environment.CurrentDirectory, "appsettings.json"), $@"C:\Torvevel\Config\{appName}.json");
+                    File.Copy(Path.Combine(AppContext.BaseDirectory, "appsettings.json"), $@"C:\Torvevel\Config\{appName}.json");
                 }
                 catch (Exception)
                 {

@@ -27,7 +27,7 @@ public class HostBuilderTests
     {
         public Task StartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
 
-        // Its continuation goes to the caller's context, as 001's SignalR service's does.
+        // Its continuation goes to the caller's context, as the Outfeed's SignalR service's does.
         public async Task StopAsync(CancellationToken cancellationToken) => await Task.Delay(50);
     }
 

@@ -16,7 +16,7 @@ public class DialogViewModelTests
 
         dialog.OKCommand.Execute(null);
         dialog.CloseCommand.Execute(null);
-        // The dialog window's own close button must not report OK (003 then reads a missing result).
+        // The dialog window's own close button must not report OK (the Launcher then reads a missing result).
         chrome.CloseCommand.Execute(null);
 
         Assert.Equal([true, false, false], results);

@@ -11,7 +11,7 @@ public class HostBuilderTests
     [Fact]
     public void ServicesSeeTheAppConfigurationWhateverTheOrderOfTheCalls()
     {
-        // As the Launcher and 008 do: the services read the Velopack section that a later call adds.
+        // As the Launcher and HandBuild do: the services read the Velopack section that a later call adds.
         using var host = new TorvevelHostBuilder()
             .ConfigureServices((context, services) =>
                 services.AddSingleton(new Marker(context.Configuration.GetSection("Velopack")["UpdateUrl"])))

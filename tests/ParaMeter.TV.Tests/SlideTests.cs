@@ -10,7 +10,7 @@ using UnitsNet;
 namespace ParaMeter.TV.Tests;
 
 /// <summary>
-/// Each slide's data through 021's own client registration, answered by a handler in the test.
+/// Each slide's data through Torvevel.ParaMeter.API's own client registration, answered by a handler in the test.
 /// </summary>
 public class SlideTests
 {

@@ -12,7 +12,7 @@ namespace Torvevel.Desktop.WPF.Mvvm
             return this;
         }
 
-        public Dictionary<string, string> Builld() 
+        public Dictionary<string, string> Build() 
         { 
             return _properties; 
         }

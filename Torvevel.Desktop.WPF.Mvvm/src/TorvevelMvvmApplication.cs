@@ -89,7 +89,7 @@ namespace Torvevel.Desktop.WPF.Mvvm
             // A null build delegate still sends the event, with an empty property set.
             build?.Invoke(builder);
 
-            TrackAnalytic(analyticId, builder.Builld());
+            TrackAnalytic(analyticId, builder.Build());
         }
 
     }

@@ -17,8 +17,7 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels
         [RelayCommand]
         public void Close()
         {
-            var v = false;
-            SetResult?.Invoke(v);
+            SetResult?.Invoke(false);
         }
     }
 }

@@ -30,8 +30,8 @@ namespace Torvevel.Desktop.WPF.Mvvm.ViewModels
             // The constructor runs before any derived constructor body, so these commands are
             // always set; a derived class can still replace them later through the protected
             // setters.
-            _ = OKCommand ??= new RelayCommand(OK);
-            _ = CloseCommand ??= new RelayCommand(Close);
+            OKCommand = new RelayCommand(OK);
+            CloseCommand = new RelayCommand(Close);
         }
 
         /// <summary>

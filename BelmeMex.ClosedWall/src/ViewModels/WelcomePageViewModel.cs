@@ -79,8 +79,7 @@ public partial class WelcomePageViewModel : ObservableObject, IRecipient<Signalr
 		var dialog = new DialogHelper();
 		var project = await dialog.ShowProjectDialog(async () =>
 		{
-			var hmiProjects = (await _hmiHttpApi.GetClosedWallProjects(false)).Content;
-			return hmiProjects;
+			return (await _hmiHttpApi.GetClosedWallProjects(false)).Content;
 		});
 
 		// A null project leaves the menus and the page unchanged.
@@ -124,7 +123,7 @@ public partial class WelcomePageViewModel : ObservableObject, IRecipient<Signalr
 				Label = "Change Projects",
 				Command = new RelayCommand(() =>
 				{
-					((TorvevelGenericHostApplication)TorvevelMvvmApplication.Current)
+					TorvevelMvvmApplication.Current
 						.Host.Services.GetService<INavigationService>().NavigateTo<WelcomePageViewModel>();
 				})
 			});

@@ -210,8 +210,8 @@ namespace BelmeMex.ClosedWall.ViewModels
             var endTime = FactoryClock.Now.DateTime;
             // Duration is the time since the panel was selected. For example, a start at 10:00 and
             // a switch at 10:25 log 25 minutes against the previous panel's Id.
-            var duration = endTime - message.Value.Item2;
-            var response = await _api.AddTimeToUnit(message.Value.Item1,
+            var duration = endTime - message.Value.Start;
+            var response = await _api.AddTimeToUnit(message.Value.Id,
                 new AddTimeRequest()
                 {
                     DeviceId = _deviceTracking.DeviceInfo.Id,

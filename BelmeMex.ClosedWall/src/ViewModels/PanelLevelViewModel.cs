@@ -269,7 +269,7 @@ public partial class PanelLevelViewModel : ObservableObject, INavigationAwareVie
         // Example: a panel selected at 10:00 and left at 10:12 posts a duration of 12 minutes.
         var duration = FactoryClock.Now.DateTime - message.Value.Start;
 
-        var r = await _api.AddTimeToUnit(message.Value.Id, new()
+        await _api.AddTimeToUnit(message.Value.Id, new()
         {
             DeviceId = _deviceTracking!.DeviceInfo!.Id,
             Duration = duration,

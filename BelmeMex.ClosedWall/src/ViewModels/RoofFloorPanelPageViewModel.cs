@@ -243,10 +243,10 @@ namespace BelmeMex.ClosedWall.ViewModels
 				}
 
                 // Ensure ordering
-                var i = Panels.OrderBy( x => x.Name ).ToList();
-                for( var j = 0; j < i.Count; j++ )
+                var sortedPanels = Panels.OrderBy( x => x.Name ).ToList();
+                for( var j = 0; j < sortedPanels.Count; j++ )
                 {
-                    var oldIndex = Panels.IndexOf( i[j] );
+                    var oldIndex = Panels.IndexOf( sortedPanels[j] );
                     if( j != oldIndex )
                         Panels.Move( oldIndex, j );
                 }

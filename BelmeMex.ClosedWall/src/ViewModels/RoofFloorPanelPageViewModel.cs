@@ -315,7 +315,7 @@ namespace BelmeMex.ClosedWall.ViewModels
             diag.Show();
 
             var stream = new StreamPart( result.Output, "file.png" );
-            var uploadTask = await _api.AddUnitPhoto(
+            var uploadResult = await _api.AddUnitPhoto(
                 SelectedPanel.Id,
                 PhotoType.General,
                 null,
@@ -326,7 +326,7 @@ namespace BelmeMex.ClosedWall.ViewModels
 
             // The progress dialog is closed and the list is refreshed whether or not the upload
             // failed.
-            if( uploadTask.Error != null )
+            if( uploadResult.Error != null )
 			{
                 MessageBox.Show( "Could not upload photo." );
 			}

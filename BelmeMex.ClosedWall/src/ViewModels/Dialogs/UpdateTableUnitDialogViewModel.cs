@@ -257,11 +257,10 @@ public partial class UpdateTableUnitDialogViewModel : BaseShellDialogViewModel, 
     {
         // An empty or null query shows every item.
         if (string.IsNullOrEmpty(SearchQuery)) return true;
-        if (o is UnitModel oType)
+        if (o is UnitModel unit)
         {
             // Matching is a case-insensitive substring test, so "wall" matches "WALL-01".
-            bool flag = oType.Name.Contains(SearchQuery, StringComparison.OrdinalIgnoreCase);
-            if (flag) return flag;
+            if (unit.Name.Contains(SearchQuery, StringComparison.OrdinalIgnoreCase)) return true;
         }
         return false;
     }

@@ -57,8 +57,7 @@ public class SoftwareManagementService
     private string GetManifestFilePath(HmiSoftware application)
     {
         var softwareInfo = _softProv.GetSoftwareInfoFor(application);
-        var manifestPath = Path.Combine(softwareInfo.LocalFolder, "current", "sq.version");
-        return manifestPath;
+        return Path.Combine(softwareInfo.LocalFolder, "current", "sq.version");
     }
 
     public SemanticVersion? GetInstalledVersion(HmiSoftware application)

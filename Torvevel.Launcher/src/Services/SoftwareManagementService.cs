@@ -46,8 +46,8 @@ public class SoftwareManagementService
         var installedVer = GetInstalledVersion(application);
         if (installedVer == null)
             throw new Exception("Application is not installed!");
-        var str = $"https://updates.vendor.example/{softwareInfo.UpdateServerFolder}/releases.win.json";
-        var releasesContent = await _client.GetStringAsync(str);
+        var releasesUrl = $"https://updates.vendor.example/{softwareInfo.UpdateServerFolder}/releases.win.json";
+        var releasesContent = await _client.GetStringAsync(releasesUrl);
         var releaseAssets = VelopackAssetFeed.FromJson(releasesContent).Assets.Where(r => r.Type == VelopackAssetType.Full);
         var update = releaseAssets.MaxByPolyfill(x => x.Version).FirstOrDefault() ?? throw new Exception("No last full release found!");
 

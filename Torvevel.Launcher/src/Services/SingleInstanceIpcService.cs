@@ -25,8 +25,8 @@ public class SingleInstanceIpcService : IpcServerService
                     
                 if(!RegistryHelper.IsHmi()){
                     
-                    var x = (H.NotifyIcon.TaskbarIcon)((Application.Current.FindResource("ApplicationNotifyIcon")));
-                    x.ShowTrayPopup(H.NotifyIcon.TaskbarIcon.GetPopupTrayPosition());
+                    var trayIcon = (H.NotifyIcon.TaskbarIcon)Application.Current.FindResource("ApplicationNotifyIcon");
+                    trayIcon.ShowTrayPopup(H.NotifyIcon.TaskbarIcon.GetPopupTrayPosition());
                     return;
                 }
                 if(mainWind.Visibility==Visibility.Hidden)

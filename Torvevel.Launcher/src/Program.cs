@@ -135,7 +135,7 @@ public static class Program
                         {
                             // Every request carries the header from AuthHandlerService.
                             builder.WithEndpoint("https://api.monitoring-backend.example")
-                                   .WithAuthHeaderHandler((request, _) => AuthHandlerService.HandleAuthHeader(request, _));
+                                   .WithAuthHeaderHandler((request, token) => AuthHandlerService.HandleAuthHeader(request, token));
                         },
                         (
                             builder =>

@@ -22,7 +22,7 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
 {
     private readonly IParaMeterClient _paraMeterClient;
     private readonly IDeviceService _service;
-    private readonly IWindowManagerService _navService;
+    private readonly IWindowManagerService _windowManager;
     private readonly SoftwareManagementService _softwareManager;
 
     /// <summary>
@@ -75,11 +75,11 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
 
     [ObservableProperty] private string? _installProgress;
 
-    public HmiViewViewModel(IParaMeterClient paraMeterClient, IDeviceService service, IWindowManagerService navService, SoftwareManagementService softwareManager)
+    public HmiViewViewModel(IParaMeterClient paraMeterClient, IDeviceService service, IWindowManagerService windowManager, SoftwareManagementService softwareManager)
     {
         _paraMeterClient = paraMeterClient;
         _service = service;
-        _navService = navService;
+        _windowManager = windowManager;
         _softwareManager = softwareManager;
         MacAddress = DeviceIdProvider.GetMacAddress();
     }
@@ -106,7 +106,7 @@ public partial class HmiViewViewModel : ObservableObject, INavigationAwareViewMo
 
         UpdateStatus = string.Empty;
         
-        var dlgResult = _navService.ShowDialog<ReassignHmiDialogViewModel>(new ShowWindowOptions
+        var dlgResult = _windowManager.ShowDialog<ReassignHmiDialogViewModel>(new ShowWindowOptions
         {
             Width = 650,
             Height = 400,

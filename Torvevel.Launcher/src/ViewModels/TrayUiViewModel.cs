@@ -17,16 +17,16 @@ public partial class TrayUiViewModel : ObservableObject, IRecipient<DeviceTemper
     
     private readonly IParaMeterClient _paraMeterClient;
     private readonly IDeviceService _service;
-    private readonly IWindowManagerService _navService;
+    private readonly IWindowManagerService _windowManager;
     private readonly SoftwareManagementService _softwareManager;
 
     [ObservableProperty] private int _maxTemp;
     
-    public TrayUiViewModel(IParaMeterClient paraMeterClient, IDeviceService service, IWindowManagerService navService, SoftwareManagementService softwareManager)
+    public TrayUiViewModel(IParaMeterClient paraMeterClient, IDeviceService service, IWindowManagerService windowManager, SoftwareManagementService softwareManager)
     {
         _paraMeterClient = paraMeterClient;
         _service = service;
-        _navService = navService;
+        _windowManager = windowManager;
         _softwareManager = softwareManager;
 
         // RegisterAll subscribes every IRecipient this class implements. Weak references mean the

@@ -46,8 +46,8 @@ public class SoftwareManagementService
         var installedVer = GetInstalledVersion(application);
         if (installedVer == null)
             throw new Exception("Application is not installed!");
-        var str = $"https://updates.vendor.example/{softwareInfo.UpdateServerFolder}/releases.win.json";
-        var releasesContent = await _client.GetStringAsync(str);
+        var releasesUrl = $"https://updates.vendor.example/{softwareInfo.UpdateServerFolder}/releases.win.json";
+        var releasesContent = await _client.GetStringAsync(releasesUrl);
         var releaseAssets = VelopackAssetFeed.FromJson(releasesContent).Assets.Where(r => r.Type == VelopackAssetType.Full);
         var update = releaseAssets.MaxByPolyfill(x => x.Version).FirstOrDefault() ?? throw new Exception("No last full release found!");
 
@@ -57,8 +57,7 @@ public class SoftwareManagementService
     private string GetManifestFilePath(HmiSoftware application)
     {
         var softwareInfo = _softProv.GetSoftwareInfoFor(application);
-        var manifestPath = Path.Combine(softwareInfo.LocalFolder, "current", "sq.version");
-        return manifestPath;
+        return Path.Combine(softwareInfo.LocalFolder, "current", "sq.version");
     }
 
     public SemanticVersion? GetInstalledVersion(HmiSoftware application)

@@ -32,9 +32,8 @@ namespace Torvevel.ParaMeter.Common.Tools
 
             if (IsEncoded(value))
             {
-                string decoded = value;
                 // Drops the two-character prefix, Base64-decodes, then URL-decodes the result.
-                return decoded[2..^0].Base64Decode().UrlDecode();
+                return value[2..^0].Base64Decode().UrlDecode();
             }
             else
             {

@@ -28,12 +28,12 @@ public class ListCountValidationAttribute : ValidationAttribute
 		}
 
 		// Both bounds are inclusive. With min 1 and max 3, lists of 1 to 3 items pass.
-		if (this.MinCount != null && list.Count < this.MinCount && this.MinCount != null)
+		if (this.MinCount != null && list.Count < this.MinCount)
 		{
 			return new ValidationResult($"List must contain at least {this.MinCount} items.", [validationContext.MemberName]);
 		}
 
-		if (this.MaxCount != null && list.Count > this.MaxCount && this.MaxCount != null)
+		if (this.MaxCount != null && list.Count > this.MaxCount)
 		{
 			return new ValidationResult($"List must contain at most {this.MaxCount} items.", [validationContext.MemberName]);
 		}

@@ -21,7 +21,7 @@ public static partial class ProjectNameHelper
         var jobNumber = match.Groups[1].Value; //  project-number and building-number (P123.01)
         var pad = match.Groups[2].Value.Length; // count of extension-number length
 
-        // Slicing by the suffix length leaves the dot in place, so "P123.01" gives "P123." (pad 3
+        // Slicing by the suffix length drops the dot with it, so "P123.01" gives "P123" (pad 3
         // counts the dot); with no suffix pad is 0 and the whole group is kept.
         return jobNumber[..^pad]; // cut the tail matches with the length of extension number (P123)
     }

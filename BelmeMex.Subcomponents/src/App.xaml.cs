@@ -27,10 +27,10 @@ namespace BelmeMex.Subcomponents
             // The dispatcher handler catches exceptions on the UI thread and the AppDomain handler
             // catches those from other threads. Both only log.
             Current.DispatcherUnhandledException += Current_DispatcherUnhandledException;
-            AppDomain.CurrentDomain.UnhandledException += Current_DispatcherUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
         }
 
-        private void Current_DispatcherUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             _logger?.LogCritical("AppDomain had an unhandled exception. {obj}", e.ExceptionObject);
         }

@@ -23,12 +23,12 @@ public class ComponentInformationModel
         Type = component.GetType().Name;
 
         // Components without position dimensions leave Length, Width and Thickness null.
-        if (component is IComponentWithPositionDimensions  component1)
+        if (component is IComponentWithPositionDimensions componentWithDimensions)
         {
             // Architectural feet-inches text rounded to sixteenths of an inch.
-            Length = component1.Dimensions.Length.FeetInches.ToArchitecturalString(16);
-            Width = component1.Dimensions.Width.FeetInches.ToArchitecturalString(16);
-            Thickness = component1.Dimensions.Thickness.FeetInches.ToArchitecturalString(16);
+            Length = componentWithDimensions.Dimensions.Length.FeetInches.ToArchitecturalString(16);
+            Width = componentWithDimensions.Dimensions.Width.FeetInches.ToArchitecturalString(16);
+            Thickness = componentWithDimensions.Dimensions.Thickness.FeetInches.ToArchitecturalString(16);
         }
 
         // Only the first matching stud type applies; its own Type and Quality replace the

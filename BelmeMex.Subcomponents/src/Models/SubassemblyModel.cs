@@ -64,8 +64,8 @@ namespace BelmeMex.Subcomponents.Models
             }
         }
 
-        public ImageSource PreviewCrossectionBottom { get; }
-        public ImageSource PreviewCrossectionTop { get; }
+        public ImageSource PreviewCrossSectionBottom { get; }
+        public ImageSource PreviewCrossSectionTop { get; }
 
         public Length Width => Assembly.Dimensions.Width;
         public Length Length => Assembly.Dimensions.Length;

@@ -19,9 +19,9 @@ public static class Extensions
     /// <summary>
     /// Lazy iterator: levels first, then unsorted bundles, then unsorted units.
     /// </summary>
-    public static IEnumerable<UnitModel> GetAllUnits( this ProjectModel projects )
+    public static IEnumerable<UnitModel> GetAllUnits( this ProjectModel project )
     {
-        foreach( LevelModel level in projects.Levels )
+        foreach( LevelModel level in project.Levels )
         {
             foreach( SectionModel section in level.Sections )
             {
@@ -34,7 +34,7 @@ public static class Extensions
                 }
             }
         }
-        foreach( BundleModel bundle in projects.UnsortedBundles )
+        foreach( BundleModel bundle in project.UnsortedBundles )
         {
             foreach( UnitModel Unit in bundle.Units )
             {
@@ -42,7 +42,7 @@ public static class Extensions
             }
         }
 
-        foreach( UnitModel Unit in projects.UnsortedUnits )
+        foreach( UnitModel Unit in project.UnsortedUnits )
         {
             yield return Unit;
         }

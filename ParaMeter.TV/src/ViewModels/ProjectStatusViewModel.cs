@@ -99,13 +99,13 @@ public partial class ProjectStatusViewModel : ObservableObject, IRefreshable
 				// The id is URL-encoded so that reserved characters in it stay within one path
 				// segment.
 				ProjectImage = new BitmapImage(new Uri($"{App.API_URL}/api/projects/{WebUtility.UrlEncode(_projectId)}/coverphoto"));
-				PanelCount = (int)(prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.TotalCount ?? 0);
+				PanelCount = prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.TotalCount ?? 0;
 				// The service gives lengths in millimeters; 3048 mm becomes 10 feet, 0 inches.
 				PanelLength = Length.FromMillimeters(prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.TotalLength ?? 0).FeetInches.ToString();
 				ClosedWallLength = Length.FromMillimeters(prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalLength ?? 0).FeetInches.ToString();
-				ClosedWallCount = (int)(prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalCount ?? 0);
-				CompletedPanelCount = (int)(prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.CompletedCount ?? 0);
-				CompletedClosedWallCount = (int)(prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.CompletedCount ?? 0);
+				ClosedWallCount = prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalCount ?? 0;
+				CompletedPanelCount = prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.CompletedCount ?? 0;
+				CompletedClosedWallCount = prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.CompletedCount ?? 0;
 
 				// The count properties are assigned first because these percentages read them, not
 				// the response.

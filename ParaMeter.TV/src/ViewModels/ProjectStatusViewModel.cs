@@ -93,19 +93,19 @@ public partial class ProjectStatusViewModel : ObservableObject, IRefreshable
 
 			if (refitResponse.Error is null)
 			{
-				var prodashM360Model = refitResponse.Content;
-				ProjectName = prodashM360Model.Name;
-				ProjectType = prodashM360Model.ProjectType;
+				var projectProgress = refitResponse.Content;
+				ProjectName = projectProgress.Name;
+				ProjectType = projectProgress.ProjectType;
 				// The id is URL-encoded so that reserved characters in it stay within one path
 				// segment.
 				ProjectImage = new BitmapImage(new Uri($"{App.API_URL}/api/projects/{WebUtility.UrlEncode(_projectId)}/coverphoto"));
-				PanelCount = prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.TotalCount ?? 0;
+				PanelCount = projectProgress.Metrics?.GetMetric(UnitType.WallPanel)?.TotalCount ?? 0;
 				// The service gives lengths in millimeters; 3048 mm becomes 10 feet, 0 inches.
-				PanelLength = Length.FromMillimeters(prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.TotalLength ?? 0).FeetInches.ToString();
-				ClosedWallLength = Length.FromMillimeters(prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalLength ?? 0).FeetInches.ToString();
-				ClosedWallCount = prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalCount ?? 0;
-				CompletedPanelCount = prodashM360Model.Metrics?.GetMetric(UnitType.WallPanel)?.CompletedCount ?? 0;
-				CompletedClosedWallCount = prodashM360Model.Metrics?.GetMetric(UnitType.ClosedWall)?.CompletedCount ?? 0;
+				PanelLength = Length.FromMillimeters(projectProgress.Metrics?.GetMetric(UnitType.WallPanel)?.TotalLength ?? 0).FeetInches.ToString();
+				ClosedWallLength = Length.FromMillimeters(projectProgress.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalLength ?? 0).FeetInches.ToString();
+				ClosedWallCount = projectProgress.Metrics?.GetMetric(UnitType.ClosedWall)?.TotalCount ?? 0;
+				CompletedPanelCount = projectProgress.Metrics?.GetMetric(UnitType.WallPanel)?.CompletedCount ?? 0;
+				CompletedClosedWallCount = projectProgress.Metrics?.GetMetric(UnitType.ClosedWall)?.CompletedCount ?? 0;
 
 				// The count properties are assigned first because these percentages read them, not
 				// the response.

@@ -44,13 +44,13 @@ public static class ServiceCollectionExtensions
         };
 
         var assembly = typeof(ServiceCollectionExtensions).Assembly;
-        var nmsp = typeof(ServiceCollectionExtensions).Namespace;
+        var apiNamespace = typeof(ServiceCollectionExtensions).Namespace;
         // The namespace match is exact, so interfaces in deeper namespaces are not registered.
         foreach (var type in assembly
                      .GetTypes()
                      .Where(x =>
                          x.IsInterface &&
-                         x.Namespace == nmsp + ".Clients"
+                         x.Namespace == apiNamespace + ".Clients"
                      )
                 )
         {

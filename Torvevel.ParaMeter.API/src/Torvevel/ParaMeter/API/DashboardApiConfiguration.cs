@@ -8,7 +8,7 @@ public sealed class DashboardApiConfiguration
     /// <summary>
     /// Endpoint to use for the API.
     /// </summary>
-    public string Endpoint { get; set; } = "https://service.example";
+    public string Endpoint { get; set; } = CommonEndpoints.Production;
 
     /// <summary>
     /// Determine if the client should allow auto redirect.

@@ -174,7 +174,7 @@ public partial class WorkViewModel : ObservableObject, INavigationAwareViewModel
     public async Task CompletePanel()
     {
         var dialog = _serviceProvider.GetRequiredService<CompletePanelDialog>();
-        dialog.SetPanelid(SelectedPanel!.Id);
+        dialog.SetPanelId(SelectedPanel!.Id);
         dialog.Owner = System.Windows.Application.Current.MainWindow;
 
         if (dialog.ShowDialog() == true)

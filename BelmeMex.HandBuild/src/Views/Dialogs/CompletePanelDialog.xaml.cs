@@ -19,7 +19,7 @@ public partial class CompletePanelDialog : HiTechWindow
     /// Must be called after construction, since it writes through the view model set in the
     /// constructor.
     /// </summary>
-    public void SetPanelid(string panelId)
+    public void SetPanelId(string panelId)
     {
         _viewModel.PanelId = panelId;
     }

@@ -67,21 +67,21 @@ public class TabService
 
         // The view is resolved by its own type, so it must be registered in the service collection
         // as well as here.
-        var viewModel = _serviceProvider.GetService(viewType) as UserControl;
+        var view = _serviceProvider.GetService(viewType) as UserControl;
 
-        if (viewModel == null)
+        if (view == null)
         {
             throw new Exception($"Could not find control of type {viewType} in service collection.");
         }
 
         // OnCreate runs before the view is returned, so the parameter is set before any layout or
         // loading happens.
-        if (viewModel.DataContext is ITabAware tabViewModel)
+        if (view.DataContext is ITabAware tabViewModel)
         {
             tabViewModel.OnCreate(createParameter);
         }
 
-        return viewModel;
+        return view;
     }
 
     /// <summary>

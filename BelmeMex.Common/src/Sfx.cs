@@ -13,7 +13,7 @@ public static class Sfx
 		{
 			var player = new System.Media.SoundPlayer 
 			{ 
-				Stream = (System.IO.Stream)CommonResources.error
+				Stream = CommonResources.error
 			};
 			player.PlaySync();
 		});

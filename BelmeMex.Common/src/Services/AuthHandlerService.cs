@@ -28,9 +28,7 @@ namespace BelmeMex.Common.Services
 		{
 			// The request message and cancellation token are ignored; the token is obtained the
 			// same way for every request and the wait cannot be cancelled.
-			var accessToken = await GetAccessToken();
-
-			return accessToken;
+			return await GetAccessToken();
 		}
 
 		/// <summary>
@@ -57,9 +55,7 @@ namespace BelmeMex.Common.Services
 			{
 				var authService = scope.ServiceProvider.GetRequiredService<IEntraAuthService>();
 				// A null token becomes an exception here, so callers never receive null.
-				var accessToken = await authService.GetAccessToken() ?? throw new Exception("Could not get access token.");
-
-				return accessToken;
+				return await authService.GetAccessToken() ?? throw new Exception("Could not get access token.");
 			}
 		}
 	}

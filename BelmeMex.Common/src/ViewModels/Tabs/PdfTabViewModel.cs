@@ -44,9 +44,7 @@ namespace BelmeMex.Common.ViewModels.Tabs
             {
                 return;
             }
-            var doc = new PdfLoadedDocument(stream);
-
-            PdfDocument = doc;
+            PdfDocument = new PdfLoadedDocument(stream);
         }
     }
 }

@@ -53,9 +53,7 @@ public class DesignFileService : IDesignFileService
 
         // The response body is buffered fully in memory, so the returned stream may be null when
         // the server reports a non-success status.
-        var contentStream = await (await responseTask).ConvertToMemoryStream();
-
-        return contentStream;
+        return await (await responseTask).ConvertToMemoryStream();
     }
 
     private async Task<Stream?> GetLocalDesignFile(LocalFileParameter local)

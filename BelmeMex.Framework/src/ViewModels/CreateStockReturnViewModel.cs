@@ -309,8 +309,8 @@ namespace BelmeMex.Framework.ViewModels
 
             // The signed-in user comes first; the selected user is only used when no one is signed
             // in.
-            var performingUserId = _userService.GetCurrentUser() ?? SelectedUser;
-            if (performingUserId is null)
+            var performingUser = _userService.GetCurrentUser() ?? SelectedUser;
+            if (performingUser is null)
             {
                 MessageBox.Show("Please select a user.");
                 return;
@@ -326,7 +326,7 @@ namespace BelmeMex.Framework.ViewModels
                     ProjectId = FactoryUse ? null : SelectedProject?.Id,
                     BuildingId = FactoryUse ? null : SelectedBuilding?.Id,
                     FactoryUse = FactoryUse,
-                    EnteredBy = performingUserId.Id,
+                    EnteredBy = performingUser.Id,
                     ReturnedOn = FactoryClock.Now.DateTimeOffset
                 });
 

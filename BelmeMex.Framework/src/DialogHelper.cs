@@ -81,9 +81,9 @@ namespace BelmeMex.Framework
         /// <summary>
         /// The dialog is returned unshown; the caller shows and closes it.
         /// </summary>
-        public Dialogs.ProgressDialog CreateProgressDialog(string loadingMessage, bool isIntermediate)
+        public Dialogs.ProgressDialog CreateProgressDialog(string loadingMessage, bool isIndeterminate)
         {
-            return new ProgressDialog(new ProgressDialogViewModel { IsIntermediate = isIntermediate, LoadingMessage = loadingMessage });
+            return new ProgressDialog(new ProgressDialogViewModel { IsIndeterminate = isIndeterminate, LoadingMessage = loadingMessage });
         }
     }
 }

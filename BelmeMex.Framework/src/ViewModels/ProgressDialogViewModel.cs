@@ -8,7 +8,7 @@ public partial class ProgressDialogViewModel : ObservableObject
     /// True shows an indeterminate progress bar.
     /// </summary>
     [ObservableProperty]
-    private bool _isIntermediate;
+    private bool _isIndeterminate;
 
     [ObservableProperty]
     private string _loadingMessage = string.Empty;
